@@ -1,0 +1,7 @@
+namespace RENTERIX.ARQ.Controles.DevExpress {
+    internal class resfinder {
+        [System.Diagnostics.DebuggerNonUserCode()]
+        public resfinder() {
+        }
+    }
+}

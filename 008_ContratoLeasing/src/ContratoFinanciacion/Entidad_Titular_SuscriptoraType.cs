@@ -1,0 +1,33 @@
+namespace ContratoFinanciacion {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class Entidad_Titular_SuscriptoraType {
+        
+        private string codigo_Identificacion_FiscalField;
+        
+        private string razon_SocialField;
+        
+        public string Codigo_Identificacion_Fiscal {
+            get {
+                return this.codigo_Identificacion_FiscalField;
+            }
+            set {
+                this.codigo_Identificacion_FiscalField = value;
+            }
+        }
+        
+        public string Razon_Social {
+            get {
+                return this.razon_SocialField;
+            }
+            set {
+                this.razon_SocialField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,54 @@
+namespace ContratoLeasing {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class Representante2Type {
+        
+        private Iden_SujetoType iden_SujetoField;
+        
+        private Domicilio_INEType domicilioField;
+        
+        private string cargoField;
+        
+        private Datos_Notario2Type datos_NotarioField;
+        
+        public Iden_SujetoType Iden_Sujeto {
+            get {
+                return this.iden_SujetoField;
+            }
+            set {
+                this.iden_SujetoField = value;
+            }
+        }
+        
+        public Domicilio_INEType Domicilio {
+            get {
+                return this.domicilioField;
+            }
+            set {
+                this.domicilioField = value;
+            }
+        }
+        
+        public string Cargo {
+            get {
+                return this.cargoField;
+            }
+            set {
+                this.cargoField = value;
+            }
+        }
+        
+        public Datos_Notario2Type Datos_Notario {
+            get {
+                return this.datos_NotarioField;
+            }
+            set {
+                this.datos_NotarioField = value;
+            }
+        }
+    }
+}
