@@ -10,6 +10,7 @@ using System.ComponentModel;
 //
 
 
+#if CLSESTRUCTURE_COPIAS_DE_008
 /// <remarks/>
 [GeneratedCodeAttribute("xsd", "2.0.50727.42")]
 [SerializableAttribute()]
@@ -77,6 +78,7 @@ public class AeronaveType {
         }
     }
 }
+#endif
 
 /// <remarks/>
 [GeneratedCodeAttribute("xsd", "2.0.50727.42")]
@@ -419,6 +421,7 @@ public class DocumentoTypeFicheros {
     }
 }
 
+#if CLSESTRUCTURE_COPIAS_DE_008
 /// <remarks/>
 [GeneratedCodeAttribute("xsd", "2.0.50727.42")]
 [SerializableAttribute()]
@@ -571,6 +574,7 @@ public class BuqueType {
         }
     }
 }
+#endif
 
 /// <remarks/>
 [GeneratedCodeAttribute("xsd", "2.0.50727.42")]
@@ -1101,6 +1105,7 @@ public class EstablecimientoType {
     }
 }
 
+#if CLSESTRUCTURE_COPIAS_DE_008
 /// <remarks/>
 [GeneratedCodeAttribute("xsd", "2.0.50727.42")]
 [SerializableAttribute()]
@@ -1168,7 +1173,9 @@ public class MaquinariaType {
         }
     }
 }
+#endif
 
+#if CLSESTRUCTURE_COPIAS_DE_008
 /// <remarks/>
 [GeneratedCodeAttribute("xsd", "2.0.50727.42")]
 [SerializableAttribute()]
@@ -1248,6 +1255,7 @@ public class VehiculoType {
         }
     }
 }
+#endif
 
 /// <remarks/>
 [GeneratedCodeAttribute("xsd", "2.0.50727.42")]
@@ -1467,6 +1475,7 @@ public class Datos_FacturacionType {
     }
 }
 
+#if CLSESTRUCTURE_COPIAS_DE_008
 /// <remarks/>
 [GeneratedCodeAttribute("xsd", "2.0.50727.42")]
 [SerializableAttribute()]
@@ -1522,6 +1531,7 @@ public class Identificacion_DocumentoType {
         }
     }
 }
+#endif
 
 /// <remarks/>
 [GeneratedCodeAttribute("xsd", "2.0.50727.42")]
@@ -1648,4 +1658,87 @@ public class Identificacion_OrdenanteTypeFuncionario {
             this.cargoField = value;
         }
     }
+}
+
+/// <remarks/>
+[GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+[SerializableAttribute()]
+public enum FicheroTypeTipo_Formato {
+    ZIP, Comprimido, PDF, XML, DOC, Word, RTF, TXT, texto, HTM, HTML, TIF, GIF, imagen, XLS, Excel, desconocido,
+}
+
+/// <remarks/>
+[GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+[SerializableAttribute()]
+public enum FicheroTypeBase64 {
+    S, N,
+}
+
+/// <remarks/>
+[GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+[SerializableAttribute()]
+public enum DocumentoTypeFirma_Electronica {
+    S, N,
+}
+
+/// <remarks/>
+[GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+[SerializableAttribute()]
+public enum IrpfTypeAplicar_IRPF {
+    S, N,
+}
+
+/// <remarks/>
+[GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+[SerializableAttribute()]
+public enum Identificacion_DocumentoTypeEntradaTipo {
+    Liquidadora, Bienes_Muebles, Propiedad, Mercantil,
+}
+
+/// <remarks/>
+[GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+[SerializableAttribute()]
+public partial class Identificacion_SujetoType {
+}
+
+/// <remarks/>
+[GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+[SerializableAttribute()]
+public partial class Datos_ContactoType {
+}
+
+/// <remarks/>
+[GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+[SerializableAttribute()]
+public partial class DomicilioType {
+}
+
+/// <remarks/>
+[GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+[SerializableAttribute()]
+public partial class Cuenta_BancariaType {
+}
+
+/// <remarks/>
+[GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+[SerializableAttribute()]
+public partial class Numero_Entrada_LiquidadoraType {
+}
+
+/// <remarks/>
+[GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+[SerializableAttribute()]
+public partial class Numero_Entrada_Bienes_MueblesType {
+}
+
+/// <remarks/>
+[GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+[SerializableAttribute()]
+public partial class Numero_Entrada_PropiedadType {
+}
+
+/// <remarks/>
+[GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+[SerializableAttribute()]
+public partial class Numero_Entrada_MercantilType {
 }

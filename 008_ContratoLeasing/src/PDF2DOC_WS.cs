@@ -1011,6 +1011,7 @@ public class ProveedorType {
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute("PDF2DOC_WS.Iden_SujetoType")]
 public class Iden_SujetoType {
     
     private string tipo_PersonaField;
@@ -1234,6 +1235,7 @@ public class FirmaType {
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute("PDF2DOC_WS.ClausulaType")]
 public class ClausulaType {
     
     private string numero_ClausulaField;
@@ -1325,6 +1327,7 @@ public class CesionarioType {
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute("PDF2DOC_WS.Datos_Registrales_Mercantil2Type")]
 public class Datos_Registrales_Mercantil2Type {
     
     private string codigo_R_MercantilField;
@@ -1398,6 +1401,7 @@ public class Datos_Registrales_Mercantil2Type {
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute("PDF2DOC_WS.Representante2Type")]
 public class Representante2Type {
     
     private Iden_SujetoType iden_SujetoField;
@@ -1449,6 +1453,7 @@ public class Representante2Type {
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute("PDF2DOC_WS.Datos_Notario2Type")]
 public class Datos_Notario2Type {
     
     private Iden_SujetoType iden_SujetoField;

@@ -1102,6 +1102,7 @@ public class UbicacionType {
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute("RBM_Operacion_Registral.Domicilio_INEType")]
 public class Domicilio_INEType {
     
     private string paisField;
@@ -1651,4 +1652,177 @@ public class SociedadType {
             this.ins_Reg_MercantilField = value;
         }
     }
+}
+
+[System.SerializableAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public class Operacion_RegistralType {
+    private string tipo_Operacion_RegistralField;
+
+    private PresentacionType presentacionField;
+
+    private InscripcionType[] inscripcionesField;
+
+    private Calificaciones_Con_DefectoType calificaciones_Con_DefectoField;
+
+    public string Tipo_Operacion_Registral {
+        get {
+            return this.tipo_Operacion_RegistralField;
+        }
+        set {
+            this.tipo_Operacion_RegistralField = value;
+        }
+    }
+
+    public PresentacionType Presentacion {
+        get {
+            return this.presentacionField;
+        }
+        set {
+            this.presentacionField = value;
+        }
+    }
+
+    [System.Xml.Serialization.XmlArrayItemAttribute("Inscripcion", IsNullable=false)]
+    public InscripcionType[] Inscripciones {
+        get {
+            return this.inscripcionesField;
+        }
+        set {
+            this.inscripcionesField = value;
+        }
+    }
+
+    public Calificaciones_Con_DefectoType Calificaciones_Con_Defecto {
+        get {
+            return this.calificaciones_Con_DefectoField;
+        }
+        set {
+            this.calificaciones_Con_DefectoField = value;
+        }
+    }
+}
+
+[System.SerializableAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public class PresentacionType {
+    private string fecha_PresentacionField;
+
+    private string numero_AsientoField;
+
+    private string diarioField;
+
+    private string folioField;
+
+    public string Fecha_Presentacion {
+        get {
+            return this.fecha_PresentacionField;
+        }
+        set {
+            this.fecha_PresentacionField = value;
+        }
+    }
+
+    public string Numero_Asiento {
+        get {
+            return this.numero_AsientoField;
+        }
+        set {
+            this.numero_AsientoField = value;
+        }
+    }
+
+    public string Diario {
+        get {
+            return this.diarioField;
+        }
+        set {
+            this.diarioField = value;
+        }
+    }
+
+    public string Folio {
+        get {
+            return this.folioField;
+        }
+        set {
+            this.folioField = value;
+        }
+    }
+}
+
+[System.SerializableAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public class InscripcionType {
+    private Des_Bien_MuebleType des_Bien_MuebleField;
+
+    private string numero_BienField;
+
+    private string folio_BienField;
+
+    private string fecha_InscripcionField;
+
+    private string[] avisosField;
+
+    public Des_Bien_MuebleType Des_Bien_Mueble {
+        get {
+            return this.des_Bien_MuebleField;
+        }
+        set {
+            this.des_Bien_MuebleField = value;
+        }
+    }
+
+    public string Numero_Bien {
+        get {
+            return this.numero_BienField;
+        }
+        set {
+            this.numero_BienField = value;
+        }
+    }
+
+    public string Folio_Bien {
+        get {
+            return this.folio_BienField;
+        }
+        set {
+            this.folio_BienField = value;
+        }
+    }
+
+    public string Fecha_Inscripcion {
+        get {
+            return this.fecha_InscripcionField;
+        }
+        set {
+            this.fecha_InscripcionField = value;
+        }
+    }
+
+    [System.Xml.Serialization.XmlArrayItemAttribute("Aviso", IsNullable=false)]
+    public string[] Avisos {
+        get {
+            return this.avisosField;
+        }
+        set {
+            this.avisosField = value;
+        }
+    }
+}
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+[System.SerializableAttribute()]
+[System.Xml.Serialization.XmlTypeAttribute(IncludeInSchema=false)]
+public enum ItemChoiceType {
+    
+    Capitania_Maritima,
+    
+    Provincia_Maritima,
 }

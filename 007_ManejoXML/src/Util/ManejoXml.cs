@@ -125,7 +125,7 @@ namespace ManejoXML.Util
         /// </summary>
         public string QuitaNodoDeCadena(string CadenaXml, string PathNodo)
         {
-            int posini = 0, posfin = 0, posfin2 = 0, posini2 = 0;
+            int posini = 0, posfin = 0, posfin2 = 0, posini2 = 0, desplazamiento = 0;
             string QuitaNodoDeCadena_ = "";
             try
             {
@@ -147,14 +147,14 @@ namespace ManejoXML.Util
                     string NomNodo = Strings.Mid(PathNodo, 2, posTmp - 2);
                     PathNodo = Strings.Right(PathNodo, Strings.Len(PathNodo) - posTmp + 1);
                     cadNodo = ValorNodo(cadNodo, NomNodo, ref posini, ref posini2, ref posfin, ref posfin2);
+                    desplazamiento += posfin;
                 }
                 var NomNodoTmp = PathNodo;
                 cadNodo = ValorNodo(cadNodo, NomNodoTmp, ref posini, ref posini2, ref posfin, ref posfin2);
-                // Positions come from the last ValorNodo call and are 1-based within the narrowed
-                // text, while the removal is applied to the whole CadenaXml. With a missing node
-                // they are left at earlier values or zero; a negative start throws and the result
-                // is empty.
-                QuitaNodoDeCadena_ = CadenaXml.Remove(posini - 1, posfin2 - posini + 1);
+                // Positions from the last ValorNodo call are 1-based within the narrowed text;
+                // desplazamiento carries them back into CadenaXml. A missing node leaves the start
+                // at zero, so the start is negative, Remove throws and the result is empty.
+                QuitaNodoDeCadena_ = CadenaXml.Remove(posini - 1 + (posini > 0 ? desplazamiento : 0), posfin2 - posini + 1);
             }
             catch (Exception e)
             {

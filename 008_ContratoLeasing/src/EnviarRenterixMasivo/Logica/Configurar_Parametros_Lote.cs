@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Data.Sql;
-using RENTERIX.SECURITY; 
 
 namespace EnviarRenterixMasivo.Logica
 {
