@@ -1,5 +1,6 @@
 namespace com.renterix {
     using com.renterix.security;
+    using Mensajes = com.renterix.security.Mensajes;
     using ICSharpCode.SharpZipLib.Zip;
     using System;
     using System.Collections.Generic;

@@ -4,7 +4,6 @@ using com.renterix.security;
 
 using com.renterix.security.Mensajes;
 
-using TORROMEX;
 using System.Reflection;
 using System.Security.Cryptography.X509Certificates;
 
@@ -374,8 +373,7 @@ namespace com.renterix.security
             try
             {
                 // A fresh instance per load, so no state carries over from an earlier import.
-                cert = new ExtX509Certificate2();
-                cert.Import(binaryData);
+                cert = new ExtX509Certificate2(binaryData);
                 WriteEventLog(GetResult(Literales._120004), System.Reflection.MethodBase.GetCurrentMethod());
             }
             catch (Exception ex)

@@ -659,9 +659,8 @@ namespace com.renterix.security
             if (IsDecode(resp, MethodBase.GetCurrentMethod()) && VerifyIndexCert(index))
             {
                 ASN1CertificateX509Imp asn1X509 = new ASN1CertificateX509Imp();
-                ExtX509Certificate2 cert = new ExtX509Certificate2();
+                ExtX509Certificate2 cert = new ExtX509Certificate2(resp.ResponseBytes.Certs[index].RawData);
 
-                cert.Import(resp.ResponseBytes.Certs[index].RawData);
                 asn1X509.Certificate = cert;
 
                 return asn1X509.GetCertCN();
@@ -676,9 +675,8 @@ namespace com.renterix.security
             if (IsDecode(resp, MethodBase.GetCurrentMethod()) && VerifyIndexCert(index))
             {
                 ASN1CertificateX509Imp asn1X509 = new ASN1CertificateX509Imp();
-                ExtX509Certificate2 cert = new ExtX509Certificate2();
+                ExtX509Certificate2 cert = new ExtX509Certificate2(resp.ResponseBytes.Certs[index].RawData);
 
-                cert.Import(resp.ResponseBytes.Certs[index].RawData);
                 asn1X509.Certificate = cert;
 
                 return asn1X509.IsRecognizedHardwareCertificate();
@@ -693,9 +691,8 @@ namespace com.renterix.security
             if (IsDecode(resp, MethodBase.GetCurrentMethod()) && VerifyIndexCert(index))
             {
                 ASN1CertificateX509Imp asn1X509 = new ASN1CertificateX509Imp();
-                ExtX509Certificate2 cert = new ExtX509Certificate2();
+                ExtX509Certificate2 cert = new ExtX509Certificate2(resp.ResponseBytes.Certs[index].RawData);
 
-                cert.Import(resp.ResponseBytes.Certs[index].RawData);
                 asn1X509.Certificate = cert;
 
                 return asn1X509.GetCertRoute();
@@ -710,9 +707,8 @@ namespace com.renterix.security
             if (IsDecode(resp, MethodBase.GetCurrentMethod()) && VerifyIndexCert(index))
             {
                 ASN1CertificateX509Imp asn1X509 = new ASN1CertificateX509Imp();
-                ExtX509Certificate2 cert = new ExtX509Certificate2();
+                ExtX509Certificate2 cert = new ExtX509Certificate2(resp.ResponseBytes.Certs[index].RawData);
 
-                cert.Import(resp.ResponseBytes.Certs[index].RawData);
                 asn1X509.Certificate = cert;
 
                 return asn1X509.GetCertCRLDistritution();
@@ -727,9 +723,8 @@ namespace com.renterix.security
             if (IsDecode(resp, MethodBase.GetCurrentMethod()) && VerifyIndexCert(index))
             {
                 ASN1CertificateX509Imp asn1X509 = new ASN1CertificateX509Imp();
-                ExtX509Certificate2 cert = new ExtX509Certificate2();
+                ExtX509Certificate2 cert = new ExtX509Certificate2(resp.ResponseBytes.Certs[index].RawData);
 
-                cert.Import(resp.ResponseBytes.Certs[index].RawData);
                 asn1X509.Certificate = cert;
 
                 return asn1X509.GetCertBases();
@@ -824,9 +819,8 @@ namespace com.renterix.security
             if (IsDecode(resp, MethodBase.GetCurrentMethod()) && VerifyIndexCert(index))
             {
                 ASN1CertificateX509Imp asn1X509 = new ASN1CertificateX509Imp();
-                ExtX509Certificate2 cert = new ExtX509Certificate2();
+                ExtX509Certificate2 cert = new ExtX509Certificate2(resp.ResponseBytes.Certs[index].RawData);
 
-                cert.Import(resp.ResponseBytes.Certs[index].RawData);
                 asn1X509.Certificate = cert;
 
                 return asn1X509.GetCertRSAPublicKey();
@@ -859,9 +853,8 @@ namespace com.renterix.security
             if (IsDecode(resp, MethodBase.GetCurrentMethod()) && VerifyIndexCert(index))
             {
                 ASN1CertificateX509Imp asn1X509 = new ASN1CertificateX509Imp();
-                ExtX509Certificate2 cert = new ExtX509Certificate2();
+                ExtX509Certificate2 cert = new ExtX509Certificate2(resp.ResponseBytes.Certs[index].RawData);
 
-                cert.Import(resp.ResponseBytes.Certs[index].RawData);
                 asn1X509.Certificate = cert;
 
                 return asn1X509.GetCertExtValue(index2);
@@ -876,9 +869,8 @@ namespace com.renterix.security
             if (IsDecode(resp, MethodBase.GetCurrentMethod()) && VerifyIndexCert(index))
             {
                 ASN1CertificateX509Imp asn1X509 = new ASN1CertificateX509Imp();
-                ExtX509Certificate2 cert = new ExtX509Certificate2();
+                ExtX509Certificate2 cert = new ExtX509Certificate2(resp.ResponseBytes.Certs[index].RawData);
 
-                cert.Import(resp.ResponseBytes.Certs[index].RawData);
                 asn1X509.Certificate = cert;
 
                 return asn1X509.GetCertExtName(index2);
@@ -893,9 +885,8 @@ namespace com.renterix.security
             if (IsDecode(resp, MethodBase.GetCurrentMethod()) && VerifyIndexCert(index))
             {
                 ASN1CertificateX509Imp asn1X509 = new ASN1CertificateX509Imp();
-                ExtX509Certificate2 cert = new ExtX509Certificate2();
+                ExtX509Certificate2 cert = new ExtX509Certificate2(resp.ResponseBytes.Certs[index].RawData);
 
-                cert.Import(resp.ResponseBytes.Certs[index].RawData);
                 asn1X509.Certificate = cert;
 
                 return asn1X509.GetCertExtOID(index2);
@@ -912,9 +903,8 @@ namespace com.renterix.security
             if (IsDecode(resp, MethodBase.GetCurrentMethod()) && VerifyIndexCert(index))
             {
                 ASN1CertificateX509Imp asn1X509 = new ASN1CertificateX509Imp();
-                ExtX509Certificate2 cert = new ExtX509Certificate2();
+                ExtX509Certificate2 cert = new ExtX509Certificate2(resp.ResponseBytes.Certs[index].RawData);
 
-                cert.Import(resp.ResponseBytes.Certs[index].RawData);
                 asn1X509.Certificate = cert;
 
                 return asn1X509.GetCertExtCritical(index2);
@@ -962,9 +952,8 @@ namespace com.renterix.security
             if (IsDecode(resp, MethodBase.GetCurrentMethod()) && VerifyIndexCert(index))
             {
                 ASN1CertificateX509Imp asn1X509 = new ASN1CertificateX509Imp();
-                ExtX509Certificate2 cert = new ExtX509Certificate2();
+                ExtX509Certificate2 cert = new ExtX509Certificate2(resp.ResponseBytes.Certs[index].RawData);
 
-                cert.Import(resp.ResponseBytes.Certs[index].RawData);
                 asn1X509.Certificate = cert;
 
                 return asn1X509.GetCertPurposes();
@@ -984,9 +973,8 @@ namespace com.renterix.security
                 }
 
                 ASN1CertificateX509Imp asn1X509 = new ASN1CertificateX509Imp();
-                ExtX509Certificate2 cert = new ExtX509Certificate2();
+                ExtX509Certificate2 cert = new ExtX509Certificate2(resp.ResponseBytes.Certs[index].RawData);
 
-                cert.Import(resp.ResponseBytes.Certs[index].RawData);
                 asn1X509.Certificate = cert;
 
                 return asn1X509.Export(contentType, password, path);

@@ -55,7 +55,7 @@ namespace com.renterix.security {
         }
 
         public string GetOIDDigestEncryptionAlgorithm(int index) {
-            return imp.GetOIDDigestAlgorithm(index);
+            return imp.GetOIDDigestEncryptionAlgorithm(index);
         }
 
         public string GetNameDigestEncryptionAlgorithm(int index) {
@@ -94,7 +94,7 @@ namespace com.renterix.security {
         }
 
         public int GetNumUnSignedAttributes(int index) {
-            return imp.GetNumSignedAttributes(index);
+            return imp.GetNumUnSignedAttributes(index);
         }
 
         public string GetOIDUnSignedAttribute(int index, int index2) {

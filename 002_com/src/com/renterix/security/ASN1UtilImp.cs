@@ -126,10 +126,9 @@ namespace com.renterix.security
             bool esX509 = false;
             try
                 {
-                X509Certificate2 x509 = new X509Certificate2();
-                // Import accepts several certificate formats, so passing here only proves the
+                X509Certificate2 x509 = new ExtX509Certificate2(binaryData);
+                // The constructor accepts several certificate formats, so passing here only proves the
                 // framework could load the bytes.
-                x509.Import(binaryData);
                 WriteEventLog(BaseImp.GetResult(Mensajes.Literales._120019), MethodBase.GetCurrentMethod());
                 esX509 = true;
                 }

@@ -1,5 +1,4 @@
 using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Checksums;
 using System;
 using System.Collections.Generic;
 using System.IO;

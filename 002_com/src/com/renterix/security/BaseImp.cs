@@ -114,6 +114,10 @@ namespace com.renterix.security
         public const int INT_TSA_PORT_DEFAULT = 80;
         #endregion
 
+        public const int INTEGER_ZERO = 0;
+        public const int INTEGER_ONE = 1;
+        public const int INTEGER_NEGATIVE_ONE = -1;
+
         public const int OK = 1;
         public const int ERROR = -1;
         public const int ARGUMENTS_BAD = -2;

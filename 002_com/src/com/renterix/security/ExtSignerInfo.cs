@@ -46,8 +46,7 @@ namespace com.renterix.security
             // null.
             get
             {
-                ExtX509Certificate2 cert = new ExtX509Certificate2();
-                cert.Import(SignerInfo.Certificate.RawData);
+                ExtX509Certificate2 cert = new ExtX509Certificate2(SignerInfo.Certificate.RawData);
                 return cert;
             }
         }

@@ -61,6 +61,16 @@ namespace com.renterix.security
         private string nombreObjX509SubjectKeyIdentifierExtension = "X509SubjectKeyIdentifierExtension";//OID=2.5.29.14
         #endregion
 
+        /// <summary>
+        /// Carga el certificado de sus bytes (DER o PEM). Como Import, no admite datos vacíos
+        /// (el constructor base los aceptaría dejando un certificado vacío).
+        /// </summary>
+        public ExtX509Certificate2(byte[] rawData) : base(rawData)
+        {
+            if (rawData == null || rawData.Length == 0)
+                throw new ArgumentException("Array may not be empty or null.", "rawData");
+        }
+
         #region Métodos heredados
 
         /// <summary>
@@ -303,8 +313,7 @@ namespace com.renterix.security
                     // A fresh instance is built from this certificate's RawData so that
                     // ParseExtension runs over the same extension list. The index therefore
                     // addresses the same extension in both objects.
-                    ExtX509Certificate2 extensiones = new ExtX509Certificate2();
-                    extensiones.Import(base.RawData);
+                    ExtX509Certificate2 extensiones = new ExtX509Certificate2(base.RawData);
                     Extension extension = extensiones.ParseExtension(index);
                     // ExtnValue for certificatePolicies is the text produced by GetBasesFromAsn1,
                     // which embeds each policy OID. The test is therefore a substring search over

@@ -276,8 +276,7 @@ namespace com.renterix.security
                 {
                 // Each certificate is re-imported from its raw bytes into the extended type rather
                 // than wrapped.
-                ExtX509Certificate2 certificateX = new ExtX509Certificate2();
-                certificateX.Import(sc.Certificates[i].RawData);
+                ExtX509Certificate2 certificateX = new ExtX509Certificate2(sc.Certificates[i].RawData);
                 Certificates[i] = certificateX;
                 }
             }

@@ -88,6 +88,9 @@ namespace com.renterix.security {
 					log.Append = true;
 				}
 				log.BaseFileName = logName;
+				// CustomLocation is only used when Location is Custom; otherwise the file goes to
+				// the user's application data folder instead of the given path.
+				log.Location = LogFileLocation.Custom;
 				log.CustomLocation = logDirectory;
 				// A value of 0 leaves the listener's current MaxFileSize untouched. It does not
 				// reset it.

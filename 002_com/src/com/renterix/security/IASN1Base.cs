@@ -1,0 +1,13 @@
+using System;
+
+namespace com.renterix.security
+{
+    /// <summary>
+    /// Decodificación desde texto base64 o desde fichero.
+    /// </summary>
+    public interface IASN1Base
+    {
+        int DecodeBase64(string base64);
+        int DecodeByPath(String path);
+    }
+}
