@@ -287,9 +287,7 @@ namespace RENTERIX.ARQ.Controles.Office
             // The size change applies only to the last character as it stands when set. The three
             // lines after it are appended separately.
             worddoc.Characters.Last.InsertAfter("\r");
-            // "6,5" parses as 6.5 only under a culture that uses a comma as the decimal separator.
-            // Under an invariant or English culture it parses as 65 or throws.
-            worddoc.Characters.Last.Font.Size = float.Parse("6,5");
+            worddoc.Characters.Last.Font.Size = 6.5f;
             worddoc.Characters.Last.InsertAfter(linea1 + "\r");
             worddoc.Characters.Last.InsertAfter(linea2 + "\r");
             worddoc.Characters.Last.InsertAfter(linea3);
@@ -1368,6 +1366,51 @@ namespace RENTERIX.ARQ.Controles.Office
                 return false;
             }
         }
+        /// <summary>
+        /// Abre el fichero en un Word aparte, sin iniciar el objeto del control, le asigna el esquema XML
+        /// (NombreXSD con el espacio de nombres XmlNamespaces) si lo hay, lo guarda y fuerza su cierre.
+        /// </summary>
+        /// <param name="nombreFichero">Fichero grabado desde el stream.</param>
+        /// <param name="todasPropiedades">Indica si se le asigna también el esquema XML.</param>
+        protected bool AbrirDocumentoDesdeStreamSinIniciarObjetoForzandoCerradoDoc(string nombreFichero, bool todasPropiedades)
+        {
+            if (!todasPropiedades || string.IsNullOrEmpty(this._nombreXSD))
+                return true;
+
+            Word.Application app = new Word.ApplicationClass();
+            object oMissing = System.Reflection.Missing.Value;
+            object nF = nombreFichero;
+            object noGuardar = false;
+            Document doc = null;
+            try
+            {
+                doc = app.Documents.Open(ref nF, ref oMissing, ref oMissing);
+                object espacioNombres = this._xmlNamespaces;
+                object esquema = this._nombreXSD;
+                doc.XMLSchemaReferences.Add(ref espacioNombres, ref oMissing, ref esquema, false);
+                doc.Save();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                return false;
+            }
+            finally
+            {
+                if (doc != null)
+                    doc.Close(ref noGuardar, ref oMissing, ref oMissing);
+            }
+        }
+
+        /// <summary>
+        /// Asigna al fichero el esquema XML indicado en NombreXSD y XmlNamespaces.
+        /// </summary>
+        /// <param name="nombreFichero">Fichero grabado desde el stream.</param>
+        protected void EstableceEsquemaXML(string nombreFichero)
+        {
+            this.AbrirDocumentoDesdeStreamSinIniciarObjetoForzandoCerradoDoc(nombreFichero, true);
+        }
+
         /// <summary>
         /// Abrimos un streaming desde el fichero temporal
         /// </summary>

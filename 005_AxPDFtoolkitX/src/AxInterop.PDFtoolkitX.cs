@@ -759,7 +759,7 @@ namespace AxPDFtoolkitX {
         protected override void CreateSink() {
             try {
                 eventMulticaster = new AxgtPDFOutlineViewerXEventMulticaster(this);
-                cookie = new AxHost.ConnectionPointCookie(ocx, eventMulticaster, typeof(global::PDFtoolkitX.IgtPDFOutlineViewerXEvents));
+                cookie = new global::System.Windows.Forms.AxHost.ConnectionPointCookie(ocx, eventMulticaster, typeof(global::PDFtoolkitX.IgtPDFOutlineViewerXEvents));
             }
             catch (global::System.Exception ) {
             }

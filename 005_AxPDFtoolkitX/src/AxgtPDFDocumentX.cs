@@ -307,4 +307,89 @@ namespace AxPDFtoolkitX
         #endregion
     }
     #endregion
+
+    #region AxgtPDFDocumentX
+    /// <summary>
+    /// Windows Forms wrapper that hosts the document component and raises its events as .NET
+    /// events; the class id is the one the hosted document class declares.
+    /// </summary>
+    [System.ComponentModel.ToolboxItemAttribute(true)]
+    public class AxgtPDFDocumentX : AxHost
+    {
+        #region Private Data Members
+        private AxgtPDFDocumentXEventMulticaster eventMulticaster;
+        private AxHost.ConnectionPointCookie cookie;
+        #endregion //Private Data Members
+
+        #region Constructor
+        public AxgtPDFDocumentX()
+            : base(typeof(gtPDFDocumentXClass).GUID.ToString())
+        {
+        }
+        #endregion //Constructor
+
+        #region Events
+        public event EventHandler OnEmail;
+        public event EventHandler OnEmailSuccess;
+        public event EventHandler OnEmailDisConnected;
+        public event EventHandler OnEmailConnected;
+        public event IgtPDFDocumentXEvents_OnEmailErrorEventHandler OnEmailError;
+        public event EventHandler OnEndRead;
+        public event EventHandler OnBeginRead;
+        public event IgtPDFDocumentXEvents_OnRenameFieldEventHandler OnRenameField;
+        public event IgtPDFDocumentXEvents_OnCalcVariablesEventHandler OnCalcVariables;
+        public event IgtPDFDocumentXEvents_OnPasswordEventHandler OnPassword;
+        public event IgtPDFDocumentXEvents_OnWarningEventHandler OnWarning;
+        public event IgtPDFDocumentXEvents_OnStatusMessageEventHandler OnStatusMessage;
+        public event IgtPDFDocumentXEvents_OnIOProgressEventHandler OnIOProgress;
+        public event IgtPDFDocumentXEvents_OnOperationProgressEventHandler OnOperationProgress;
+        #endregion //Events
+
+        #region Sink
+        /// <summary>
+        /// Connects the multicaster to the component's event interface; if that fails the control
+        /// runs without events.
+        /// </summary>
+        protected override void CreateSink()
+        {
+            try
+            {
+                eventMulticaster = new AxgtPDFDocumentXEventMulticaster(this);
+                cookie = new AxHost.ConnectionPointCookie(GetOcx(), eventMulticaster, typeof(IgtPDFDocumentXEvents));
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        protected override void DetachSink()
+        {
+            try
+            {
+                cookie.Disconnect();
+            }
+            catch (Exception)
+            {
+            }
+        }
+        #endregion //Sink
+
+        #region Raise methods
+        internal void RaiseOnOnEmail(object sender, EventArgs e) { OnEmail?.Invoke(sender, e); }
+        internal void RaiseOnOnEmailSuccess(object sender, EventArgs e) { OnEmailSuccess?.Invoke(sender, e); }
+        internal void RaiseOnOnEmailDisConnected(object sender, EventArgs e) { OnEmailDisConnected?.Invoke(sender, e); }
+        internal void RaiseOnOnEmailConnected(object sender, EventArgs e) { OnEmailConnected?.Invoke(sender, e); }
+        internal void RaiseOnOnEmailError(object sender, IgtPDFDocumentXEvents_OnEmailErrorEvent e) { OnEmailError?.Invoke(sender, e); }
+        internal void RaiseOnOnEndRead(object sender, EventArgs e) { OnEndRead?.Invoke(sender, e); }
+        internal void RaiseOnOnBeginRead(object sender, EventArgs e) { OnBeginRead?.Invoke(sender, e); }
+        internal void RaiseOnOnRenameField(object sender, IgtPDFDocumentXEvents_OnRenameFieldEvent e) { OnRenameField?.Invoke(sender, e); }
+        internal void RaiseOnOnCalcVariables(object sender, IgtPDFDocumentXEvents_OnCalcVariablesEvent e) { OnCalcVariables?.Invoke(sender, e); }
+        internal void RaiseOnOnPassword(object sender, IgtPDFDocumentXEvents_OnPasswordEvent e) { OnPassword?.Invoke(sender, e); }
+        internal void RaiseOnOnWarning(object sender, IgtPDFDocumentXEvents_OnWarningEvent e) { OnWarning?.Invoke(sender, e); }
+        internal void RaiseOnOnStatusMessage(object sender, IgtPDFDocumentXEvents_OnStatusMessageEvent e) { OnStatusMessage?.Invoke(sender, e); }
+        internal void RaiseOnOnIOProgress(object sender, IgtPDFDocumentXEvents_OnIOProgressEvent e) { OnIOProgress?.Invoke(sender, e); }
+        internal void RaiseOnOnOperationProgress(object sender, IgtPDFDocumentXEvents_OnOperationProgressEvent e) { OnOperationProgress?.Invoke(sender, e); }
+        #endregion //Raise methods
+    }
+    #endregion //AxgtPDFDocumentX
 }

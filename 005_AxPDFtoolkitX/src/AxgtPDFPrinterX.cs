@@ -671,7 +671,7 @@ namespace AxPDFtoolkitX
                 eventMulticaster = new AxgtPDFPrinterXEventMulticaster(this);
                 // The cookie keeps the connection open and is what DetachSink later uses to break
                 // it.
-                cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(ocx, eventMulticaster, typeof(PDFtoolkitX.IgtPDFPrinterXEvents));
+                cookie = new AxHost.ConnectionPointCookie(ocx, eventMulticaster, typeof(PDFtoolkitX.IgtPDFPrinterXEvents));
             }
             catch (Exception)
             {

@@ -5,10 +5,9 @@ namespace PDFtoolkitX {
     /// <summary>
     /// The three viewer mouse delegates are event sink signatures for COM; their parameter order
     /// and types must match the source interface, so reordering or retyping a parameter breaks
-    /// event delivery rather than compilation. The type library flag value 16 is kept as given.
+    /// event delivery rather than compilation.
     /// </summary>
     [ComVisibleAttribute(false)]
-    [TypeLibTypeAttribute(((short)(16)))]
     public delegate void IgtPDFViewerXEvents_OnViewerMouseDownEventHandler(
                 [InAttribute()] TxgtMouseButton Button, 
                 [InAttribute()] [MarshalAs(UnmanagedType.Interface)] gtShiftStateX Shift, 
@@ -21,14 +20,12 @@ namespace PDFtoolkitX {
     /// event.
     /// </summary>
     [ComVisibleAttribute(false)]
-    [TypeLibTypeAttribute(((short)(16)))]
     public delegate void IgtPDFViewerXEvents_OnViewerMouseMoveEventHandler(
                 [InAttribute()] [MarshalAs(UnmanagedType.Interface)] gtShiftStateX Shift, 
                 [InAttribute()] int X, 
                 [InAttribute()] int Y);
 
     [ComVisibleAttribute(false)]
-    [TypeLibTypeAttribute(((short)(16)))]
     public delegate void IgtPDFViewerXEvents_OnViewerMouseUpEventHandler(
                 [InAttribute()] TxgtMouseButton Button, 
                 [InAttribute()] [MarshalAs(UnmanagedType.Interface)] gtShiftStateX Shift, 

@@ -1,0 +1,48 @@
+// Stand-in for Leadtools.Codecs.RasterCodecs: loads every page of an image file and saves the
+// current page as TIFF, through System.Drawing. Both need the kernel unlocked.
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+
+namespace Leadtools.Codecs
+{
+    public class RasterCodecs
+    {
+        public RasterImage Load(string fileName)
+        {
+            RasterSupport.Require(RasterSupportType.Kernel, "loading an image");
+            using (Image file = Image.FromStream(new MemoryStream(File.ReadAllBytes(fileName))))
+            {
+                List<Bitmap> pages = new List<Bitmap>();
+                int count = file.FrameDimensionsList.Contains(FrameDimension.Page.Guid) ? file.GetFrameCount(FrameDimension.Page) : 1;
+                for (int i = 0; i < count; i++)
+                {
+                    if (count > 1)
+                    {
+                        file.SelectActiveFrame(FrameDimension.Page, i);
+                    }
+                    pages.Add(new Bitmap(file));
+                }
+                return new RasterImage(pages);
+            }
+        }
+
+        /// <summary>
+        /// Writes the image's current page to a TIFF file (the one format there is), asking the
+        /// encoder for bitsPerPixel colour depth.
+        /// </summary>
+        public void Save(RasterImage image, string fileName, RasterImageFormat format, int bitsPerPixel)
+        {
+            RasterSupport.Require(RasterSupportType.Kernel, "saving an image");
+            ImageCodecInfo tiff = ImageCodecInfo.GetImageEncoders().First(c => c.FormatID == ImageFormat.Tiff.Guid);
+            EncoderParameters parameters = new EncoderParameters(1);
+            parameters.Param[0] = new EncoderParameter(Encoder.ColorDepth, (long)bitsPerPixel);
+            using (FileStream stream = File.Create(fileName))
+            {
+                image.CurrentPage.Save(stream, tiff, parameters);
+            }
+        }
+    }
+}

@@ -1,0 +1,37 @@
+// Stand-in for the PDFtoolkit licence check and for the OLE client site link of its COM objects.
+// No key is valid for the stand-in: ActivateLicense always refuses, and the licensed work throws a
+// LicenseException. Only a test's own call (GrantForTests) puts an object into the licensed state.
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+[assembly: InternalsVisibleTo("Security.Tests")]
+
+namespace PDFtoolkitX
+{
+    internal sealed class Licence
+    {
+        private bool granted;
+
+        internal void GrantForTests()
+        {
+            granted = true;
+        }
+
+        internal void Require(object component, string work)
+        {
+            if (!granted)
+            {
+                throw new LicenseException(component.GetType(), component, "PDFtoolkit is not licensed: " + work + " needs a licence activated with a valid key.");
+            }
+        }
+    }
+
+    /// <summary>
+    /// Gives a hosted object the control that hosts it, as IOleObject.SetClientSite does.
+    /// </summary>
+    internal interface IOleObject
+    {
+        void SetClientSite(Control site);
+    }
+}
