@@ -98,10 +98,9 @@ namespace RENTERIX.ARQ.Controles.DevExpress.Editores
             // Non-numeric values skip every limit and go straight to the base handler.
             if (Versioned.IsNumeric(RuntimeHelpers.GetObjectValue(e.NewValue)))
             {
-                // When zero is not allowed, a zero value returns early: the change is neither
-                // cancelled nor passed to the base handler.
+                // When zero is not allowed, a zero value is refused.
                 if (!this._admiteCero && Conversions.ToDecimal(e.NewValue) == Decimal.Zero)
-                    return;
+                    e.Cancel = true;
                 // The digit checks below still run after a cancel; they can only set Cancel again.
                 if (!this._admiteNegativos && Conversions.ToDecimal(e.NewValue) < Decimal.Zero)
                     e.Cancel = true;
