@@ -12,7 +12,7 @@ namespace DevExpress.Utils
 
     public enum FormatType { None, Numeric, DateTime, Custom }
 
-    public class AppearanceOptions
+    public partial class AppearanceOptions
     {
         public bool UseBackColor { get; set; }
         public bool UseForeColor { get; set; }

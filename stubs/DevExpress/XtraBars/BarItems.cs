@@ -122,7 +122,7 @@ namespace DevExpress.XtraBars
         internal virtual ToolStripItem CreateView(RibbonControl ribbon)
         {
             ToolStripButton view = new ToolStripButton();
-            view.Click += (s, e) => PerformClick();
+            view.Click += (s, e) => ribbon.OnViewClick(PerformClick);
             return Dress(view, ribbon);
         }
 
@@ -162,7 +162,7 @@ namespace DevExpress.XtraBars
             PopupMenu menu = DropDownControl as PopupMenu;
             if (ButtonStyle != BarButtonStyle.DropDown || menu == null) return base.CreateView(ribbon);
             ToolStripSplitButton view = new ToolStripSplitButton();
-            view.ButtonClick += (s, e) => PerformClick();
+            view.ButtonClick += (s, e) => ribbon.OnViewClick(PerformClick);
             AddMenuViews(view.DropDownItems, menu.ItemLinks, ribbon);
             return Dress(view, ribbon);
         }

@@ -26,7 +26,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPage Page { get; }
     }
 
-    public class RibbonForm : Form
+    public class RibbonForm : DevExpress.XtraEditors.XtraForm
     {
     }
 
@@ -35,6 +35,8 @@ namespace DevExpress.XtraBars.Ribbon
         private readonly ToolStrip headers = new ToolStrip();
         private readonly FlowLayoutPanel body = new FlowLayoutPanel();
         private readonly List<BarItem> watched = new List<BarItem>();
+        private readonly List<Control> retired = new List<Control>();
+        private int clicking;
         private RibbonPage selectedPage;
         private bool rebuildPending;
 
@@ -42,7 +44,7 @@ namespace DevExpress.XtraBars.Ribbon
         {
             Pages = new RibbonPageCollection(this);
             Dock = DockStyle.Top;
-            Height = 140;
+            Height = 100;
             headers.Dock = DockStyle.Top;
             headers.GripStyle = ToolStripGripStyle.Hidden;
             body.Dock = DockStyle.Fill;
@@ -96,6 +98,20 @@ namespace DevExpress.XtraBars.Ribbon
             Rebuild();
         }
 
+        /// <summary>Runs the click of an item's view, noting that it runs.</summary>
+        internal void OnViewClick(Action click)
+        {
+            clicking++;
+            try
+            {
+                click();
+            }
+            finally
+            {
+                clicking--;
+            }
+        }
+
         private void ItemChanged(object sender, EventArgs e)
         {
             RequestRebuild();
@@ -108,7 +124,15 @@ namespace DevExpress.XtraBars.Ribbon
             watched.Clear();
             SuspendLayout();
             headers.Items.Clear();
-            while (body.Controls.Count > 0) body.Controls[0].Dispose();
+            // Groups drawn before are let go; while a click of one of their items still runs (a dialog it opened
+            // is up), they are disposed only at a later redraw.
+            foreach (Control group in body.Controls) retired.Add(group);
+            body.Controls.Clear();
+            if (clicking == 0)
+            {
+                foreach (Control group in retired) group.Dispose();
+                retired.Clear();
+            }
 
             RibbonPage shown = SelectedPage;
             foreach (RibbonPage page in Pages)
@@ -132,6 +156,8 @@ namespace DevExpress.XtraBars.Ribbon
                     ToolStrip strip = new ToolStrip();
                     strip.GripStyle = ToolStripGripStyle.Hidden;
                     strip.Dock = DockStyle.None;
+                    strip.LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow;
+                    strip.CanOverflow = false;
                     strip.Location = new Point(3, 16);
                     foreach (BarItemLink link in group.ItemLinks)
                     {
@@ -143,6 +169,7 @@ namespace DevExpress.XtraBars.Ribbon
                     }
                     strip.AutoSize = false;
                     strip.Size = StripSize(strip);
+                    strip.PerformLayout();
                     box.Size = new Size(strip.Width + 8, strip.Height + 22);
                     box.Controls.Add(strip);
                     body.Controls.Add(box);
@@ -154,7 +181,7 @@ namespace DevExpress.XtraBars.Ribbon
         /// <summary>Room for every item of a group side by side.</summary>
         private static Size StripSize(ToolStrip strip)
         {
-            int width = strip.Padding.Horizontal + 4, height = strip.Height;
+            int width = strip.Padding.Horizontal + 12, height = strip.Height;
             foreach (ToolStripItem item in strip.Items)
             {
                 Size size = item.GetPreferredSize(Size.Empty);
@@ -430,7 +457,7 @@ namespace DevExpress.XtraBars
                     view.TextImageRelation = TextImageRelation.ImageBeforeText;
                     view.Checked = item.Checked;
                     view.Tag = item;
-                    view.Click += (s, e) => Gallery.OnItemClick(item);
+                    view.Click += (s, e) => ribbon.OnViewClick(() => Gallery.OnItemClick(item));
                     view.MouseEnter += (s, e) => { if (item.HoverImage != null) view.Image = item.HoverImage; };
                     view.MouseLeave += (s, e) => view.Image = item.Image;
                     views.Add(view);

@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
@@ -174,8 +175,23 @@ namespace DevExpress.XtraGrid.Views.Base
                 view.ReadOnly = column.OptionsColumn.ReadOnly || !column.OptionsColumn.AllowEdit;
                 view.SortMode = SortAllowed ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
                 if (column.Width > 0) view.Width = column.Width;
+                view.DefaultCellStyle.Alignment = Alignment(column.AppearanceCell);
+                view.HeaderCell.Style.Alignment = Alignment(column.AppearanceHeader);
                 view.Tag = column;
                 grid.Columns.Add(view);
+            }
+        }
+
+        /// <summary>The horizontal alignment of the text options, when the appearance uses them.</summary>
+        private static DataGridViewContentAlignment Alignment(AppearanceObject appearance)
+        {
+            if (!appearance.Options.UseTextOptions) return DataGridViewContentAlignment.NotSet;
+            switch (appearance.TextOptions.HAlignment)
+            {
+                case HorzAlignment.Near: return DataGridViewContentAlignment.MiddleLeft;
+                case HorzAlignment.Center: return DataGridViewContentAlignment.MiddleCenter;
+                case HorzAlignment.Far: return DataGridViewContentAlignment.MiddleRight;
+                default: return DataGridViewContentAlignment.NotSet;
             }
         }
 

@@ -13,7 +13,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         public override string EditorTypeName { get { return "ComboBoxEdit"; } }
 
-        public Collection<object> Items { get; } = new Collection<object>();
+        public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
 
         public override void Assign(RepositoryItem item)
         {

@@ -87,6 +87,9 @@ namespace com.renterix.security {
 					log.AutoFlush = true;
 					log.Append = true;
 				}
+				// Mono's listener keeps writing to the file it has open when the name or location
+				// changes, so the open file is closed first.
+				else log.Close();
 				log.BaseFileName = logName;
 				// CustomLocation is only used when Location is Custom; otherwise the file goes to
 				// the user's application data folder instead of the given path.
