@@ -238,3 +238,40 @@ namespace DevExpress.LookAndFeel
     {
     }
 }
+
+// frmFirma, frmCertificados and frmVerificacionGlobal set these up between BeginInit and EndInit.
+namespace DevExpress.XtraEditors
+{
+    public partial class PanelControl : ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public partial class RepositoryItem : ISupportInitialize
+    {
+        void ISupportInitialize.BeginInit() { BeginUpdate(); }
+        void ISupportInitialize.EndInit() { EndUpdate(); }
+    }
+}
+
+namespace DevExpress.XtraTab
+{
+    public partial class XtraTabControl : ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
+
+namespace DevExpress.Utils
+{
+    public partial class ImageCollection : ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}

@@ -139,10 +139,11 @@ namespace com.renterix.security
          */
         public int GetIsDetached()
         {
-            // An envelope whose Sc is null counts as an error (-1), not as attached.
+            // An envelope whose Sc is null counts as an error (-1), not as attached. SignedCms.Detached
+            // only tells how it was built, so an envelope decoded without its content is detached too.
             if (IsDecode(pkcs7, MethodInfo.GetCurrentMethod()) && pkcs7.Sc != null)
             {
-                if (!pkcs7.Sc.Detached)
+                if (!pkcs7.Sc.Detached && pkcs7.Sc.ContentInfo.Content.Length > 0)
                     return 0;
 
                 return 1;
