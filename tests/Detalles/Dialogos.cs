@@ -1,0 +1,103 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Security.Tests.Programa;
+
+namespace Detalles.Tests
+{
+    /// <summary>
+    /// What the detail tests do on the program's dialogs beyond Ventana and Visor: open them as the user does and
+    /// wait for their loader, answer a save dialog, point VA.xml at a validation service.
+    /// </summary>
+    internal static class Dialogos
+    {
+        private const BindingFlags Miembros = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        /// <summary>
+        /// When a dialog of type T opens: raises its first activation (under Xvfb with no window manager Mono gives
+        /// no window the focus, so it never comes by itself), waits until its loader is done and runs accion.
+        /// </summary>
+        public static void AlCargarse<T>(Action<T> accion) where T : Form
+        {
+            Ventana.AlAbrirse<T>(dialogo =>
+            {
+                typeof(Form).GetMethod("OnActivated", Miembros).Invoke(dialogo, new object[] { EventArgs.Empty });
+                BackgroundWorker cargador = Ventana.Campo<BackgroundWorker>(dialogo, "back");
+                DateTime limite = DateTime.Now.AddSeconds(60);
+                do
+                {
+                    Ventana.Procesar();
+                }
+                while ((cargador.IsBusy || Application.OpenForms.OfType<AplicacionPreload.formPreload>().Any(f => f.Visible)) && DateTime.Now < limite);
+                try
+                {
+                    accion(dialogo);
+                }
+                finally
+                {
+                    dialogo.Close();
+                }
+            });
+        }
+
+        /// <summary>Double click on a cell of a grid, as the user does.</summary>
+        public static void DobleClic(DevExpress.XtraGrid.GridControl rejilla, int fila, string campo)
+        {
+            rejilla.CurrentCell = rejilla.Rows[fila].Cells.Cast<DataGridViewCell>().First(c => c.OwningColumn.DataPropertyName == campo);
+            typeof(Control).GetMethod("OnDoubleClick", Miembros).Invoke(rejilla, new object[] { EventArgs.Empty });
+            Ventana.Procesar();
+        }
+
+        /// <summary>When a save dialog shows, types the path and presses its accept button.</summary>
+        public static void AlGuardarEn(string path)
+        {
+            Timer reloj = new Timer();
+            reloj.Interval = 50;
+            reloj.Tick += (s, e) =>
+            {
+                Form dialogo = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.AcceptButton != null && Controles(f).OfType<ComboBox>().Any());
+                if (dialogo == null) return;
+                reloj.Stop();
+                reloj.Dispose();
+                Controles(dialogo).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                dialogo.AcceptButton.PerformClick();
+            };
+            reloj.Start();
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Controles(Control padre)
+        {
+            foreach (Control hijo in padre.Controls)
+            {
+                yield return hijo;
+                foreach (Control nieto in Controles(hijo)) yield return nieto;
+            }
+        }
+    }
+
+    /// <summary>
+    /// VA.xml beside the program with LDAP_HOST pointing at a validation service, put back as it was on Dispose.
+    /// </summary>
+    internal sealed class ServicioVA : IDisposable
+    {
+        private readonly string path = CarpetaDelPrograma.Ruta("VA.xml");
+        private readonly string original;
+
+        public ServicioVA(string url)
+        {
+            original = File.ReadAllText(path);
+            System.Xml.XmlDocument va = new System.Xml.XmlDocument();
+            va.LoadXml(original);
+            va.GetElementsByTagName("LDAP_HOST")[0].InnerText = url;
+            va.Save(path);
+        }
+
+        public void Dispose()
+        {
+            File.WriteAllText(path, original);
+        }
+    }
+}

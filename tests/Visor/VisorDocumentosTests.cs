@@ -1,0 +1,265 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using AxPDFtoolkitX;
+using com.renterix.security;
+using Container.Tests;
+using DevExpress.XtraEditors;
+using Leadtools.WinForms;
+using RENTERIX.ARQ.Controles.Office;
+using Security.Tests.Programa;
+using VisorEFirma;
+using Xunit;
+using Word = Microsoft.Office.Interop.Word;
+using Excel = Microsoft.Office.Interop.Excel;
+
+namespace VisorDocumentos.Tests
+{
+    /// <summary>
+    /// The document of the container shown by its viewer (CargarFicheroContenido), its pages and zoom, save, save
+    /// copy and print, and the copies with the signature footer, on a container of every kind the tests build.
+    /// </summary>
+    [Collection("Programa")]
+    public class VisorDocumentosTests
+    {
+        private readonly string carpeta = ContenedorPrueba.Carpeta();
+
+        private static DocumentoFirmado Documento(frmVisorEFirma ventana, string nombre)
+        {
+            return DocumentosPrueba.Campo<List<DocumentoFirmado>>(ventana, "docus").Single(d => d.NombreDocumento == nombre);
+        }
+
+        private static object Activo(frmVisorEFirma ventana)
+        {
+            return DocumentosPrueba.Campo<object>(ventana, "controlActivo");
+        }
+
+        /// <summary>The text the Office container shows of its document.</summary>
+        private static string TextoOffice(frmVisorEFirma ventana)
+        {
+            ContenedorOffice visor = DocumentosPrueba.Campo<ContenedorOffice>(ventana, "visorWord");
+            return visor.AxFramerControl.Controls.OfType<TextBox>().Single().Text;
+        }
+
+        [Fact]
+        public void CadaDocumentoSeMuestraEnSuVisorConSuContenido()
+        {
+            string contenedor = DocumentosPrueba.Contenedor(carpeta);
+            DocumentosPrueba.ConLicencias(() => Visor.ConFichero(contenedor, ventana =>
+            {
+                AxgtPDFViewerX pdf = DocumentosPrueba.Campo<AxgtPDFViewerX>(ventana, "pdfViewer");
+                RasterImageViewer imagen = DocumentosPrueba.Campo<RasterImageViewer>(ventana, "visorImagen");
+                ContenedorOffice office = DocumentosPrueba.Campo<ContenedorOffice>(ventana, "visorWord");
+                RichTextBox texto = DocumentosPrueba.Campo<RichTextBox>(ventana, "rtBox");
+                WebBrowser navegador = DocumentosPrueba.Campo<WebBrowser>(ventana, "wb");
+
+                Visor.ElegirEnGaleria(ventana, "contrato.pdf");
+                Assert.Same(pdf, Activo(ventana));
+                Assert.Equal((3, 1), (pdf.PDFDocument.GetPageCount(), pdf.PageNo));
+                Assert.Equal(" de 3", DocumentosPrueba.Campo<LabelControl>(ventana, "labTotalPagPDF").Text);
+
+                Visor.ElegirEnGaleria(ventana, "plano.tif");
+                Assert.Same(imagen, Activo(ventana));
+                Assert.Equal((2, 1), (imagen.Image.PageCount, imagen.Image.Page));
+
+                Visor.ElegirEnGaleria(ventana, "carta.docx");
+                Assert.Same(office, Activo(ventana));
+                Assert.IsAssignableFrom<Word.Document>(office.AxFramerControl.ActiveDocument);
+                Assert.StartsWith("Carta de pago", TextoOffice(ventana));
+
+                Visor.ElegirEnGaleria(ventana, "cuotas.xlsx");
+                Assert.Same(office, Activo(ventana));
+                Assert.IsAssignableFrom<Excel.Workbook>(office.AxFramerControl.ActiveDocument);
+                Assert.Contains("Cuotas", TextoOffice(ventana));
+
+                Visor.ElegirEnGaleria(ventana, "nota.rtf");
+                Assert.Same(texto, Activo(ventana));
+                Assert.StartsWith("Nota enriquecida", texto.Text);
+
+                Visor.ElegirEnGaleria(ventana, "anexo.txt");
+                Assert.Same(texto, Activo(ventana));
+                Assert.StartsWith("Anexo de texto", texto.Text);
+
+                // Mono's browser renders nothing: what the viewer gives it is the file it shows.
+                Visor.ElegirEnGaleria(ventana, "leasing.xml");
+                Assert.Same(navegador, Activo(ventana));
+                string html = Documento(ventana, "leasing.xml").PathDocumentoPieFirma;
+                Assert.Equal(CarpetaDelPrograma.Ruta("EDOC"), Path.GetDirectoryName(html.Replace('\\', '/')));
+                string resultado = File.ReadAllText(html.Replace('\\', '/'));
+                Assert.Contains("<title>Contrato de arrendamiento financiero (leasing)</title>", resultado);
+                Assert.Contains("L-2024-0077", resultado);
+                Assert.Contains("Transportes Ibarra SL", resultado);
+
+                foreach (string nombre in new[] { "foto.png", "aviso.html", "datos.dat" })
+                {
+                    Visor.ElegirEnGaleria(ventana, nombre);
+                    Assert.Same(navegador, Activo(ventana));
+                    Assert.True(navegador.Visible);
+                    Assert.Equal(Documento(ventana, nombre).PathDocumento, Documento(ventana, nombre).PathDocumentoPieFirma);
+                }
+
+                // A file of a zip in the container: its entry of the drop-down shows it by its extension.
+                DevExpress.XtraBars.BarButtonItem zip = (DevExpress.XtraBars.BarButtonItem)DocumentosPrueba.Campo<DevExpress.XtraBars.Ribbon.RibbonPageGroup>(ventana, "ribbonPageGroupDocumentosZip").ItemLinks.Single().Item;
+                ((DevExpress.XtraBars.PopupMenu)zip.DropDownControl).ItemLinks.Single().Item.PerformClick();
+                Visor.EsperarCarga(ventana);
+                Assert.Same(texto, Activo(ventana));
+                Assert.StartsWith("Nota del zip", texto.Text);
+            }));
+        }
+
+        [Fact]
+        public void LosBotonesDelPdfMuevenLaPaginaYElZoom_YSinLicenciaElVisorLaRechaza()
+        {
+            string contenedor = DocumentosPrueba.Contenedor(carpeta);
+            DocumentosPrueba.ConLicencias(() => Visor.ConFichero(contenedor, ventana =>
+            {
+                AxgtPDFViewerX pdf = DocumentosPrueba.Campo<AxgtPDFViewerX>(ventana, "pdfViewer");
+                TextEdit pagina = DocumentosPrueba.Campo<TextEdit>(ventana, "txtPag");
+                Visor.ElegirEnGaleria(ventana, "contrato.pdf");
+
+                Pulsar(ventana, "btnSiguientePDF");
+                Assert.Equal((2, "2"), (pdf.PageNo, pagina.Text));
+                Pulsar(ventana, "btnUiltmaPagina");
+                Assert.Equal((3, "3"), (pdf.PageNo, pagina.Text));
+                Assert.False(DocumentosPrueba.Campo<SimpleButton>(ventana, "btnSiguientePDF").Enabled);
+                Pulsar(ventana, "btnAtras");
+                Assert.Equal(2, pdf.PageNo);
+                Pulsar(ventana, "btnPrimeraPagina");
+                Assert.Equal((1, "1"), (pdf.PageNo, pagina.Text));
+                Assert.False(DocumentosPrueba.Campo<SimpleButton>(ventana, "btnAtras").Enabled);
+
+                pagina.Text = "3";
+                DocumentosPrueba.Llamar(ventana, "txtPag_KeyUp", pagina, new KeyEventArgs(Keys.Enter));
+                Assert.Equal(3, pdf.PageNo);
+                DocumentosPrueba.Llamar(ventana, "pdfViewer_PreviewKeyDown", pdf, new PreviewKeyDownEventArgs(Keys.Home));
+                Assert.Equal(1, pdf.PageNo);
+
+                Pulsar(ventana, "btnZoomMas");
+                Assert.Equal(110, pdf.Zoom);
+                Pulsar(ventana, "btnZoomMenos");
+                Pulsar(ventana, "btnZoomMenos");
+                Assert.Equal(90, pdf.Zoom);
+            }));
+
+            // Without a licence the program's own document refuses to load the PDF it is to show.
+            Visor.ConFichero(contenedor, ventana =>
+            {
+                int indice = DocumentosPrueba.Campo<List<DocumentoFirmado>>(ventana, "docus").FindIndex(d => d.NombreDocumento == "contrato.pdf");
+                LicenseException rechazo = Assert.Throws<LicenseException>(() => DocumentosPrueba.Llamar(ventana, "CargarFicheroContenido", indice));
+                Assert.Contains("PDFtoolkit is not licensed", rechazo.Message);
+                Assert.Equal(0, DocumentosPrueba.Campo<AxgtPDFViewerX>(ventana, "pdfViewer").PageNo);
+            });
+        }
+
+        private static void Pulsar(frmVisorEFirma ventana, string boton)
+        {
+            DocumentosPrueba.Campo<SimpleButton>(ventana, boton).PerformClick();
+            Ventana.Procesar();
+        }
+
+        [Fact]
+        public void GuardarYGuardarCopiaEscribenLosFicheros_EImprimirLlegaALaImpresionDeCadaTipo()
+        {
+            string contenedor = DocumentosPrueba.Contenedor(carpeta);
+            string antes = Environment.GetEnvironmentVariable("PATH");
+            string lp = FicherosOffice.LpQueAnota(carpeta);
+            try
+            {
+                DocumentosPrueba.ConLicencias(() => Visor.ConFichero(contenedor, ventana =>
+                {
+                    Visor.ElegirEnGaleria(ventana, "anexo.txt");
+                    string guardado = Path.Combine(carpeta, "guardado.TXT");
+                    DocumentosPrueba.AlAbrirseElDialogoDeFichero(guardado);
+                    Pulsar(ventana, "btnGuardar");
+                    Assert.Equal("Anexo de texto", File.ReadAllText(guardado));
+
+                    string copia = Path.Combine(carpeta, "copia.ERENTERIX");
+                    DocumentosPrueba.AlAbrirseElDialogoDeFichero(copia);
+                    Ventana.Pulsar(ventana, "barButtonGuardarCopia");
+                    Assert.Equal(File.ReadAllBytes(contenedor), File.ReadAllBytes(copia));
+
+                    // Each kind reaches its own print call. (Mono refuses to print where no printer is installed:
+                    // the refusal then comes from inside that call.)
+                    Visor.ElegirEnGaleria(ventana, "nota.rtf");
+                    DocumentosPrueba.AlAbrirseElDialogo<PrintDialog>((dialogo, formulario) => Aceptar(formulario));
+                    Imprimir(ventana, "RichTextBoxLink.PrintDlg");
+
+                    Visor.ElegirEnGaleria(ventana, "plano.tif");
+                    DocumentosPrueba.AlAbrirseElDialogo<PrintDialog>((dialogo, formulario) => Aceptar(formulario));
+                    Imprimir(ventana, "PrintDocument.Print");
+
+                    Visor.ElegirEnGaleria(ventana, "carta.docx");
+                    DocumentosPrueba.AlAbrirseElDialogo<PrintDialog>((dialogo, formulario) => Aceptar(formulario));
+                    Imprimir(ventana, "ImprimirDocumentoWord");
+                    Assert.EndsWith("-t " + Path.GetFileName(Documento(ventana, "carta.docx").PathDocumentoPieFirma.Replace('\\', '/')), File.ReadAllLines(lp).Last());
+
+                    Visor.ElegirEnGaleria(ventana, "contrato.pdf");
+                    Imprimir(ventana, "PrintDoc");
+                }));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", antes);
+            }
+        }
+
+        /// <summary>Presses Print; where Mono finds no printer, the refusal must come from within the expected call.</summary>
+        private static void Imprimir(frmVisorEFirma ventana, string llamada)
+        {
+            try
+            {
+                Pulsar(ventana, "btnImprimir");
+            }
+            catch (InvalidPrinterException sinImpresora)
+            {
+                Assert.Contains(llamada, sinImpresora.StackTrace);
+            }
+        }
+
+        private static void Aceptar(Form dialogo)
+        {
+            Todos(dialogo).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+        }
+
+        private static IEnumerable<Control> Todos(Control control)
+        {
+            foreach (Control hijo in control.Controls)
+            {
+                yield return hijo;
+                foreach (Control nieto in Todos(hijo)) yield return nieto;
+            }
+        }
+
+        [Fact]
+        public void LaCopiaConPieDeUnTextoYDeUnPdfLlevaElPieDeFirma()
+        {
+            byte[] pdf = ContenedorPrueba.Pdf("Contrato de leasing");
+            byte[] texto = Encoding.UTF8.GetBytes("Anexo de texto");
+            Dictionary<string, byte[]> entradas = new Dictionary<string, byte[]>();
+            ContenedorPrueba.AnadirDocumento(entradas, "anexo.txt", texto, ContenedorPrueba.Firma(texto, true, false));
+            ContenedorPrueba.AnadirDocumento(entradas, "contrato.pdf", pdf, ContenedorPrueba.Firma(pdf, true, false));
+            string contenedor = ContenedorPrueba.Escribir(carpeta, "pie.eRENTERIX", ContenedorPrueba.Zip(entradas));
+            DocumentosPrueba.ConLicencias(() => Visor.ConFichero(contenedor, ventana =>
+            {
+                string pieTexto = File.ReadAllText(Documento(ventana, "anexo.txt").PathDocumentoPieFirma.Replace('\\', '/'));
+                Assert.StartsWith("Anexo de texto", pieTexto);
+                Assert.Contains("Firma correcta :Firmante Prueba", pieTexto);
+                Assert.Contains("Sello de tiempo: ", pieTexto);
+
+                string piePdf = Documento(ventana, "contrato.pdf").PathDocumentoPieFirma.Replace('\\', '/');
+                Assert.NotEqual(Documento(ventana, "contrato.pdf").PathDocumento, piePdf);
+                using (UglyToad.PdfPig.PdfDocument leido = UglyToad.PdfPig.PdfDocument.Open(piePdf))
+                {
+                    string pagina = leido.GetPage(1).Text;
+                    Assert.Contains("Contrato de leasing", pagina);
+                    Assert.Contains("Firma correcta :Firmante Prueba", pagina);
+                }
+            }));
+        }
+    }
+}
