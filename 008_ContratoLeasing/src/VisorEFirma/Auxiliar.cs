@@ -150,27 +150,11 @@ namespace com.renterix.security
                 return false;
             }
             string texto = fecha.Trim();
-            string[] formatosAsn1 = { "yyyyMMddHHmmss", "yyyyMMddHHmmss.FFFFFFF", "yyMMddHHmmss", "yyMMddHHmm" };
-            string cuerpo = texto;
-            TimeSpan desfase = TimeSpan.Zero;
-            if (cuerpo.EndsWith("Z"))
+            // La biblioteca da sus fechas como GeneralizedTime en UTC, "yyyyMMddHHmmss[.fff]Z".
+            long digitos;
+            if (texto.EndsWith("Z") && texto.Length >= 15 && long.TryParse(texto.Substring(0, 14), NumberStyles.None, CultureInfo.InvariantCulture, out digitos))
             {
-                cuerpo = cuerpo.Substring(0, cuerpo.Length - 1);
-            }
-            else if (cuerpo.Length > 5 && (cuerpo[cuerpo.Length - 5] == '+' || cuerpo[cuerpo.Length - 5] == '-'))
-            {
-                int horas, minutos;
-                if (int.TryParse(cuerpo.Substring(cuerpo.Length - 4, 2), out horas) && int.TryParse(cuerpo.Substring(cuerpo.Length - 2), out minutos))
-                {
-                    desfase = new TimeSpan(horas, minutos, 0);
-                    if (cuerpo[cuerpo.Length - 5] == '-') desfase = desfase.Negate();
-                    cuerpo = cuerpo.Substring(0, cuerpo.Length - 5);
-                }
-            }
-            DateTime utc;
-            if (DateTime.TryParseExact(cuerpo, formatosAsn1, CultureInfo.InvariantCulture, DateTimeStyles.None, out utc))
-            {
-                valor = DateTime.SpecifyKind(utc - desfase, DateTimeKind.Utc).ToLocalTime();
+                valor = DateTime.SpecifyKind(AuxFunctions.DateTimeFromString(texto), DateTimeKind.Utc).ToLocalTime();
                 return true;
             }
             if (DateTime.TryParse(texto, CultureInfo.CurrentCulture, DateTimeStyles.None, out valor) ||
