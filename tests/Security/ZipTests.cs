@@ -59,9 +59,7 @@ namespace Security.Tests
             List<string> entries = Entries(zip);
             Assert.Equal(4, entries.Count);
             Assert.Equal(new[] { "a.txt", "b.txt", "docs/" }, entries.Take(3));
-            // The folder's file goes under the folder entry (Mono lists it with a '/' that the
-            // entry name keeps).
-            Assert.True(entries[3].StartsWith("docs/") && entries[3].EndsWith("c.txt"), entries[3]);
+            Assert.Equal("docs/c.txt", entries[3]);
             Assert.Equal(1, zipImp.RemoveFileFromZip(zip, "a.txt"));
             Assert.Equal(new[] { "b.txt", "docs/" }, Entries(zip).Take(2));
         }
@@ -77,8 +75,8 @@ namespace Security.Tests
             ZipImp zipImp = new ZipImp();
             Assert.Equal(-1, zipImp.ExtractZip(missing, Path.Combine(dir, "destino")));
             Assert.Equal(-1, zipImp.AddFiletoZip(missing, dir + "\\a.txt"));
-            // Without a backslash there is no entry name.
-            Assert.Equal(-1, zipImp.CreateZipFromFile(zip, Path.Combine(dir, "a.txt")));
+            // Without a folder there is no entry name.
+            Assert.Equal(-1, zipImp.CreateZipFromFile(zip, "a.txt"));
             Assert.Equal(1, zipImp.CreateZipFromFile(zip, dir + "\\a.txt"));
             Assert.Equal(-1, zipImp.RemoveFileFromZip(zip, "otro.txt"));
         }

@@ -2167,10 +2167,9 @@ namespace VisorEFirma
 
             if (ComienzaConAtributo(path, "RBM-Contrato-Renting"))
             {
-                // Renting and cancellation documents are checked against the leasing schema, so a
-                // root that passes the name test but not that schema falls through to the next
-                // checks.
-                serializador = new System.Xml.Serialization.XmlSerializer(typeof(ContratoLeasing.RBMContratoLeasing));
+                // A root that passes the name test but not the renting schema falls through to the
+                // next checks; cancellation documents are checked against the leasing schema.
+                serializador = new System.Xml.Serialization.XmlSerializer(typeof(ContratoRenting.RBMContratoRenting));
                 doc = System.Xml.XmlReader.Create(path, settings);
                 if (serializador.CanDeserialize(doc))
                 {

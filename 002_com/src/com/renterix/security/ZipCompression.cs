@@ -19,7 +19,7 @@ namespace com.renterix.security {
 
         public static void CreateZipFromFile(string zipFileName, string fileName) {
             // Only the file name is used as the entry name, so the file lands at the archive root.
-            // A path with no backslash gives an empty name and is rejected with 110001.
+            // A path with no backslash or slash gives an empty name and is rejected with 110001.
             string nombFic = NombreElemento(fileName);
             if (nombFic == string.Empty)
                 throw new System.ArgumentException(Literales._110001(fileName));
@@ -90,12 +90,11 @@ namespace com.renterix.security {
         /// <param name="dirfichero"></param>
         /// <returns></returns>
         private static string NombreElemento(string dirfichero) {
-            // Returns the text after the last backslash, for example "C:\docs\a.pdf" gives
-            // "a.pdf". A path with no backslash, including one that uses only forward slashes,
-            // gives an empty string.
+            // Returns the text after the last backslash or slash, for example "C:\docs\a.pdf" gives
+            // "a.pdf". A path with neither gives an empty string.
             int end = -1;
             for (int i = dirfichero.Length - 1; i >= 0; i--) {
-                if (dirfichero[i] == '\\') {
+                if (dirfichero[i] == '\\' || dirfichero[i] == '/') {
                     end = i;
                     break;
                 }
