@@ -1,4 +1,5 @@
 // Stand-in for Leadtools.RasterImage: the pages of an image file as bitmaps, and the current page.
+// An image with no pages (loaded while locked) stays on page 0.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -16,11 +17,12 @@ namespace Leadtools
     public class RasterImage
     {
         private readonly List<Bitmap> pages;
-        private int page = 1;
+        private int page;
 
         internal RasterImage(List<Bitmap> pages)
         {
             this.pages = pages;
+            page = Math.Min(1, pages.Count);
         }
 
         public int PageCount
@@ -36,6 +38,10 @@ namespace Leadtools
             get { return page; }
             set
             {
+                if (PageCount == 0)
+                {
+                    return;
+                }
                 if (value < 1 || value > PageCount)
                 {
                     throw new ArgumentOutOfRangeException(nameof(Page), value, "The image has " + PageCount + " pages.");

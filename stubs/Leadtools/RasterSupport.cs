@@ -1,8 +1,8 @@
 // Stand-in for Leadtools.RasterSupport, the LEADTOOLS unlock check. No key is valid for the
-// stand-in, so Unlock leaves each kind locked and the locked work throws a LicenseException; only a
-// test's own call (UnlockForTests) unlocks a kind.
+// stand-in, so Unlock leaves each kind locked and the locked work is refused without breaking its
+// host (an image with no pages, nothing saved, a notice in the viewer); only a test's own call
+// (UnlockForTests) unlocks a kind.
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Runtime.CompilerServices;
 
 [assembly: InternalsVisibleTo("Security.Tests")]
@@ -40,14 +40,13 @@ namespace Leadtools
             }
         }
 
-        internal static void Require(RasterSupportType type, string work)
+        internal const string Notice = "LEADTOOLS is locked: unlock it with a valid key to show images.";
+
+        internal static bool IsUnlocked(RasterSupportType type)
         {
             lock (unlocked)
             {
-                if (!unlocked.Contains(type))
-                {
-                    throw new LicenseException(typeof(RasterSupport), null, "LEADTOOLS " + type + " is locked: " + work + " needs it unlocked with a valid key.");
-                }
+                return unlocked.Contains(type);
             }
         }
     }

@@ -1,7 +1,7 @@
 // Stand-in for the PDFtoolkit licence check and for the OLE client site link of its COM objects.
-// No key is valid for the stand-in: ActivateLicense always refuses, and the licensed work throws a
-// LicenseException. Only a test's own call (GrantForTests, GrantAllForTests) puts objects into the licensed state.
-using System.ComponentModel;
+// No key is valid for the stand-in: ActivateLicense always refuses, and while unlicensed the objects
+// refuse their work without breaking their host (no pages, nothing written, a notice in the viewer).
+// Only a test's own call (GrantAllForTests) puts objects into the licensed state.
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
@@ -9,15 +9,11 @@ using System.Windows.Forms;
 
 namespace PDFtoolkitX
 {
-    internal sealed class Licence
+    internal static class Licence
     {
-        private static bool allGranted;
-        private bool granted;
+        internal const string Notice = "PDFtoolkit is not licensed: activate its licence with a valid key to show documents.";
 
-        internal void GrantForTests()
-        {
-            granted = true;
-        }
+        private static bool allGranted;
 
         /// <summary>
         /// Puts every object, also those the program makes for itself, into the licensed state, or back.
@@ -27,12 +23,9 @@ namespace PDFtoolkitX
             allGranted = grant;
         }
 
-        internal void Require(object component, string work)
+        internal static bool Granted
         {
-            if (!granted && !allGranted)
-            {
-                throw new LicenseException(component.GetType(), component, "PDFtoolkit is not licensed: " + work + " needs a licence activated with a valid key.");
-            }
+            get { return allGranted; }
         }
     }
 

@@ -1,5 +1,6 @@
 // Stand-in for the PDFtoolkit document COM object (gtPDFDocumentX): it loads a PDF file, counts and
 // measures its pages, writes text on them and saves the file, handing the PDF work to PdfSharpCore.
+// Unlicensed, it loads no pages, and writing text and saving do nothing.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -24,7 +25,6 @@ namespace PDFtoolkitX
         private static readonly Regex fontTag = new Regex("^\\s*<Font(?<attributes>[^>]*)>(?<text>.*)</Font>\\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         private static readonly Regex attribute = new Regex("(?<name>\\w+)\\s*=\\s*(?:\"(?<value>[^\"]*)\"|(?<value>[^\\s\"]+))");
 
-        internal readonly Licence Licence = new Licence();
         private PdfDocument document;
 
         public bool ActivateLicense(string LicenseKey)
@@ -39,8 +39,12 @@ namespace PDFtoolkitX
 
         public void LoadFromFile(string FileName)
         {
-            Licence.Require(this, "loading a document");
             ResetDocument();
+            // Unlicensed, the document loads no pages.
+            if (!Licence.Granted)
+            {
+                return;
+            }
             document = PdfReader.Open(new MemoryStream(File.ReadAllBytes(FileName)), PdfDocumentOpenMode.Modify);
         }
 
@@ -80,7 +84,10 @@ namespace PDFtoolkitX
         /// </summary>
         public void TextOutOnPage(string Text, string PageRange, double X, double Y)
         {
-            Licence.Require(this, "writing text");
+            if (!Licence.Granted)
+            {
+                return;
+            }
             string face = "Arial";
             double size = 10;
             Color color = Color.Black;
@@ -151,7 +158,10 @@ namespace PDFtoolkitX
 
         public void SaveToFile(string FileName)
         {
-            Licence.Require(this, "saving a document");
+            if (!Licence.Granted)
+            {
+                return;
+            }
             if (document == null)
             {
                 throw new InvalidOperationException("No document is loaded.");

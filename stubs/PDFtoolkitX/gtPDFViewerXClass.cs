@@ -1,6 +1,7 @@
 // Stand-in for the PDFtoolkit viewer's COM object, the one AxgtPDFViewerX hosts (its CLSID). It
 // keeps the viewer's settings and really tracks the pages and zoom of the document it shows; as a
-// stand-in for a renderer it draws no page.
+// stand-in for a renderer it draws no page. Unlicensed, it shows a one-line notice instead, and its
+// navigation, zoom and printing do nothing.
 using System;
 using System.Drawing.Printing;
 using System.Runtime.InteropServices;
@@ -15,8 +16,8 @@ namespace PDFtoolkitX
     {
         private static int lastId;
 
-        internal readonly Licence Licence = new Licence();
         private Control site;
+        private Label notice;
         private bool active;
         private int pageNo;
         private float zoom = 100;
@@ -29,6 +30,9 @@ namespace PDFtoolkitX
         void IOleObject.SetClientSite(Control site)
         {
             this.site = site;
+            notice = new Label { Text = Licence.Notice, Dock = DockStyle.Top, AutoSize = true };
+            site.Controls.Add(notice);
+            Refresh();
         }
 
         public bool ActivateLicense(string LicenseKey)
@@ -44,17 +48,21 @@ namespace PDFtoolkitX
         }
 
         /// <summary>
-        /// Activating shows the document from its first page; it needs the licence and a loaded
-        /// document.
+        /// Activating shows the document from its first page; it needs a loaded document. Unlicensed,
+        /// the viewer stays inactive.
         /// </summary>
         public bool Active
         {
             get { return active; }
             set
             {
+                if (value && !Licence.Granted)
+                {
+                    Refresh();
+                    return;
+                }
                 if (value)
                 {
-                    Licence.Require(this, "showing a document");
                     if (PageCount == 0)
                     {
                         throw new InvalidOperationException("The viewer has no loaded PDFDocument to show.");
@@ -87,7 +95,10 @@ namespace PDFtoolkitX
         /// </summary>
         public void GoToPage(int APageNo)
         {
-            Licence.Require(this, "page navigation");
+            if (!Licence.Granted)
+            {
+                return;
+            }
             if (!active)
             {
                 throw new InvalidOperationException("The viewer is not active.");
@@ -124,6 +135,10 @@ namespace PDFtoolkitX
             get { return zoom; }
             set
             {
+                if (!Licence.Granted)
+                {
+                    return;
+                }
                 zoom = Math.Max(1, value);
                 Refresh();
             }
@@ -151,7 +166,10 @@ namespace PDFtoolkitX
         /// </summary>
         public void PrintDoc()
         {
-            Licence.Require(this, "printing");
+            if (!Licence.Granted)
+            {
+                return;
+            }
             if (!active)
             {
                 throw new InvalidOperationException("The viewer is not active.");
@@ -166,6 +184,10 @@ namespace PDFtoolkitX
 
         public void Refresh()
         {
+            if (notice != null)
+            {
+                notice.Visible = !Licence.Granted;
+            }
             site?.Invalidate();
         }
 

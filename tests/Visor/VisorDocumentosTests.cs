@@ -113,7 +113,7 @@ namespace VisorDocumentos.Tests
         }
 
         [Fact]
-        public void LosBotonesDelPdfMuevenLaPaginaYElZoom_YSinLicenciaElVisorLaRechaza()
+        public void LosBotonesDelPdfMuevenLaPaginaYElZoom()
         {
             string contenedor = DocumentosPrueba.Contenedor(carpeta);
             DocumentosPrueba.ConLicencias(() => Visor.ConFichero(contenedor, ventana =>
@@ -145,14 +145,52 @@ namespace VisorDocumentos.Tests
                 Pulsar(ventana, "btnZoomMenos");
                 Assert.Equal(90, pdf.Zoom);
             }));
+        }
 
-            // Without a licence the program's own document refuses to load the PDF it is to show.
+        [Fact]
+        public void SinLicenciaElPdfYElTiffMuestranSuAvisoYLaVentanaSigue()
+        {
+            string contenedor = DocumentosPrueba.Contenedor(carpeta);
             Visor.ConFichero(contenedor, ventana =>
             {
-                int indice = DocumentosPrueba.Campo<List<DocumentoFirmado>>(ventana, "docus").FindIndex(d => d.NombreDocumento == "contrato.pdf");
-                LicenseException rechazo = Assert.Throws<LicenseException>(() => DocumentosPrueba.Llamar(ventana, "CargarFicheroContenido", indice));
-                Assert.Contains("PDFtoolkit is not licensed", rechazo.Message);
-                Assert.Equal(0, DocumentosPrueba.Campo<AxgtPDFViewerX>(ventana, "pdfViewer").PageNo);
+                AxgtPDFViewerX pdf = DocumentosPrueba.Campo<AxgtPDFViewerX>(ventana, "pdfViewer");
+                RasterImageViewer imagen = DocumentosPrueba.Campo<RasterImageViewer>(ventana, "visorImagen");
+
+                Visor.ElegirEnGaleria(ventana, "contrato.pdf");
+                Assert.DoesNotContain(Application.OpenForms.OfType<AplicacionPreload.formPreload>(), f => f.Visible);
+                Assert.True(ventana.Enabled);
+                Assert.Same(pdf, Activo(ventana));
+                Assert.Equal((0, 0), (pdf.PDFDocument.GetPageCount(), pdf.PageNo));
+                Assert.Contains(pdf.Controls.OfType<Label>(), l => l.Visible && l.Text.StartsWith("PDFtoolkit is not licensed"));
+                Pulsar(ventana, "btnSiguientePDF");
+                Pulsar(ventana, "btnZoomMas");
+                Assert.Equal((0, 100f), (pdf.PageNo, pdf.Zoom));
+
+                Visor.ElegirEnGaleria(ventana, "plano.tif");
+                Assert.Same(imagen, Activo(ventana));
+                Assert.Equal((0, 0), (imagen.Image.PageCount, imagen.Image.Page));
+                Assert.Contains(imagen.Controls.OfType<Label>(), l => l.Visible && l.Text.StartsWith("LEADTOOLS is locked"));
+
+                Visor.ElegirEnGaleria(ventana, "anexo.txt");
+                Assert.StartsWith("Anexo de texto", DocumentosPrueba.Campo<RichTextBox>(ventana, "rtBox").Text);
+                Assert.Equal(1, Visor.Firmas(ventana).Rows.Count);
+            });
+        }
+
+        [Fact]
+        public void UnContratoDeRentingSeMuestraConLaHojaDeRenting()
+        {
+            byte[] renting = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"UTF-8\"?>\r\n<RBM-Contrato-Renting Version=\"3.0.0\">" +
+                "<Numero_Contrato>R-2024-0012</Numero_Contrato></RBM-Contrato-Renting>");
+            Dictionary<string, byte[]> entradas = new Dictionary<string, byte[]>();
+            ContenedorPrueba.AnadirDocumento(entradas, "renting.xml", renting, ContenedorPrueba.Firma(renting, true, false));
+            string contenedor = ContenedorPrueba.Escribir(carpeta, "renting.eRENTERIX", ContenedorPrueba.Zip(entradas));
+            Visor.ConFichero(contenedor, ventana =>
+            {
+                Assert.Same(DocumentosPrueba.Campo<WebBrowser>(ventana, "wb"), Activo(ventana));
+                string html = File.ReadAllText(Documento(ventana, "renting.xml").PathDocumentoPieFirma.Replace('\\', '/'));
+                Assert.Contains("<title>Contrato de arrendamiento de bienes muebles (renting)</title>", html);
+                Assert.Contains("R-2024-0012", html);
             });
         }
 

@@ -1,5 +1,6 @@
 // Stand-in for Leadtools.Codecs.RasterCodecs: loads every page of an image file and saves the
-// current page as TIFF, through System.Drawing. Both need the kernel unlocked.
+// current page as TIFF, through System.Drawing. Locked, it loads an image with no pages and saves
+// nothing.
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -12,7 +13,10 @@ namespace Leadtools.Codecs
     {
         public RasterImage Load(string fileName)
         {
-            RasterSupport.Require(RasterSupportType.Kernel, "loading an image");
+            if (!RasterSupport.IsUnlocked(RasterSupportType.Kernel))
+            {
+                return new RasterImage(new List<Bitmap>());
+            }
             using (Image file = Image.FromStream(new MemoryStream(File.ReadAllBytes(fileName))))
             {
                 List<Bitmap> pages = new List<Bitmap>();
@@ -35,7 +39,10 @@ namespace Leadtools.Codecs
         /// </summary>
         public void Save(RasterImage image, string fileName, RasterImageFormat format, int bitsPerPixel)
         {
-            RasterSupport.Require(RasterSupportType.Kernel, "saving an image");
+            if (!RasterSupport.IsUnlocked(RasterSupportType.Kernel))
+            {
+                return;
+            }
             ImageCodecInfo tiff = ImageCodecInfo.GetImageEncoders().First(c => c.FormatID == ImageFormat.Tiff.Guid);
             EncoderParameters parameters = new EncoderParameters(1);
             parameters.Param[0] = new EncoderParameter(Encoder.ColorDepth, (long)bitsPerPixel);

@@ -1,5 +1,5 @@
 // Stand-in for Leadtools.WinForms.RasterImageViewer: a scrolling panel that draws the current page of
-// its image at ScaleFactor.
+// its image at ScaleFactor, or, while LEADTOOLS is locked, a one-line notice.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -10,11 +10,13 @@ namespace Leadtools.WinForms
     {
         private RasterImage image;
         private double scaleFactor = 1;
+        private readonly Label notice = new Label { Text = RasterSupport.Notice, Dock = DockStyle.Top, AutoSize = true, Visible = false };
 
         public RasterImageViewer()
         {
             AutoScroll = true;
             DoubleBuffered = true;
+            Controls.Add(notice);
         }
 
         public RasterImage Image
@@ -62,14 +64,15 @@ namespace Leadtools.WinForms
 
         private void ImageChanged(object sender, EventArgs e)
         {
-            AutoScrollMinSize = image == null ? Size.Empty : ScaledSize;
+            notice.Visible = image != null && !RasterSupport.IsUnlocked(RasterSupportType.Kernel);
+            AutoScrollMinSize = image == null || image.PageCount == 0 ? Size.Empty : ScaledSize;
             Invalidate();
         }
 
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            if (image != null)
+            if (image != null && image.PageCount > 0)
             {
                 e.Graphics.DrawImage(image.CurrentPage, new Rectangle(AutoScrollPosition, ScaledSize));
             }
