@@ -12,12 +12,12 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
-using Security.Tests;
+using Security.Tests.Security;
 using Security.Tests.Programa;
 using VisorEFirma;
 using Xunit;
 
-namespace Container.Tests
+namespace Security.Tests.Container
 {
     /// <summary>
     /// Opening signed containers in the main window, as the user does: from the command line, the
@@ -27,7 +27,7 @@ namespace Container.Tests
     [Collection("Programa")]
     public class AbrirContenedorTests
     {
-        private readonly string carpeta = ContenedorPrueba.Carpeta();
+        private readonly string carpeta = TestPki.TempDir();
 
         /// <summary>
         /// A container with a good signature (time stamp and OCSP answer), a document changed after
@@ -43,13 +43,13 @@ namespace Container.Tests
             ContenedorPrueba.AnadirDocumento(entradas, "bueno.txt", bueno, ContenedorPrueba.Firma(bueno, true, true));
             ContenedorPrueba.AnadirDocumento(entradas, "alterado.txt", alterado, ContenedorPrueba.Firma(Encoding.UTF8.GetBytes("Contrato original"), true, true));
             ContenedorPrueba.AnadirDocumento(entradas, "sinsello.txt", texto, ContenedorPrueba.Firma(texto, false, false));
-            return ContenedorPrueba.Escribir(carpeta, "firmas.eRENTERIX", ContenedorPrueba.Zip(entradas));
+            return TestPki.Write(carpeta, "firmas.eRENTERIX", ContenedorPrueba.Zip(entradas));
         }
 
         [Fact]
-        public void FromTheCommandLine_TheDocumentsFillTheGallery_AndTheInnerZipTheDropDown()
+        public void DesdeLaLineaDeOrdenesLosDocumentosLlenanLaGaleriaYElZipInteriorElDesplegable()
         {
-            string path = ContenedorPrueba.Escribir(carpeta, "completo.eRENTERIX", ContenedorPrueba.ContenedorCompleto());
+            string path = TestPki.Write(carpeta, "completo.eRENTERIX", ContenedorPrueba.ContenedorCompleto());
             Visor.ConFichero(path, ventana =>
             {
                 Assert.Equal(new[] { "anexo.txt", "contrato.pdf" }, Visor.Galeria(ventana));
@@ -62,13 +62,13 @@ namespace Container.Tests
         }
 
         [Fact]
-        public void TheOpenDialogAndDragAndDropOpenTheChosenFile()
+        public void ElDialogoDeAbrirYArrastrarYSoltarAbrenElFicheroElegido()
         {
             string contenedor = ContenedorFirmas();
-            string firma = ContenedorPrueba.Escribir(carpeta, "suelta.pk7", TestPki.Pkcs7(Encoding.UTF8.GetBytes("Firmado"), true));
-            Visor.Con(() => new frmVisorEFirma(), ventana =>
+            string firma = TestPki.Write(carpeta, "suelta.pk7", TestPki.Pkcs7(Encoding.UTF8.GetBytes("Firmado"), true));
+            Ventana.Con(() => new frmVisorEFirma(), ventana =>
             {
-                Visor.AlAbrirseElDialogo(ventana, contenedor);
+                Ventana.AlAbrirseElDialogoDeFichero(contenedor);
                 Ventana.Pulsar(ventana, "ctrlSeleccionarFichero");
                 Visor.EsperarCarga(ventana);
                 Assert.Equal(new[] { "alterado.txt", "bueno.txt", "sinsello.txt" }, Visor.Galeria(ventana));
@@ -80,7 +80,7 @@ namespace Container.Tests
         }
 
         [Fact]
-        public void TheSignatureGridShowsSignerAndTheThreeChecksOfEachSignature()
+        public void LaRejillaDeFirmasMuestraElFirmanteYLasTresComprobacionesDeCadaFirma()
         {
             Visor.ConFichero(ContenedorFirmas(), ventana =>
             {
@@ -104,7 +104,7 @@ namespace Container.Tests
         }
 
         [Fact]
-        public void GlobalVerificationListsEverySignatureOfEveryDocument()
+        public void LaVerificacionGlobalListaCadaFirmaDeCadaDocumento()
         {
             Visor.ConFichero(ContenedorFirmas(), ventana =>
             {
@@ -125,9 +125,9 @@ namespace Container.Tests
         }
 
         [Fact]
-        public void AnEdocAndALonePk7Open_AFileThatIsNoContainerGivesTheErrorMessage()
+        public void UnEdocYUnPk7SueltoSeAbrenYUnFicheroQueNoEsContenedorDaElMensajeDeError()
         {
-            string edoc = ContenedorPrueba.Escribir(carpeta, "edoc.xml", Encoding.UTF8.GetBytes(ContenedorPrueba.Edoc(new Dictionary<string, byte[]>
+            string edoc = TestPki.Write(carpeta, "edoc.xml", Encoding.UTF8.GetBytes(ContenedorPrueba.Edoc(new Dictionary<string, byte[]>
             {
                 { "contrato.txt", Encoding.UTF8.GetBytes("Contrato") }, { "anexo.xml", Encoding.UTF8.GetBytes("<anexo>1</anexo>") }
             })));
@@ -139,7 +139,7 @@ namespace Container.Tests
                 DataRow mensaje = Ventana.Campo<DataSet>(ventana, "dsFirmasEdoc").Tables[0].Rows[0];
                 Assert.Equal(new object[] { "Firmante Prueba", 1m, 1m }, new[] { mensaje["FIRM"], mensaje["VAL_FIRM"], mensaje["VAL_TSA"] });
 
-                Visor.Soltar(ventana, ContenedorPrueba.Escribir(carpeta, "suelta.pk7", TestPki.Pkcs7(Encoding.UTF8.GetBytes("texto firmado"), true)));
+                Visor.Soltar(ventana, TestPki.Write(carpeta, "suelta.pk7", TestPki.Pkcs7(Encoding.UTF8.GetBytes("texto firmado"), true)));
                 Assert.Equal(new[] { "suelta.txt" }, Visor.Galeria(ventana));
                 Assert.Equal(1m, Visor.Firmas(ventana).Rows[0]["VAL_FIRM"]);
 
@@ -149,7 +149,7 @@ namespace Container.Tests
                     aviso = Ventana.Campo<MemoEdit>(dialogo, "memoMensaje").Text;
                     dialogo.Close();
                 });
-                Visor.Soltar(ventana, ContenedorPrueba.Escribir(carpeta, "roto.eRENTERIX", Encoding.ASCII.GetBytes("no es un zip")));
+                Visor.Soltar(ventana, TestPki.Write(carpeta, "roto.eRENTERIX", Encoding.ASCII.GetBytes("no es un zip")));
                 Assert.Equal("El fichero no tiene un formato correcto", aviso);
                 Assert.Empty(Visor.Galeria(ventana));
             });
@@ -170,58 +170,12 @@ namespace Container.Tests
         /// </summary>
         public static void ConFichero(string path, Action<frmVisorEFirma> prueba)
         {
-            Con(() => new frmVisorEFirma(path), ventana =>
+            Ventana.Con(() => new frmVisorEFirma(path), ventana =>
             {
                 typeof(Form).GetMethod("OnActivated", Miembros).Invoke(ventana, new object[] { EventArgs.Empty });
                 EsperarCarga(ventana);
                 prueba(ventana);
             });
-        }
-
-        /// <summary>
-        /// Shows the window on a UI thread of its own and runs the test on it, as Ventana.Con does; the
-        /// loader's completion (BackgroundWorker) comes back to that thread, as under Application.Run
-        /// on the program's one UI thread. Mono's WindowsFormsSynchronizationContext posts through one
-        /// control made by the first UI thread of the process, so it is made anew on this one.
-        /// </summary>
-        public static void Con(Func<frmVisorEFirma> crear, Action<frmVisorEFirma> prueba)
-        {
-            Exception error = null;
-            Thread hilo = new Thread(() =>
-            {
-                frmVisorEFirma ventana = null;
-                try
-                {
-                    FieldInfo control = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic);
-                    if (control != null)
-                    {
-                        Control marshal = new Control();
-                        marshal.CreateControl();
-                        control.SetValue(null, marshal);
-                    }
-                    SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-                    ventana = crear();
-                    ventana.Show();
-                    Ventana.Procesar();
-                    prueba(ventana);
-                }
-                catch (Exception e)
-                {
-                    error = e;
-                }
-                finally
-                {
-                    if (ventana != null && !ventana.IsDisposed)
-                    {
-                        ventana.Close();
-                        ventana.Dispose();
-                    }
-                }
-            });
-            hilo.SetApartmentState(ApartmentState.STA);
-            hilo.Start();
-            hilo.Join();
-            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
 
         /// <summary>Waits until the window's loader is idle and its wait form closed.</summary>
@@ -268,45 +222,20 @@ namespace Container.Tests
             EsperarCarga(ventana);
         }
 
-        /// <summary>When the window's open dialog shows, types the path and presses Open.</summary>
-        public static void AlAbrirseElDialogo(frmVisorEFirma ventana, string path)
-        {
-            System.Windows.Forms.Timer reloj = new System.Windows.Forms.Timer();
-            reloj.Interval = 50;
-            reloj.Tick += (s, e) =>
-            {
-                OpenFileDialog dialogo = Ventana.Campo<OpenFileDialog>(ventana, "buscador");
-                Form formulario = dialogo == null ? null : (Form)typeof(FileDialog).GetField("form", Miembros).GetValue(dialogo);
-                if (formulario == null || !formulario.Visible) return;
-                reloj.Stop();
-                reloj.Dispose();
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Miembros).GetValue(dialogo)).Text = path;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", Miembros).GetValue(dialogo)).PerformClick();
-            };
-            reloj.Start();
-        }
-
         /// <summary>
         /// When a dialog of type T opens, activates it (it loads on its first activation, which Mono
         /// does not raise under Xvfb with no window manager) and, once loaded, runs accion on it.
         /// </summary>
         public static void AlTerminarDeCargar<T>(Action<T> accion) where T : Form
         {
-            System.Windows.Forms.Timer reloj = new System.Windows.Forms.Timer();
-            reloj.Interval = 50;
-            reloj.Tick += (s, e) =>
+            Ventana.AlAbrirse<T>(dialogo =>
             {
-                T dialogo = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (dialogo == null) return;
-                reloj.Stop();
-                reloj.Dispose();
                 if (Ventana.Campo<bool>(dialogo, "_primeraVez"))
                 {
                     typeof(Form).GetMethod("OnActivated", Miembros).Invoke(dialogo, new object[] { EventArgs.Empty });
                 }
                 accion(dialogo);
-            };
-            reloj.Start();
+            });
         }
     }
 }

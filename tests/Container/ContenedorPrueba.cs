@@ -8,9 +8,9 @@ using Org.BouncyCastle.Math;
 using Org.BouncyCastle.Security;
 using Org.BouncyCastle.Tsp;
 using Org.BouncyCastle.X509.Store;
-using Security.Tests;
+using Security.Tests.Security;
 
-namespace Container.Tests
+namespace Security.Tests.Container
 {
     /// <summary>
     /// Builds the signed containers the viewer opens, with the test CA, signer, TSA and OCSP
@@ -164,20 +164,6 @@ namespace Container.Tests
             foreach (int posicion in posiciones) pdf.Append(posicion.ToString("D10") + " 00000 n \n");
             pdf.Append("trailer\n<< /Size " + (objetos.Length + 1) + " /Root 1 0 R >>\nstartxref\n" + xref + "\n%%EOF\n");
             return Encoding.ASCII.GetBytes(pdf.ToString());
-        }
-
-        public static string Carpeta()
-        {
-            string carpeta = Path.Combine(Path.GetTempPath(), "container-tests", Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(carpeta);
-            return carpeta;
-        }
-
-        public static string Escribir(string carpeta, string nombre, byte[] datos)
-        {
-            string path = Path.Combine(carpeta, nombre);
-            File.WriteAllBytes(path, datos);
-            return path;
         }
     }
 }

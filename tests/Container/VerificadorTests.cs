@@ -2,10 +2,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using com.renterix.security;
-using Security.Tests;
+using Security.Tests.Security;
 using Xunit;
 
-namespace Container.Tests
+namespace Security.Tests.Container
 {
     /// <summary>
     /// The codes Verificador.FirmaVerificada gives the signature grid beyond valid and not valid: the
@@ -14,16 +14,16 @@ namespace Container.Tests
     [Collection("Programa")]
     public class VerificadorTests
     {
-        private readonly string carpeta = ContenedorPrueba.Carpeta();
+        private readonly string carpeta = TestPki.TempDir();
         private readonly byte[] documento = ContenedorPrueba.Pdf("Contrato");
 
         private string Escribir(string nombre, byte[] datos)
         {
-            return ContenedorPrueba.Escribir(carpeta, nombre, datos);
+            return TestPki.Write(carpeta, nombre, datos);
         }
 
         [Fact]
-        public void TimeStampErrorsGiveTheirOwnCodes()
+        public void LosErroresDelSelloDeTiempoDanSusPropiosCodigos()
         {
             string pathDocumento = Escribir("doc.pdf", documento);
             string pathFirma = Escribir("doc.pdf.1.p7s", TestPki.Pkcs7(documento, false));
@@ -41,7 +41,7 @@ namespace Container.Tests
         }
 
         [Fact]
-        public void EdocMessageSignatureCoversTheEdocWithoutItAndWithoutLineBreaks()
+        public void LaFirmaDelMensajeEdocCubreElEdocSinEllaYSinSaltosDeLinea()
         {
             string edoc = ContenedorPrueba.Edoc(new Dictionary<string, byte[]> { { "contrato.pdf", documento } });
             // The same eDoc with Unix line ends still verifies; a changed byte of its body does not.

@@ -5,16 +5,16 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Container.Tests;
+using Security.Tests.Container;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
-using Security.Tests;
+using Security.Tests.Security;
 using Security.Tests.Ocsp;
 using Security.Tests.Programa;
 using VisorEFirma;
 using Xunit;
 
-namespace Detalles.Tests
+namespace Security.Tests.Detalles
 {
     /// <summary>
     /// The details of a signature, its certificates, its revocation check and its verification report, opened from
@@ -23,7 +23,7 @@ namespace Detalles.Tests
     [Collection("Programa")]
     public class DetallesFirmaTests
     {
-        private readonly string carpeta = ContenedorPrueba.Carpeta();
+        private readonly string carpeta = TestPki.TempDir();
 
         /// <summary>An .eRENTERIX with one text document and its detached signature, time-stamped, and an OCSP answer when asked.</summary>
         private string Contenedor(string texto, byte[] firmado, bool conOcsp)
@@ -31,7 +31,7 @@ namespace Detalles.Tests
             byte[] contenido = Encoding.UTF8.GetBytes(texto);
             Dictionary<string, byte[]> entradas = new Dictionary<string, byte[]>();
             ContenedorPrueba.AnadirDocumento(entradas, "contrato.txt", contenido, ContenedorPrueba.Firma(firmado ?? contenido, true, conOcsp));
-            return ContenedorPrueba.Escribir(carpeta, Guid.NewGuid().ToString("N") + ".eRENTERIX", ContenedorPrueba.Zip(entradas));
+            return TestPki.Write(carpeta, Guid.NewGuid().ToString("N") + ".eRENTERIX", ContenedorPrueba.Zip(entradas));
         }
 
         private static DataTable Tabla(Form dialogo, string rejilla)
@@ -50,7 +50,7 @@ namespace Detalles.Tests
         }
 
         [Fact]
-        public void SignatureDetailsShowSignerCertificateSigningTimeOcspStatusAndTimeStamp()
+        public void LosDetallesDeLaFirmaMuestranElCertificadoDelFirmanteLaFechaDeFirmaElEstadoOcspYElSelloDeTiempo()
         {
             Visor.ConFichero(Contenedor("Contrato", null, true), ventana =>
             {
@@ -86,7 +86,7 @@ namespace Detalles.Tests
         }
 
         [Fact]
-        public void CertificateDetailsShowSubjectIssuerValidityExtensionsAndRoute_AndExportWritesTheCertificate()
+        public void LosDetallesDelCertificadoMuestranTitularEmisorValidezExtensionesYRutaYExportarEscribeElCertificado()
         {
             string exportado = Path.Combine(carpeta, "firmante.cer");
             Visor.ConFichero(Contenedor("Contrato", null, false), ventana =>
@@ -104,7 +104,7 @@ namespace Detalles.Tests
                         visto["extensiones"] = detalles.Rows.Cast<DataRow>().Last()[1].ToString();
                         TreeView ruta = Ventana.Campo<TreeView>(certificado, "arbolRuta");
                         visto["ruta"] = string.Join(" > ", ruta.Nodes.Cast<TreeNode>().Select(n => n.Text).Concat(ruta.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text)));
-                        Dialogos.AlGuardarEn(exportado);
+                        Ventana.AlAbrirseElDialogoDeFichero(exportado);
                         Ventana.Campo<SimpleButton>(certificado, "btnExportar").PerformClick();
                     });
                     Ventana.Campo<SimpleButton>(firma, "btnCertificado").PerformClick();
@@ -122,7 +122,7 @@ namespace Detalles.Tests
         }
 
         [Fact]
-        public void TheRevocationCheckAddsTheOcspAnswer_GoodOrRevoked_AndTheGridShowsItAfterTheReload()
+        public void LaComprobacionDeRevocacionAnadeLaRespuestaOcspValidaORevocadaYLaRejillaLaMuestraTrasRecargar()
         {
             using (OcspFixture ca = new OcspFixture())
             {
@@ -159,7 +159,7 @@ namespace Detalles.Tests
         }
 
         [Fact]
-        public void TheVerificationReportOfAFailedSignatureOpensWithItsReason()
+        public void ElInformeDeVerificacionDeUnaFirmaFallidaSeAbreConSuMotivo()
         {
             Visor.ConFichero(Contenedor("Contrato alterado", Encoding.UTF8.GetBytes("Contrato original"), false), ventana =>
             {
@@ -179,9 +179,9 @@ namespace Detalles.Tests
         }
 
         [Fact]
-        public void AnEdocsOwnSignatureShowsItsDetails()
+        public void LaFirmaPropiaDeUnEdocMuestraSusDetalles()
         {
-            string edoc = ContenedorPrueba.Escribir(carpeta, "edoc.xml", Encoding.UTF8.GetBytes(ContenedorPrueba.Edoc(new Dictionary<string, byte[]>
+            string edoc = TestPki.Write(carpeta, "edoc.xml", Encoding.UTF8.GetBytes(ContenedorPrueba.Edoc(new Dictionary<string, byte[]>
             {
                 { "anexo.txt", Encoding.UTF8.GetBytes("Anexo") }
             })));

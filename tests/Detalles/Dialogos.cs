@@ -6,11 +6,11 @@ using System.Reflection;
 using System.Windows.Forms;
 using Security.Tests.Programa;
 
-namespace Detalles.Tests
+namespace Security.Tests.Detalles
 {
     /// <summary>
     /// What the detail tests do on the program's dialogs beyond Ventana and Visor: open them as the user does and
-    /// wait for their loader, answer a save dialog, point VA.xml at a validation service.
+    /// wait for their loader, double-click a grid cell, point VA.xml at a validation service.
     /// </summary>
     internal static class Dialogos
     {
@@ -49,32 +49,6 @@ namespace Detalles.Tests
             rejilla.CurrentCell = rejilla.Rows[fila].Cells.Cast<DataGridViewCell>().First(c => c.OwningColumn.DataPropertyName == campo);
             typeof(Control).GetMethod("OnDoubleClick", Miembros).Invoke(rejilla, new object[] { EventArgs.Empty });
             Ventana.Procesar();
-        }
-
-        /// <summary>When a save dialog shows, types the path and presses its accept button.</summary>
-        public static void AlGuardarEn(string path)
-        {
-            Timer reloj = new Timer();
-            reloj.Interval = 50;
-            reloj.Tick += (s, e) =>
-            {
-                Form dialogo = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.AcceptButton != null && Controles(f).OfType<ComboBox>().Any());
-                if (dialogo == null) return;
-                reloj.Stop();
-                reloj.Dispose();
-                Controles(dialogo).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                dialogo.AcceptButton.PerformClick();
-            };
-            reloj.Start();
-        }
-
-        private static System.Collections.Generic.IEnumerable<Control> Controles(Control padre)
-        {
-            foreach (Control hijo in padre.Controls)
-            {
-                yield return hijo;
-                foreach (Control nieto in Controles(hijo)) yield return nieto;
-            }
         }
     }
 

@@ -2,31 +2,38 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using com.renterix.security;
+using Security.Tests.Security;
 using Xunit;
 
-namespace Security.Tests.Ocsp {
+namespace Security.Tests.Ocsp
+{
     /// <summary>
     /// The signer revocation check of the security library (ASN1PKCS7 -> OCSPCommunication), called as the forms
     /// call it, against the OCSP responder stand-in started on a free loopback port.
     /// </summary>
     [Collection("Ocsp")]
-    public class RevocationTests {
+    public class RevocationTests
+    {
         private readonly OcspFixture files;
 
-        public RevocationTests(OcspFixture files) {
+        public RevocationTests(OcspFixture files)
+        {
             this.files = files;
         }
 
-        private ASN1PKCS7 Signature() {
+        private ASN1PKCS7 Signature()
+        {
             ASN1PKCS7 pkcs7 = new ASN1PKCS7();
             Assert.Equal(1, pkcs7.DecodeByPath(files.SignaturePath));
             return pkcs7;
         }
 
         [Fact]
-        public void GoodSignerIsValidAndNotRevoked_AndTheSavedAnswerReadsBack() {
+        public void UnFirmanteCorrectoEsValidoYNoRevocadoYLaRespuestaGuardadaSeVuelveALeer()
+        {
             string answer = Path.Combine(files.Folder, "good.ors");
-            using (OcspResponderProcess responder = new OcspResponderProcess(files.CaCertificatePath, files.CaKeyPath)) {
+            using (OcspResponderProcess responder = new OcspResponderProcess(files.CaCertificatePath, files.CaKeyPath))
+            {
                 Assert.Equal(1, Signature().isValidNorevoquedSignerCertificate(0, DateTime.Now.ToString(), OcspFixture.Settings(responder.Port), answer));
             }
             ASN1OCSPResponse response = new ASN1OCSPResponse();
@@ -39,9 +46,11 @@ namespace Security.Tests.Ocsp {
         }
 
         [Fact]
-        public void RevokedSignerIsReportedRevokedWithItsTime() {
+        public void UnFirmanteRevocadoSeDaPorRevocadoConSuFecha()
+        {
             string answer = Path.Combine(files.Folder, "revoked.ors");
-            using (OcspResponderProcess responder = new OcspResponderProcess(files.CaCertificatePath, files.CaKeyPath, files.RevokedList("20230102030405Z", 1))) {
+            using (OcspResponderProcess responder = new OcspResponderProcess(files.CaCertificatePath, files.CaKeyPath, files.RevokedList("20230102030405Z", 1)))
+            {
                 ASN1PKCS7 pkcs7 = Signature();
                 string settings = OcspFixture.Settings(responder.Port);
                 Assert.Equal(-1, pkcs7.isValidNorevoquedSignerCertificate(0, DateTime.Now.ToString(), settings, answer));
@@ -54,8 +63,10 @@ namespace Security.Tests.Ocsp {
         }
 
         [Fact]
-        public void AnswerUnknownFromAResponderOfAnotherIssuerIsNotTakenAsGood() {
-            using (OcspResponderProcess responder = new OcspResponderProcess(files.OtherCertificatePath, files.OtherKeyPath)) {
+        public void LaRespuestaDesconocidaDeUnRespondedorDeOtroEmisorNoSeTomaPorBuena()
+        {
+            using (OcspResponderProcess responder = new OcspResponderProcess(files.OtherCertificatePath, files.OtherKeyPath))
+            {
                 ASN1PKCS7 pkcs7 = Signature();
                 string settings = OcspFixture.Settings(responder.Port);
                 Assert.Equal(-1, pkcs7.isValidNorevoquedSignerCertificate(0, DateTime.Now.ToString(), settings, string.Empty));
@@ -64,7 +75,8 @@ namespace Security.Tests.Ocsp {
         }
 
         [Fact]
-        public void UnreachableResponderGivesTheErrorResultAtOnce() {
+        public void UnRespondedorInalcanzableDaElResultadoDeErrorEnSeguida()
+        {
             string answer = Path.Combine(files.Folder, "none.ors");
             ASN1PKCS7 pkcs7 = Signature();
             Stopwatch clock = Stopwatch.StartNew();

@@ -4,23 +4,26 @@ using System.Xml;
 using System.Xml.Serialization;
 using Xunit;
 
-public class SerializadoresRaizTests
+namespace Security.Tests.Registro
 {
-    static bool Reconoce(Type tipo, string xml)
+    public class SerializadoresRaizTests
     {
-        var serializador = new XmlSerializer(tipo);
-        using (var lector = XmlReader.Create(new StringReader(xml)))
-            return serializador.CanDeserialize(lector);
-    }
+        static bool Reconoce(Type tipo, string xml)
+        {
+            XmlSerializer serializador = new XmlSerializer(tipo);
+            using (XmlReader lector = XmlReader.Create(new StringReader(xml)))
+                return serializador.CanDeserialize(lector);
+        }
 
-    [Theory]
-    [InlineData(typeof(ContratoLeasing.RBMContratoLeasing), "RBM-Contrato-Leasing")]
-    [InlineData(typeof(ContratoFinanciacion.RBMContratoFinanciacionComprador), "RBM-Contrato-Financiacion-Comprador")]
-    [InlineData(typeof(ContratoRenting.RBMContratoRenting), "RBM-Contrato-Renting")]
-    [InlineData(typeof(RBM_Operacion_Registral), "RBM_Operacion_Registral")]
-    public void CadaRaizSeReconoceYRechazaOtra(Type tipo, string raiz)
-    {
-        Assert.True(Reconoce(tipo, "<" + raiz + " Version=\"3.0.0\"/>"));
-        Assert.False(Reconoce(tipo, "<EFirma-Doc/>"));
+        [Theory]
+        [InlineData(typeof(ContratoLeasing.RBMContratoLeasing), "RBM-Contrato-Leasing")]
+        [InlineData(typeof(ContratoFinanciacion.RBMContratoFinanciacionComprador), "RBM-Contrato-Financiacion-Comprador")]
+        [InlineData(typeof(ContratoRenting.RBMContratoRenting), "RBM-Contrato-Renting")]
+        [InlineData(typeof(RBM_Operacion_Registral), "RBM_Operacion_Registral")]
+        public void CadaRaizSeReconoceYRechazaOtra(Type tipo, string raiz)
+        {
+            Assert.True(Reconoce(tipo, "<" + raiz + " Version=\"3.0.0\"/>"));
+            Assert.False(Reconoce(tipo, "<EFirma-Doc/>"));
+        }
     }
 }

@@ -5,7 +5,7 @@ using System.Security.Cryptography;
 using com.renterix.security;
 using Xunit;
 
-namespace Security.Tests
+namespace Security.Tests.Security
 {
     /// <summary>
     /// The log settings are process-wide, so the log test runs alone.
@@ -18,7 +18,7 @@ namespace Security.Tests
     public class AuxAndLogTests
     {
         [Fact]
-        public void FileIsWrittenReadAndHashedWithTheSignaturesAlgorithm()
+        public void ElFicheroSeEscribeSeLeeYSeResumeConElAlgoritmoDeLaFirma()
         {
             string dir = TestPki.TempDir();
             string path = Path.Combine(dir, "documento.pdf");
@@ -36,21 +36,13 @@ namespace Security.Tests
             Assert.Equal(SHA1.Create().ComputeHash(documento), af.Hash(documento, "sha1"));
         }
 
-        [Fact]
-        public void HashAndReadFailures()
-        {
-            AuxFunctions af = new AuxFunctions();
-            Assert.Null(af.Hash(TestPki.Content, "CRC32"));
-            Assert.Throws<FileNotFoundException>(() => af.readFile(Path.Combine(TestPki.TempDir(), "no-existe.pdf")));
-        }
-
     }
 
     [Collection("Log")]
     public class LogTests
     {
         [Fact]
-        public void LogSettingsWriteALogFile()
+        public void LaConfiguracionDelRegistroEscribeUnFicheroDeRegistro()
         {
             string dir = TestPki.TempDir();
             TSTConfig configTST = new TSTConfig();

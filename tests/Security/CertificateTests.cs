@@ -4,12 +4,12 @@ using System.Security.Cryptography.X509Certificates;
 using com.renterix.security;
 using Xunit;
 
-namespace Security.Tests
+namespace Security.Tests.Security
 {
     public class CertificateTests
     {
         [Fact]
-        public void CertificateFileIsReadAndExported()
+        public void ElFicheroDeCertificadoSeLeeYSeExporta()
         {
             string dir = TestPki.TempDir();
             byte[] der = TestPki.SignerCert.GetEncoded();
@@ -32,7 +32,7 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void PemCertificateWithoutKnownPolicyIsNoHardwareCertificate()
+        public void UnCertificadoPemSinPoliticaConocidaNoEsDeHardware()
         {
             string pem = "-----BEGIN CERTIFICATE-----\r\n" + Convert.ToBase64String(TestPki.TsaCert.GetEncoded(), Base64FormattingOptions.InsertLineBreaks)
                 + "\r\n-----END CERTIFICATE-----\r\n";
@@ -43,7 +43,7 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void BadInputIsRefused()
+        public void UnaEntradaIncorrectaSeRechaza()
         {
             string dir = TestPki.TempDir();
             ASN1CertificateX509 cert = new ASN1CertificateX509();

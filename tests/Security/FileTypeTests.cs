@@ -4,12 +4,12 @@ using System.Text;
 using com.renterix.security;
 using Xunit;
 
-namespace Security.Tests
+namespace Security.Tests.Security
 {
     public class FileTypeTests
     {
         [Fact]
-        public void EachKnownKindIsTold()
+        public void CadaTipoConocidoSeReconoce()
         {
             string dir = TestPki.TempDir();
             ASN1Util util = new ASN1Util();
@@ -27,7 +27,7 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void OtherFilesAreRefused()
+        public void LosDemasFicherosSeRechazan()
         {
             string dir = TestPki.TempDir();
             ASN1Util util = new ASN1Util();

@@ -3,12 +3,12 @@ using System.IO;
 using com.renterix.security;
 using Xunit;
 
-namespace Security.Tests
+namespace Security.Tests.Security
 {
     public class OcspResponseTests
     {
         [Fact]
-        public void StoredGoodResponseIsRead()
+        public void UnaRespuestaCorrectaGuardadaSeLee()
         {
             string dir = TestPki.TempDir();
             string path = TestPki.Write(dir, "ocsp.der", TestPki.OcspResponse(null, 0));
@@ -44,7 +44,7 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void RevokedResponseGivesTimeAndReason()
+        public void UnaRespuestaDeRevocadoDaFechaYMotivo()
         {
             ASN1OCSPResponse ocsp = new ASN1OCSPResponse();
             Assert.Equal(1, ocsp.DecodeBase64(Convert.ToBase64String(TestPki.OcspResponse(new DateTime(2023, 1, 2, 3, 4, 5, DateTimeKind.Utc), 1))));
@@ -54,7 +54,7 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void UnsuccessfulResponseHasStatusButNoData()
+        public void UnaRespuestaFallidaTieneEstadoPeroNoDatos()
         {
             ASN1OCSPResponse ocsp = new ASN1OCSPResponse();
             Assert.Equal(1, ocsp.DecodeBase64(Convert.ToBase64String(TestPki.OcspFailure(3))));
@@ -64,7 +64,7 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void BadInputIsRefused()
+        public void UnaEntradaIncorrectaSeRechaza()
         {
             string dir = TestPki.TempDir();
             ASN1OCSPResponse ocsp = new ASN1OCSPResponse();

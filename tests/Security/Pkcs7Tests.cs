@@ -3,12 +3,12 @@ using System.IO;
 using com.renterix.security;
 using Xunit;
 
-namespace Security.Tests
+namespace Security.Tests.Security
 {
     public class Pkcs7Tests
     {
         [Fact]
-        public void AttachedSignatureFromFileIsReadAndVerified()
+        public void UnaFirmaAdjuntaDesdeFicheroSeLeeYSeVerifica()
         {
             string dir = TestPki.TempDir();
             string path = TestPki.Write(dir, "firma.p7s", TestPki.Pkcs7(TestPki.Content, true));
@@ -40,7 +40,7 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void DetachedBase64SignatureVerifiesOnlyAgainstItsContent()
+        public void UnaFirmaSeparadaEnBase64SoloSeVerificaContraSuContenido()
         {
             string dir = TestPki.TempDir();
             string signature = Convert.ToBase64String(TestPki.Pkcs7(TestPki.Content, false));
@@ -57,7 +57,7 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void TamperedSignatureFailsVerification()
+        public void UnaFirmaAlteradaNoPasaLaVerificacion()
         {
             byte[] der = TestPki.Pkcs7(TestPki.Content, true);
             // The RSA signature value is the last OCTET STRING of the SignerInfo, near the end.
@@ -69,7 +69,7 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void BadInputIsRefusedAndLeavesNothingDecoded()
+        public void UnaEntradaIncorrectaSeRechazaYNoDejaNadaDescodificado()
         {
             string dir = TestPki.TempDir();
             ASN1PKCS7 pkcs7 = new ASN1PKCS7();

@@ -16,7 +16,7 @@ using Org.BouncyCastle.Tsp;
 using Org.BouncyCastle.X509;
 using Org.BouncyCastle.X509.Store;
 
-namespace Security.Tests
+namespace Security.Tests.Security
 {
     /// <summary>
     /// Test data made at run time: a test CA, a signer, a TSA and an OCSP responder, and the
@@ -141,11 +141,31 @@ namespace Security.Tests
         }
 
         /// <summary>
+        /// The folder of this run's test files, deleted when the run ends.
+        /// </summary>
+        private static readonly string runDir = RunDir();
+
+        private static string RunDir()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "security-tests", Guid.NewGuid().ToString("N"));
+            EventHandler delete = (sender, e) =>
+            {
+                if (Directory.Exists(dir))
+                {
+                    Directory.Delete(dir, true);
+                }
+            };
+            AppDomain.CurrentDomain.DomainUnload += delete;
+            AppDomain.CurrentDomain.ProcessExit += delete;
+            return dir;
+        }
+
+        /// <summary>
         /// A fresh folder for one test's files.
         /// </summary>
         public static string TempDir()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "security-tests", Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(runDir, Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             return dir;
         }

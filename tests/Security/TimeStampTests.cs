@@ -3,7 +3,7 @@ using System.IO;
 using com.renterix.security;
 using Xunit;
 
-namespace Security.Tests
+namespace Security.Tests.Security
 {
     public class TimeStampTests
     {
@@ -21,7 +21,7 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void TimeStampTokenFileIsRead()
+        public void ElFicheroDeSelloDeTiempoSeLee()
         {
             string dir = TestPki.TempDir();
             string path = TestPki.WriteBase64(dir, "sello.tst", TestPki.TimeStampToken());
@@ -32,7 +32,7 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void GrantedTsaResponseIsRead()
+        public void UnaRespuestaTsaConcedidaSeLee()
         {
             ASN1TSAResponse tsa = new ASN1TSAResponse();
             Assert.Equal(1, tsa.DecodeBase64(Convert.ToBase64String(TestPki.TsaResponse())));
@@ -42,7 +42,7 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void IndefiniteLengthTsaResponseIsRead()
+        public void UnaRespuestaTsaDeLongitudIndefinidaSeLee()
         {
             // The same response with its outer SEQUENCE in BER indefinite-length form (30 80 ... 00 00).
             byte[] der = TestPki.TsaResponse();
@@ -62,7 +62,7 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void RejectedTsaResponseHasStatusAndNoToken()
+        public void UnaRespuestaTsaRechazadaTieneEstadoYNoSello()
         {
             ASN1TSAResponse tsa = new ASN1TSAResponse();
             Assert.Equal(1, tsa.DecodeBase64(Convert.ToBase64String(TestPki.TsaRejection(Org.BouncyCastle.Asn1.Cmp.PkiFailureInfo.BadAlg))));
@@ -72,7 +72,7 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void BadInputIsRefused()
+        public void UnaEntradaIncorrectaSeRechaza()
         {
             string dir = TestPki.TempDir();
             ASN1TSAResponse tsa = new ASN1TSAResponse();

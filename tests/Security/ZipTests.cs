@@ -5,7 +5,7 @@ using com.renterix.security;
 using ICSharpCode.SharpZipLib.Zip;
 using Xunit;
 
-namespace Security.Tests
+namespace Security.Tests.Security
 {
     /// <summary>
     /// ZipImp takes Windows paths (the entry name is the text after the last backslash); under Mono
@@ -24,7 +24,7 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void FolderIsZippedAndExtracted()
+        public void UnaCarpetaSeComprimeYSeExtrae()
         {
             string dir = TestPki.TempDir();
             string source = Path.Combine(dir, "origen");
@@ -42,7 +42,7 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void ZipIsMadeFromAFileThenGrownAndShrunk()
+        public void UnZipSeCreaDesdeUnFicheroLuegoCreceYMengua()
         {
             string dir = TestPki.TempDir();
             File.WriteAllText(Path.Combine(dir, "a.txt"), "uno");
@@ -65,7 +65,7 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void FailuresReturnMinusOne()
+        public void LosFallosDevuelvenMenosUno()
         {
             string dir = TestPki.TempDir();
             File.WriteAllText(Path.Combine(dir, "a.txt"), "uno");

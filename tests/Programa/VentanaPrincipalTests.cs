@@ -16,12 +16,12 @@ namespace Security.Tests.Programa
     public class VentanaPrincipalTests
     {
         [Fact]
-        public void Arranca_sin_fichero_con_la_cinta_y_los_paneles_vacios_y_al_cerrar_borra_los_temporales()
+        public void ArrancaSinFicheroConLaCintaYLosPanelesVaciosYAlCerrarBorraLosTemporales()
         {
             string temporal = CarpetaDelPrograma.Ruta(Path.Combine("Temp", "documento.pdf"));
             string html = CarpetaDelPrograma.Ruta(Path.Combine("XSL", "resultado.html"));
             string xsl = CarpetaDelPrograma.Ruta(Path.Combine("XSL", "hoja.xsl"));
-            Ventana.Con(ventana =>
+            Ventana.Con(() => new frmVisorEFirma(), ventana =>
             {
                 RibbonControl cinta = Ventana.Campo<RibbonControl>(ventana, "MenuSuperior");
                 Assert.True(ventana.Visible);
@@ -46,9 +46,9 @@ namespace Security.Tests.Programa
         }
 
         [Fact]
-        public void El_cambio_de_idioma_traduce_los_textos_de_la_ventana()
+        public void ElCambioDeIdiomaTraduceLosTextosDeLaVentana()
         {
-            Ventana.Con(ventana =>
+            Ventana.Con(() => new frmVisorEFirma(), ventana =>
             {
                 try
                 {
@@ -77,9 +77,9 @@ namespace Security.Tests.Programa
         }
 
         [Fact]
-        public void Acerca_de_muestra_la_aplicacion_y_su_version()
+        public void AcercaDeMuestraLaAplicacionYSuVersion()
         {
-            Ventana.Con(ventana =>
+            Ventana.Con(() => new frmVisorEFirma(), ventana =>
             {
                 string[] textos = null;
                 Ventana.AlAbrirse<AcercaDeFirma>(dialogo =>
@@ -94,13 +94,13 @@ namespace Security.Tests.Programa
         }
 
         [Fact]
-        public void La_configuracion_guarda_el_servidor_de_validacion_en_VA_xml_y_la_ventana_lo_vuelve_a_leer()
+        public void LaConfiguracionGuardaElServidorDeValidacionEnVaXmlYLaVentanaLoVuelveALeer()
         {
             string va = CarpetaDelPrograma.Ruta("VA.xml");
             string original = File.ReadAllText(va);
             try
             {
-                Ventana.Con(ventana =>
+                Ventana.Con(() => new frmVisorEFirma(), ventana =>
                 {
                     Ventana.AlAbrirse<frmConfiguracion>(dialogo =>
                     {
@@ -123,9 +123,9 @@ namespace Security.Tests.Programa
         }
 
         [Fact]
-        public void Limpiar_devuelve_la_ventana_a_su_estado_inicial()
+        public void LimpiarDevuelveLaVentanaASuEstadoInicial()
         {
-            Ventana.Con(ventana =>
+            Ventana.Con(() => new frmVisorEFirma(), ventana =>
             {
                 Ventana.Campo<BarItem>(ventana, "barButtonGuardarCopia").Enabled = true;
                 Ventana.Campo<RibbonPage>(ventana, "PestEDoc").Visible = true;

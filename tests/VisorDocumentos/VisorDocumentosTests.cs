@@ -7,8 +7,10 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using AxPDFtoolkitX;
+using Security.Tests.Security;
 using com.renterix.security;
-using Container.Tests;
+using Security.Tests.Container;
+using Security.Tests.ControlesOffice;
 using DevExpress.XtraEditors;
 using Leadtools.WinForms;
 using RENTERIX.ARQ.Controles.Office;
@@ -18,7 +20,7 @@ using Xunit;
 using Word = Microsoft.Office.Interop.Word;
 using Excel = Microsoft.Office.Interop.Excel;
 
-namespace VisorDocumentos.Tests
+namespace Security.Tests.VisorDocumentos
 {
     /// <summary>
     /// The document of the container shown by its viewer (CargarFicheroContenido), its pages and zoom, save, save
@@ -27,22 +29,22 @@ namespace VisorDocumentos.Tests
     [Collection("Programa")]
     public class VisorDocumentosTests
     {
-        private readonly string carpeta = ContenedorPrueba.Carpeta();
+        private readonly string carpeta = TestPki.TempDir();
 
         private static DocumentoFirmado Documento(frmVisorEFirma ventana, string nombre)
         {
-            return DocumentosPrueba.Campo<List<DocumentoFirmado>>(ventana, "docus").Single(d => d.NombreDocumento == nombre);
+            return Ventana.Campo<List<DocumentoFirmado>>(ventana, "docus").Single(d => d.NombreDocumento == nombre);
         }
 
         private static object Activo(frmVisorEFirma ventana)
         {
-            return DocumentosPrueba.Campo<object>(ventana, "controlActivo");
+            return Ventana.Campo<object>(ventana, "controlActivo");
         }
 
         /// <summary>The text the Office container shows of its document.</summary>
         private static string TextoOffice(frmVisorEFirma ventana)
         {
-            ContenedorOffice visor = DocumentosPrueba.Campo<ContenedorOffice>(ventana, "visorWord");
+            ContenedorOffice visor = Ventana.Campo<ContenedorOffice>(ventana, "visorWord");
             return visor.AxFramerControl.Controls.OfType<TextBox>().Single().Text;
         }
 
@@ -52,16 +54,16 @@ namespace VisorDocumentos.Tests
             string contenedor = DocumentosPrueba.Contenedor(carpeta);
             DocumentosPrueba.ConLicencias(() => Visor.ConFichero(contenedor, ventana =>
             {
-                AxgtPDFViewerX pdf = DocumentosPrueba.Campo<AxgtPDFViewerX>(ventana, "pdfViewer");
-                RasterImageViewer imagen = DocumentosPrueba.Campo<RasterImageViewer>(ventana, "visorImagen");
-                ContenedorOffice office = DocumentosPrueba.Campo<ContenedorOffice>(ventana, "visorWord");
-                RichTextBox texto = DocumentosPrueba.Campo<RichTextBox>(ventana, "rtBox");
-                WebBrowser navegador = DocumentosPrueba.Campo<WebBrowser>(ventana, "wb");
+                AxgtPDFViewerX pdf = Ventana.Campo<AxgtPDFViewerX>(ventana, "pdfViewer");
+                RasterImageViewer imagen = Ventana.Campo<RasterImageViewer>(ventana, "visorImagen");
+                ContenedorOffice office = Ventana.Campo<ContenedorOffice>(ventana, "visorWord");
+                RichTextBox texto = Ventana.Campo<RichTextBox>(ventana, "rtBox");
+                WebBrowser navegador = Ventana.Campo<WebBrowser>(ventana, "wb");
 
                 Visor.ElegirEnGaleria(ventana, "contrato.pdf");
                 Assert.Same(pdf, Activo(ventana));
                 Assert.Equal((3, 1), (pdf.PDFDocument.GetPageCount(), pdf.PageNo));
-                Assert.Equal(" de 3", DocumentosPrueba.Campo<LabelControl>(ventana, "labTotalPagPDF").Text);
+                Assert.Equal(" de 3", Ventana.Campo<LabelControl>(ventana, "labTotalPagPDF").Text);
 
                 Visor.ElegirEnGaleria(ventana, "plano.tif");
                 Assert.Same(imagen, Activo(ventana));
@@ -104,7 +106,7 @@ namespace VisorDocumentos.Tests
                 }
 
                 // A file of a zip in the container: its entry of the drop-down shows it by its extension.
-                DevExpress.XtraBars.BarButtonItem zip = (DevExpress.XtraBars.BarButtonItem)DocumentosPrueba.Campo<DevExpress.XtraBars.Ribbon.RibbonPageGroup>(ventana, "ribbonPageGroupDocumentosZip").ItemLinks.Single().Item;
+                DevExpress.XtraBars.BarButtonItem zip = (DevExpress.XtraBars.BarButtonItem)Ventana.Campo<DevExpress.XtraBars.Ribbon.RibbonPageGroup>(ventana, "ribbonPageGroupDocumentosZip").ItemLinks.Single().Item;
                 ((DevExpress.XtraBars.PopupMenu)zip.DropDownControl).ItemLinks.Single().Item.PerformClick();
                 Visor.EsperarCarga(ventana);
                 Assert.Same(texto, Activo(ventana));
@@ -118,20 +120,20 @@ namespace VisorDocumentos.Tests
             string contenedor = DocumentosPrueba.Contenedor(carpeta);
             DocumentosPrueba.ConLicencias(() => Visor.ConFichero(contenedor, ventana =>
             {
-                AxgtPDFViewerX pdf = DocumentosPrueba.Campo<AxgtPDFViewerX>(ventana, "pdfViewer");
-                TextEdit pagina = DocumentosPrueba.Campo<TextEdit>(ventana, "txtPag");
+                AxgtPDFViewerX pdf = Ventana.Campo<AxgtPDFViewerX>(ventana, "pdfViewer");
+                TextEdit pagina = Ventana.Campo<TextEdit>(ventana, "txtPag");
                 Visor.ElegirEnGaleria(ventana, "contrato.pdf");
 
                 Pulsar(ventana, "btnSiguientePDF");
                 Assert.Equal((2, "2"), (pdf.PageNo, pagina.Text));
                 Pulsar(ventana, "btnUiltmaPagina");
                 Assert.Equal((3, "3"), (pdf.PageNo, pagina.Text));
-                Assert.False(DocumentosPrueba.Campo<SimpleButton>(ventana, "btnSiguientePDF").Enabled);
+                Assert.False(Ventana.Campo<SimpleButton>(ventana, "btnSiguientePDF").Enabled);
                 Pulsar(ventana, "btnAtras");
                 Assert.Equal(2, pdf.PageNo);
                 Pulsar(ventana, "btnPrimeraPagina");
                 Assert.Equal((1, "1"), (pdf.PageNo, pagina.Text));
-                Assert.False(DocumentosPrueba.Campo<SimpleButton>(ventana, "btnAtras").Enabled);
+                Assert.False(Ventana.Campo<SimpleButton>(ventana, "btnAtras").Enabled);
 
                 pagina.Text = "3";
                 DocumentosPrueba.Llamar(ventana, "txtPag_KeyUp", pagina, new KeyEventArgs(Keys.Enter));
@@ -153,8 +155,8 @@ namespace VisorDocumentos.Tests
             string contenedor = DocumentosPrueba.Contenedor(carpeta);
             Visor.ConFichero(contenedor, ventana =>
             {
-                AxgtPDFViewerX pdf = DocumentosPrueba.Campo<AxgtPDFViewerX>(ventana, "pdfViewer");
-                RasterImageViewer imagen = DocumentosPrueba.Campo<RasterImageViewer>(ventana, "visorImagen");
+                AxgtPDFViewerX pdf = Ventana.Campo<AxgtPDFViewerX>(ventana, "pdfViewer");
+                RasterImageViewer imagen = Ventana.Campo<RasterImageViewer>(ventana, "visorImagen");
 
                 Visor.ElegirEnGaleria(ventana, "contrato.pdf");
                 Assert.DoesNotContain(Application.OpenForms.OfType<AplicacionPreload.formPreload>(), f => f.Visible);
@@ -172,7 +174,7 @@ namespace VisorDocumentos.Tests
                 Assert.Contains(imagen.Controls.OfType<Label>(), l => l.Visible && l.Text.StartsWith("LEADTOOLS is locked"));
 
                 Visor.ElegirEnGaleria(ventana, "anexo.txt");
-                Assert.StartsWith("Anexo de texto", DocumentosPrueba.Campo<RichTextBox>(ventana, "rtBox").Text);
+                Assert.StartsWith("Anexo de texto", Ventana.Campo<RichTextBox>(ventana, "rtBox").Text);
                 Assert.Equal(1, Visor.Firmas(ventana).Rows.Count);
             });
         }
@@ -184,10 +186,10 @@ namespace VisorDocumentos.Tests
                 "<Numero_Contrato>R-2024-0012</Numero_Contrato></RBM-Contrato-Renting>");
             Dictionary<string, byte[]> entradas = new Dictionary<string, byte[]>();
             ContenedorPrueba.AnadirDocumento(entradas, "renting.xml", renting, ContenedorPrueba.Firma(renting, true, false));
-            string contenedor = ContenedorPrueba.Escribir(carpeta, "renting.eRENTERIX", ContenedorPrueba.Zip(entradas));
+            string contenedor = TestPki.Write(carpeta, "renting.eRENTERIX", ContenedorPrueba.Zip(entradas));
             Visor.ConFichero(contenedor, ventana =>
             {
-                Assert.Same(DocumentosPrueba.Campo<WebBrowser>(ventana, "wb"), Activo(ventana));
+                Assert.Same(Ventana.Campo<WebBrowser>(ventana, "wb"), Activo(ventana));
                 string html = File.ReadAllText(Documento(ventana, "renting.xml").PathDocumentoPieFirma.Replace('\\', '/'));
                 Assert.Contains("<title>Contrato de arrendamiento de bienes muebles (renting)</title>", html);
                 Assert.Contains("R-2024-0012", html);
@@ -196,12 +198,12 @@ namespace VisorDocumentos.Tests
 
         private static void Pulsar(frmVisorEFirma ventana, string boton)
         {
-            DocumentosPrueba.Campo<SimpleButton>(ventana, boton).PerformClick();
+            Ventana.Campo<SimpleButton>(ventana, boton).PerformClick();
             Ventana.Procesar();
         }
 
         [Fact]
-        public void GuardarYGuardarCopiaEscribenLosFicheros_EImprimirLlegaALaImpresionDeCadaTipo()
+        public void GuardarYGuardarCopiaEscribenLosFicherosEImprimirLlegaALaImpresionDeCadaTipo()
         {
             string contenedor = DocumentosPrueba.Contenedor(carpeta);
             string antes = Environment.GetEnvironmentVariable("PATH");
@@ -212,28 +214,28 @@ namespace VisorDocumentos.Tests
                 {
                     Visor.ElegirEnGaleria(ventana, "anexo.txt");
                     string guardado = Path.Combine(carpeta, "guardado.TXT");
-                    DocumentosPrueba.AlAbrirseElDialogoDeFichero(guardado);
+                    Ventana.AlAbrirseElDialogoDeFichero(guardado);
                     Pulsar(ventana, "btnGuardar");
                     Assert.Equal("Anexo de texto", File.ReadAllText(guardado));
 
                     string copia = Path.Combine(carpeta, "copia.ERENTERIX");
-                    DocumentosPrueba.AlAbrirseElDialogoDeFichero(copia);
+                    Ventana.AlAbrirseElDialogoDeFichero(copia);
                     Ventana.Pulsar(ventana, "barButtonGuardarCopia");
                     Assert.Equal(File.ReadAllBytes(contenedor), File.ReadAllBytes(copia));
 
-                    // Each kind reaches its own print call. (Mono refuses to print where no printer is installed:
-                    // the refusal then comes from inside that call.)
+                    // Each kind reaches its own print call. No printer is installed here, so Mono refuses to print
+                    // from inside that call; Word goes to the lp command, which notes the file.
                     Visor.ElegirEnGaleria(ventana, "nota.rtf");
-                    DocumentosPrueba.AlAbrirseElDialogo<PrintDialog>((dialogo, formulario) => Aceptar(formulario));
+                    Ventana.AlAbrirseElDialogo<PrintDialog>((dialogo, formulario) => Aceptar(formulario));
                     Imprimir(ventana, "RichTextBoxLink.PrintDlg");
 
                     Visor.ElegirEnGaleria(ventana, "plano.tif");
-                    DocumentosPrueba.AlAbrirseElDialogo<PrintDialog>((dialogo, formulario) => Aceptar(formulario));
+                    Ventana.AlAbrirseElDialogo<PrintDialog>((dialogo, formulario) => Aceptar(formulario));
                     Imprimir(ventana, "PrintDocument.Print");
 
                     Visor.ElegirEnGaleria(ventana, "carta.docx");
-                    DocumentosPrueba.AlAbrirseElDialogo<PrintDialog>((dialogo, formulario) => Aceptar(formulario));
-                    Imprimir(ventana, "ImprimirDocumentoWord");
+                    Ventana.AlAbrirseElDialogo<PrintDialog>((dialogo, formulario) => Aceptar(formulario));
+                    Pulsar(ventana, "btnImprimir");
                     Assert.EndsWith("-t " + Path.GetFileName(Documento(ventana, "carta.docx").PathDocumentoPieFirma.Replace('\\', '/')), File.ReadAllLines(lp).Last());
 
                     Visor.ElegirEnGaleria(ventana, "contrato.pdf");
@@ -246,17 +248,11 @@ namespace VisorDocumentos.Tests
             }
         }
 
-        /// <summary>Presses Print; where Mono finds no printer, the refusal must come from within the expected call.</summary>
+        /// <summary>Presses Print: with no printer installed, the refusal must come from within the expected call.</summary>
         private static void Imprimir(frmVisorEFirma ventana, string llamada)
         {
-            try
-            {
-                Pulsar(ventana, "btnImprimir");
-            }
-            catch (InvalidPrinterException sinImpresora)
-            {
-                Assert.Contains(llamada, sinImpresora.StackTrace);
-            }
+            InvalidPrinterException sinImpresora = Assert.Throws<InvalidPrinterException>(() => Pulsar(ventana, "btnImprimir"));
+            Assert.Contains(llamada, sinImpresora.StackTrace);
         }
 
         private static void Aceptar(Form dialogo)
@@ -281,7 +277,7 @@ namespace VisorDocumentos.Tests
             Dictionary<string, byte[]> entradas = new Dictionary<string, byte[]>();
             ContenedorPrueba.AnadirDocumento(entradas, "anexo.txt", texto, ContenedorPrueba.Firma(texto, true, false));
             ContenedorPrueba.AnadirDocumento(entradas, "contrato.pdf", pdf, ContenedorPrueba.Firma(pdf, true, false));
-            string contenedor = ContenedorPrueba.Escribir(carpeta, "pie.eRENTERIX", ContenedorPrueba.Zip(entradas));
+            string contenedor = TestPki.Write(carpeta, "pie.eRENTERIX", ContenedorPrueba.Zip(entradas));
             DocumentosPrueba.ConLicencias(() => Visor.ConFichero(contenedor, ventana =>
             {
                 string pieTexto = File.ReadAllText(Documento(ventana, "anexo.txt").PathDocumentoPieFirma.Replace('\\', '/'));

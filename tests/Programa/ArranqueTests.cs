@@ -9,7 +9,7 @@ namespace Security.Tests.Programa
     {
         /// <summary>The README's start command: MONO_IOMAP=all mono 008_ContratoLeasing/bin/Debug/net48/VisorEFirma.exe</summary>
         [Fact]
-        public void La_orden_de_arranque_del_README_abre_el_programa()
+        public void LaOrdenDeArranqueDelReadmeAbreElPrograma()
         {
             string raiz = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(raiz, "Security.sln"))) raiz = Path.GetDirectoryName(raiz.TrimEnd('/', '\\'));
@@ -23,8 +23,9 @@ namespace Security.Tests.Programa
                 bool terminado = programa.WaitForExit(8000);
                 if (!terminado) programa.Kill();
                 programa.WaitForExit();
-                Assert.False(terminado, "el programa terminó: " + programa.StandardError.ReadToEnd());
-                Assert.DoesNotContain("Exception", programa.StandardError.ReadToEnd());
+                string errores = programa.StandardError.ReadToEnd();
+                Assert.False(terminado, "el programa terminó: " + errores);
+                Assert.DoesNotContain("Exception", errores);
             }
         }
     }

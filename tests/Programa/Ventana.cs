@@ -92,8 +92,13 @@ namespace Security.Tests.Programa
     {
         private const BindingFlags Miembros = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
-        /// <summary>Shows a new main window, runs the test on it and closes it.</summary>
-        public static void Con(Action<frmVisorEFirma> prueba)
+        /// <summary>
+        /// Shows the window made by crear on a UI thread of its own, runs the test on it and closes it; the
+        /// loader's completion (BackgroundWorker) comes back to that thread, as under Application.Run
+        /// on the program's one UI thread. Mono's WindowsFormsSynchronizationContext posts through one
+        /// control made by the first UI thread of the process, so it is made anew on this one.
+        /// </summary>
+        public static void Con(Func<frmVisorEFirma> crear, Action<frmVisorEFirma> prueba)
         {
             Exception error = null;
             Thread hilo = new Thread(() =>
@@ -101,7 +106,15 @@ namespace Security.Tests.Programa
                 frmVisorEFirma ventana = null;
                 try
                 {
-                    ventana = new frmVisorEFirma();
+                    FieldInfo control = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic);
+                    if (control != null)
+                    {
+                        Control marshal = new Control();
+                        marshal.CreateControl();
+                        control.SetValue(null, marshal);
+                    }
+                    SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                    ventana = crear();
                     ventana.Show();
                     Procesar();
                     prueba(ventana);
@@ -159,6 +172,37 @@ namespace Security.Tests.Programa
                 reloj.Stop();
                 reloj.Dispose();
                 accion(dialogo);
+            };
+            reloj.Start();
+        }
+
+        /// <summary>When a file dialog of the window opens, types the path and presses its Save/Open button.</summary>
+        public static void AlAbrirseElDialogoDeFichero(string path)
+        {
+            AlAbrirseElDialogo<FileDialog>((dialogo, formulario) =>
+            {
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Miembros).GetValue(dialogo)).Text = path;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", Miembros).GetValue(dialogo)).PerformClick();
+            });
+        }
+
+        /// <summary>When a common dialog of type T opens (modal, on this thread), runs accion on it and its form.</summary>
+        public static void AlAbrirseElDialogo<T>(Action<T, Form> accion) where T : CommonDialog
+        {
+            System.Windows.Forms.Timer reloj = new System.Windows.Forms.Timer();
+            reloj.Interval = 50;
+            reloj.Tick += (s, e) =>
+            {
+                foreach (Form formulario in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray())
+                {
+                    FieldInfo dueno = formulario.GetType().GetField("owner", Miembros);
+                    T dialogo = dueno == null ? null : dueno.GetValue(formulario) as T;
+                    if (dialogo == null) continue;
+                    reloj.Stop();
+                    reloj.Dispose();
+                    accion(dialogo, formulario);
+                    return;
+                }
             };
             reloj.Start();
         }
