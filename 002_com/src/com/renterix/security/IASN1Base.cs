@@ -7,7 +7,5 @@ namespace com.renterix.security
     /// </summary>
     public interface IASN1Base
     {
-        int DecodeBase64(string base64);
-        int DecodeByPath(String path);
     }
 }

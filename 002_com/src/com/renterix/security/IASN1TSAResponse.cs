@@ -7,8 +7,5 @@ namespace com.renterix.security
     /// </summary>
     public interface IASN1TSAResponse : IASN1TimeStampToken
     {
-        int GetStatus();
-        string GetStatusString();
-        int GetStatusPKIFailureInfo();
     }
 }

@@ -7,6 +7,5 @@ namespace com.renterix.security
     /// </summary>
     public interface IASN1Util
     {
-        int GetFileType(String path);
     }
 }
