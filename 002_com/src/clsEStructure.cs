@@ -1661,84 +1661,71 @@ public class Identificacion_OrdenanteTypeFuncionario {
 }
 
 /// <remarks/>
-[GeneratedCodeAttribute("xsd", "2.0.50727.42")]
 [SerializableAttribute()]
 public enum FicheroTypeTipo_Formato {
     ZIP, Comprimido, PDF, XML, DOC, Word, RTF, TXT, texto, HTM, HTML, TIF, GIF, imagen, XLS, Excel, desconocido,
 }
 
 /// <remarks/>
-[GeneratedCodeAttribute("xsd", "2.0.50727.42")]
 [SerializableAttribute()]
 public enum FicheroTypeBase64 {
     S, N,
 }
 
 /// <remarks/>
-[GeneratedCodeAttribute("xsd", "2.0.50727.42")]
 [SerializableAttribute()]
 public enum DocumentoTypeFirma_Electronica {
     S, N,
 }
 
 /// <remarks/>
-[GeneratedCodeAttribute("xsd", "2.0.50727.42")]
 [SerializableAttribute()]
 public enum IrpfTypeAplicar_IRPF {
     S, N,
 }
 
 /// <remarks/>
-[GeneratedCodeAttribute("xsd", "2.0.50727.42")]
 [SerializableAttribute()]
 public enum Identificacion_DocumentoTypeEntradaTipo {
     Liquidadora, Bienes_Muebles, Propiedad, Mercantil,
 }
 
 /// <remarks/>
-[GeneratedCodeAttribute("xsd", "2.0.50727.42")]
 [SerializableAttribute()]
 public partial class Identificacion_SujetoType {
 }
 
 /// <remarks/>
-[GeneratedCodeAttribute("xsd", "2.0.50727.42")]
 [SerializableAttribute()]
 public partial class Datos_ContactoType {
 }
 
 /// <remarks/>
-[GeneratedCodeAttribute("xsd", "2.0.50727.42")]
 [SerializableAttribute()]
 public partial class DomicilioType {
 }
 
 /// <remarks/>
-[GeneratedCodeAttribute("xsd", "2.0.50727.42")]
 [SerializableAttribute()]
 public partial class Cuenta_BancariaType {
 }
 
 /// <remarks/>
-[GeneratedCodeAttribute("xsd", "2.0.50727.42")]
 [SerializableAttribute()]
 public partial class Numero_Entrada_LiquidadoraType {
 }
 
 /// <remarks/>
-[GeneratedCodeAttribute("xsd", "2.0.50727.42")]
 [SerializableAttribute()]
 public partial class Numero_Entrada_Bienes_MueblesType {
 }
 
 /// <remarks/>
-[GeneratedCodeAttribute("xsd", "2.0.50727.42")]
 [SerializableAttribute()]
 public partial class Numero_Entrada_PropiedadType {
 }
 
 /// <remarks/>
-[GeneratedCodeAttribute("xsd", "2.0.50727.42")]
 [SerializableAttribute()]
 public partial class Numero_Entrada_MercantilType {
 }

@@ -76,7 +76,6 @@ namespace TORROMEX {
     }
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
     [System.SerializableAttribute()]
     public enum DocumentosTypeTipo_Registro {
         Propiedad, Mercantil, Bienes_Muebles,
