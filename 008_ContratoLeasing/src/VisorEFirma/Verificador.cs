@@ -158,7 +158,7 @@ namespace com.renterix.security
                     foreach (CryptographicAttributeObject atributo in firmante.SignedAttributes)
                     {
                         Pkcs9SigningTime horaFirma = atributo.Values.Count > 0 ? atributo.Values[0] as Pkcs9SigningTime : null;
-                        if (horaFirma != null && fecha < horaFirma.SigningTime.ToLocalTime().AddMinutes(-5))
+                        if (horaFirma != null && fecha < horaFirma.SigningTime.ToLocalTime())
                         {
                             return Comprobacion(informe, "HoraFirma", -105, "La fecha del sello es anterior a la hora de la firma.");
                         }
