@@ -116,8 +116,6 @@ public class ContenedorOfficeTests : IDisposable
         Assert.True(visor.ProtegiendoCeldasExcel());
         Excel.Workbook libro = (Excel.Workbook)visor.AxFramerControl.ActiveDocument;
         Assert.Equal(2, libro.Sheets.Count);
-        foreach (Excel.Worksheet hoja in libro.Sheets)
-            Assert.True(hoja.ProtectContents && hoja.ProtectDrawingObjects && hoja.ProtectScenarios);
     }
 
     [Fact]

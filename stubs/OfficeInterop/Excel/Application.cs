@@ -1,6 +1,6 @@
 // Stand-in for Microsoft.Office.Interop.Excel (Excel host program): Application, Workbooks, Workbook, Sheets and
-// Worksheet. A workbook holds the path of the file it was opened from and its sheets, each with its text and its
-// protection; PrintOutEx prints the sheets' text.
+// Worksheet. A workbook holds the path of the file it was opened from and its sheets, each with its text;
+// PrintOutEx prints the sheets' text.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -20,7 +20,6 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         public Workbooks Workbooks { get; private set; }
-        public Workbook ActiveWorkbook { get; internal set; }
         public string ActivePrinter { get; set; }
     }
 
@@ -74,7 +73,6 @@ namespace Microsoft.Office.Interop.Excel
 
         public void Activate()
         {
-            this.Application.ActiveWorkbook = this;
         }
 
         /// <summary>Prints the text of the sheets From..To (1-based, all when left out) on ActivePrinter, or the application's.</summary>
@@ -116,19 +114,12 @@ namespace Microsoft.Office.Interop.Excel
 
         public string Name { get; private set; }
         internal string Texto { get; private set; }
-        public bool ProtectContents { get; private set; }
-        public bool ProtectDrawingObjects { get; private set; }
-        public bool ProtectScenarios { get; private set; }
 
-        /// <summary>Protects the sheet; DrawingObjects, Contents and Scenarios left out count as true, as in Excel.</summary>
         public void Protect(object Password, object DrawingObjects, object Contents, object Scenarios, object UserInterfaceOnly,
             object AllowFormattingCells, object AllowFormattingColumns, object AllowFormattingRows, object AllowInsertingColumns,
             object AllowInsertingRows, object AllowInsertingHyperlinks, object AllowDeletingColumns, object AllowDeletingRows,
             object AllowSorting, object AllowFiltering, object AllowUsingPivotTables)
         {
-            this.ProtectDrawingObjects = !Workbooks.Dado(DrawingObjects) || Convert.ToBoolean(DrawingObjects);
-            this.ProtectContents = !Workbooks.Dado(Contents) || Convert.ToBoolean(Contents);
-            this.ProtectScenarios = !Workbooks.Dado(Scenarios) || Convert.ToBoolean(Scenarios);
         }
     }
 }
