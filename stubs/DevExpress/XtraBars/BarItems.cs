@@ -30,14 +30,12 @@ namespace DevExpress.XtraBars
 
     public class BarItemLink
     {
-        internal BarItemLink(BarItem item, bool beginGroup)
+        internal BarItemLink(BarItem item)
         {
             Item = item;
-            BeginGroup = beginGroup;
         }
 
         public BarItem Item { get; }
-        public bool BeginGroup { get; }
     }
 
     /// <summary>Links of a group, sub menu or popup menu; every change is reported to the owner.</summary>
@@ -52,7 +50,7 @@ namespace DevExpress.XtraBars
 
         public BarItemLink Add(BarItem item, bool beginGroup)
         {
-            BarItemLink link = new BarItemLink(item, beginGroup);
+            BarItemLink link = new BarItemLink(item);
             Add(link);
             return link;
         }
@@ -144,7 +142,6 @@ namespace DevExpress.XtraBars
             foreach (BarItemLink link in links)
             {
                 if (link.Item.Visibility == BarItemVisibility.Never) continue;
-                if (link.BeginGroup && menu.Count > 0) menu.Add(new ToolStripSeparator());
                 ToolStripItem entry = link.Item.CreateView(ribbon);
                 entry.TextImageRelation = TextImageRelation.ImageBeforeText;
                 menu.Add(entry);

@@ -164,7 +164,6 @@ namespace DevExpress.XtraBars.Ribbon
                         watched.Add(link.Item);
                         link.Item.Changed += ItemChanged;
                         if (link.Item.Visibility == BarItemVisibility.Never) continue;
-                        if (link.BeginGroup && strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());
                         strip.Items.AddRange(link.Item.CreateViews(this));
                     }
                     strip.AutoSize = false;

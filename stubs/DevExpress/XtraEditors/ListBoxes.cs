@@ -119,17 +119,6 @@ namespace DevExpress.XtraEditors
             viewInfo = CreateViewInfo();
         }
 
-        public new object SelectedValue
-        {
-            get { return SelectedIndex < 0 ? null : GetItemValueCore(SelectedIndex); }
-            set
-            {
-                for (int i = 0; i < Items.Count; i++)
-                    if (Equals(GetItemValueCore(i), value)) { SetItemValueCore(value, i); return; }
-                SelectedIndex = -1;
-            }
-        }
-
         public new object SelectedItem
         {
             get { return SelectedIndex < 0 ? null : GetItemCore(SelectedIndex); }

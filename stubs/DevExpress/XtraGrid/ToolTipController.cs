@@ -14,12 +14,10 @@ namespace DevExpress.Utils
         {
             Object = @object;
             Text = text;
-            IconType = iconType;
         }
 
         public object Object { get; }
         public string Text { get; }
-        public ToolTipIconType IconType { get; }
     }
 
     public delegate void ToolTipControllerGetActiveObjectInfoEventHandler(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e);

@@ -18,13 +18,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class FocusedRowChangedEventArgs : EventArgs
     {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
+        public FocusedRowChangedEventArgs(int focusedRowHandle)
         {
-            PrevFocusedRowHandle = prevFocusedRowHandle;
             FocusedRowHandle = focusedRowHandle;
         }
 
-        public int PrevFocusedRowHandle { get; }
         public int FocusedRowHandle { get; }
     }
 
@@ -120,9 +118,8 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             int focused = FocusedRowHandle;
             if (focused == lastFocusedRow) return;
-            int previous = lastFocusedRow;
             lastFocusedRow = focused;
-            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, focused));
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(focused));
         }
 
         private void GridDataSourceChanged(object sender, EventArgs e)
