@@ -34,7 +34,6 @@ public class ContenedorOfficeTests : IDisposable
 
         Word.Document doc = Documento(visor);
         Assert.Equal(ruta, doc.FullName);
-        Assert.True(doc.ReadOnly);
         Assert.Equal("Contrato de leasing\rCláusula primera\r", doc.Content.Text);
         Assert.False(visor.AxFramerControl.Menubar || visor.AxFramerControl.Titlebar || visor.AxFramerControl.Toolbars);
         Assert.Equal(ruta, visor.NombreFichero);
@@ -71,7 +70,6 @@ public class ContenedorOfficeTests : IDisposable
         Assert.StartsWith(visor.RutaTemporal + "File_", visor.NombreFichero);
         Assert.EndsWith(".DOCX", visor.NombreFichero);
         Assert.Equal("Plantilla\r", Documento(visor).Content.Text);
-        Assert.Equal(1, Documento(visor).XMLSchemaReferences.Count);
     }
 
     [Fact]

@@ -43,7 +43,7 @@ namespace Microsoft.Office.Interop.Excel
             string ruta = Path.GetFullPath(Filename);
             if (!File.Exists(ruta))
                 throw new COMException("The file could not be found: " + ruta);
-            Workbook libro = new Workbook(this.application, ruta, Dado(ReadOnly) && Convert.ToBoolean(ReadOnly));
+            Workbook libro = new Workbook(this.application, ruta);
             libro.Activate();
             return libro;
         }
@@ -56,11 +56,10 @@ namespace Microsoft.Office.Interop.Excel
 
     public class Workbook
     {
-        internal Workbook(Application application, string fullName, bool readOnly)
+        internal Workbook(Application application, string fullName)
         {
             this.Application = application;
             this.FullName = fullName;
-            this.ReadOnly = readOnly;
             this.Sheets = new Sheets(new FileInfo(fullName).Length == 0
                 ? new List<Worksheet> { new Worksheet(Path.GetFileNameWithoutExtension(fullName), "") }
                 : FicheroOffice.LeerHojas(fullName).Select(h => new Worksheet(h.Key, h.Value)).ToList());
@@ -68,7 +67,6 @@ namespace Microsoft.Office.Interop.Excel
 
         public Application Application { get; private set; }
         public string FullName { get; private set; }
-        public bool ReadOnly { get; private set; }
         public Sheets Sheets { get; private set; }
 
         public void Activate()

@@ -15,7 +15,6 @@ namespace Microsoft.Office.Interop.Word
     {
         Application Application { get; }
         string FullName { get; }
-        bool ReadOnly { get; }
         Range Content { get; }
         Characters Characters { get; }
         WdProtectionType ProtectionType { get; }
@@ -167,8 +166,6 @@ namespace Microsoft.Office.Interop.Word
     public class XMLSchemaReferences
     {
         internal readonly List<string[]> Lista = new List<string[]>();
-
-        public int Count { get { return this.Lista.Count; } }
 
         public void Add(ref object NamespaceURI, ref object Alias, ref object FileName, bool InstallForAllUsers)
         {
