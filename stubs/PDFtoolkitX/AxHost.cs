@@ -132,10 +132,7 @@ namespace AxPDFtoolkitX
         {
             public ClsidAttribute(string clsid)
             {
-                Value = clsid;
             }
-
-            public string Value { get; }
         }
 
         public class InvalidActiveXStateException : Exception
