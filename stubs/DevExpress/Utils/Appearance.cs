@@ -90,14 +90,6 @@ namespace DevExpress.Utils
             OnChanged();
         }
 
-        /// <summary>Puts the used values on a control, keeping its own for the rest.</summary>
-        internal void ApplyTo(Control control, Color defaultBack, Color defaultFore)
-        {
-            control.BackColor = Options.UseBackColor && !backColor.IsEmpty ? backColor : defaultBack;
-            control.ForeColor = Options.UseForeColor && !foreColor.IsEmpty ? foreColor : defaultFore;
-            if (Options.UseFont && font != null) control.Font = font;
-        }
-
         private void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
     }
 

@@ -12,14 +12,12 @@ namespace DevExpress.XtraBars
 
     public class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(BarItem item, BarItemLink link)
+        public ItemClickEventArgs(BarItem item)
         {
             Item = item;
-            Link = link;
         }
 
         public BarItem Item { get; }
-        public BarItemLink Link { get; }
     }
 
     public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
@@ -108,7 +106,7 @@ namespace DevExpress.XtraBars
         /// <summary>Raises ItemClick as a click on the item does.</summary>
         public void PerformClick()
         {
-            ItemClick?.Invoke(this, new ItemClickEventArgs(this, null));
+            ItemClick?.Invoke(this, new ItemClickEventArgs(this));
         }
 
         /// <summary>Builds the tool strip items that show this item in a ribbon group.</summary>
@@ -186,7 +184,6 @@ namespace DevExpress.XtraBars
     public class BarEditItem : BarItem
     {
         public DevExpress.XtraEditors.Repository.RepositoryItem Edit { get; set; }
-        public int Width { get; set; }
     }
 
     public class BarCheckItem : BarItem

@@ -18,12 +18,6 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class RibbonPageChangingEventArgs : CancelEventArgs
     {
-        public RibbonPageChangingEventArgs(RibbonPage page)
-        {
-            Page = page;
-        }
-
-        public RibbonPage Page { get; }
     }
 
     public class RibbonForm : DevExpress.XtraEditors.XtraForm
@@ -69,7 +63,7 @@ namespace DevExpress.XtraBars.Ribbon
             set
             {
                 if (value == SelectedPage) return;
-                RibbonPageChangingEventArgs args = new RibbonPageChangingEventArgs(value);
+                RibbonPageChangingEventArgs args = new RibbonPageChangingEventArgs();
                 SelectedPageChanging?.Invoke(this, args);
                 if (args.Cancel) return;
                 selectedPage = value;
@@ -302,13 +296,11 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class GalleryItemClickEventArgs : EventArgs
     {
-        public GalleryItemClickEventArgs(InRibbonGallery gallery, GalleryItem item)
+        public GalleryItemClickEventArgs(GalleryItem item)
         {
-            Gallery = gallery;
             Item = item;
         }
 
-        public InRibbonGallery Gallery { get; }
         public GalleryItem Item { get; }
     }
 
@@ -355,7 +347,6 @@ namespace DevExpress.XtraBars.Ribbon
         internal InRibbonGallery Gallery { get; set; }
 
         public GalleryItemCollection Items { get; }
-        public string Caption { get; set; }
 
         internal void Changed()
         {
@@ -411,7 +402,7 @@ namespace DevExpress.XtraBars.Ribbon
         /// <summary>A click on an item: the gallery's ItemClick first, then the bar item's GalleryItemClick.</summary>
         internal void OnItemClick(GalleryItem item)
         {
-            GalleryItemClickEventArgs args = new GalleryItemClickEventArgs(this, item);
+            GalleryItemClickEventArgs args = new GalleryItemClickEventArgs(item);
             ItemClick?.Invoke(this, args);
             Owner.OnGalleryItemClick(args);
         }

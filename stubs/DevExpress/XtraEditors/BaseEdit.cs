@@ -41,9 +41,6 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItem Properties { get { return fProperties; } }
 
-        public event EventHandler EditValueChanged;
-        public event ChangingEventHandler EditValueChanging;
-
         public object EditValue
         {
             get { return editValue; }
@@ -80,9 +77,9 @@ namespace DevExpress.XtraEditors
             Invalidate();
         }
 
-        protected virtual void OnEditValueChanging(ChangingEventArgs e) { EditValueChanging?.Invoke(this, e); }
+        protected virtual void OnEditValueChanging(ChangingEventArgs e) { }
 
-        protected virtual void OnEditValueChanged() { EditValueChanged?.Invoke(this, EventArgs.Empty); }
+        protected virtual void OnEditValueChanged() { }
 
         /// <summary>Called once the control is set up and has its window.</summary>
         protected virtual void OnLoaded() { LayoutChanged(); }
@@ -93,7 +90,7 @@ namespace DevExpress.XtraEditors
         internal bool SetEditValue(object value, bool fromParts)
         {
             if (Equals(value, editValue)) return true;
-            ChangingEventArgs e = new ChangingEventArgs(editValue, value);
+            ChangingEventArgs e = new ChangingEventArgs(value);
             OnEditValueChanging(e);
             if (e.Cancel)
             {
@@ -258,7 +255,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A text editor with buttons beside the text; a click or a button's shortcut key raises ButtonClick.</summary>
+    /// <summary>A text editor with buttons beside the text; a click or a button's shortcut key calls OnClickButton.</summary>
     public partial class ButtonEdit : TextEdit
     {
         private readonly List<Button> buttonParts = new List<Button>();
@@ -270,8 +267,6 @@ namespace DevExpress.XtraEditors
 
         public new RepositoryItemButtonEdit Properties { get { return (RepositoryItemButtonEdit)fProperties; } }
 
-        public event ButtonPressedEventHandler ButtonClick;
-
         protected override void OnPropertiesChanged()
         {
             CreateButtonParts();
@@ -280,7 +275,6 @@ namespace DevExpress.XtraEditors
 
         protected virtual void OnClickButton(EditorButton button)
         {
-            ButtonClick?.Invoke(this, new ButtonPressedEventArgs(button));
         }
 
         internal override void OnEditorKeyDown(KeyEventArgs e)

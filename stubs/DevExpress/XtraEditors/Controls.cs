@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraEditors.Controls (DevExpress WinForms suite): editor buttons, combo and radio
-// items, the value-changing event and the style enumerations the editors read.
+// items, the value-changing arguments and the style enumerations the editors read.
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -16,28 +16,15 @@ namespace DevExpress.XtraEditors.Controls
 
     public enum CheckStyles { Standard }
 
-    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
-
     /// <summary>A value about to replace another; setting Cancel keeps the old one.</summary>
     public class ChangingEventArgs : CancelEventArgs
     {
-        public ChangingEventArgs(object oldValue, object newValue)
+        public ChangingEventArgs(object newValue)
         {
-            OldValue = oldValue;
             NewValue = newValue;
         }
 
-        public object OldValue { get; private set; }
         public object NewValue { get; set; }
-    }
-
-    public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
-
-    public class ButtonPressedEventArgs : EventArgs
-    {
-        public ButtonPressedEventArgs(EditorButton button) { Button = button; }
-
-        public EditorButton Button { get; private set; }
     }
 
     /// <summary>A button shown inside a button editor; any change redraws the editor.</summary>

@@ -119,14 +119,6 @@ namespace DevExpress.XtraEditors
             viewInfo = CreateViewInfo();
         }
 
-        public new object SelectedItem
-        {
-            get { return SelectedIndex < 0 ? null : GetItemCore(SelectedIndex); }
-            set { SetItemCore(value); }
-        }
-
-        internal ListBoxModel Model { get { return model; } }
-
         protected virtual ListBoxModel CreateListBoxModelCore() { return new ListBoxModel(this); }
 
         protected virtual BaseControlPainter CreatePainter() { return new ListBoxItemPainter(); }

@@ -21,9 +21,7 @@ namespace DevExpress.XtraEditors.Registrator
     [AttributeUsage(AttributeTargets.Class)]
     public class UserRepositoryItemAttribute : Attribute
     {
-        public UserRepositoryItemAttribute(string registerMethodName) { RegisterMethodName = registerMethodName; }
-
-        public string RegisterMethodName { get; private set; }
+        public UserRepositoryItemAttribute(string registerMethodName) { }
     }
 
     public class EditorClassInfo
@@ -36,22 +34,16 @@ namespace DevExpress.XtraEditors.Registrator
             BaseEditPainter painter, bool designTimeVisible, EditImageIndexes imageIndex, Type accessibleType)
         {
             Name = name;
-            EditorType = editorType;
             PropertiesType = propertiesType;
             ViewInfoType = viewInfoType;
             Painter = painter;
-            DesignTimeVisible = designTimeVisible;
-            ImageIndex = imageIndex;
             AccessibleType = accessibleType;
         }
 
         public string Name { get; private set; }
-        public Type EditorType { get; private set; }
         public Type PropertiesType { get; private set; }
         public Type ViewInfoType { get; private set; }
         public BaseEditPainter Painter { get; private set; }
-        public bool DesignTimeVisible { get; private set; }
-        public EditImageIndexes ImageIndex { get; private set; }
         public Type AccessibleType { get; private set; }
     }
 

@@ -12,11 +12,9 @@ namespace DevExpress.Utils
     {
         public ToolTipControlInfo(object @object, string text, ToolTipIconType iconType)
         {
-            Object = @object;
             Text = text;
         }
 
-        public object Object { get; }
         public string Text { get; }
     }
 
@@ -36,10 +34,6 @@ namespace DevExpress.Utils
     public class ToolTipController : Component
     {
         private readonly ToolTip tip = new ToolTip();
-
-        public ToolTipController()
-        {
-        }
 
         public ToolTipController(IContainer container)
         {
