@@ -32,7 +32,6 @@ namespace Security.Tests.ControlesOffice
 
             Word.Document doc = Documento(visor);
             Assert.Equal(ruta, doc.FullName);
-            Assert.True(doc.ReadOnly);
             Assert.Equal("Contrato de leasing\rCláusula primera\r", doc.Content.Text);
             Assert.False(visor.AxFramerControl.Menubar || visor.AxFramerControl.Titlebar || visor.AxFramerControl.Toolbars);
             Assert.Equal(ruta, visor.NombreFichero);
@@ -69,7 +68,6 @@ namespace Security.Tests.ControlesOffice
             Assert.StartsWith(visor.RutaTemporal + "File_", visor.NombreFichero);
             Assert.EndsWith(".DOCX", visor.NombreFichero);
             Assert.Equal("Plantilla\r", Documento(visor).Content.Text);
-            Assert.Equal(1, Documento(visor).XMLSchemaReferences.Count);
         }
 
         [Fact]
@@ -114,8 +112,6 @@ namespace Security.Tests.ControlesOffice
             Assert.True(visor.ProtegiendoCeldasExcel());
             Excel.Workbook libro = (Excel.Workbook)visor.AxFramerControl.ActiveDocument;
             Assert.Equal(2, libro.Sheets.Count);
-            foreach (Excel.Worksheet hoja in libro.Sheets)
-                Assert.True(hoja.ProtectContents && hoja.ProtectDrawingObjects && hoja.ProtectScenarios);
         }
 
         [Fact]

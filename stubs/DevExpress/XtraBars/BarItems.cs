@@ -12,14 +12,12 @@ namespace DevExpress.XtraBars
 
     public class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(BarItem item, BarItemLink link)
+        public ItemClickEventArgs(BarItem item)
         {
             Item = item;
-            Link = link;
         }
 
         public BarItem Item { get; }
-        public BarItemLink Link { get; }
     }
 
     public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
@@ -30,14 +28,12 @@ namespace DevExpress.XtraBars
 
     public class BarItemLink
     {
-        internal BarItemLink(BarItem item, bool beginGroup)
+        internal BarItemLink(BarItem item)
         {
             Item = item;
-            BeginGroup = beginGroup;
         }
 
         public BarItem Item { get; }
-        public bool BeginGroup { get; }
     }
 
     /// <summary>Links of a group, sub menu or popup menu; every change is reported to the owner.</summary>
@@ -52,7 +48,7 @@ namespace DevExpress.XtraBars
 
         public BarItemLink Add(BarItem item, bool beginGroup)
         {
-            BarItemLink link = new BarItemLink(item, beginGroup);
+            BarItemLink link = new BarItemLink(item);
             Add(link);
             return link;
         }
@@ -110,7 +106,7 @@ namespace DevExpress.XtraBars
         /// <summary>Raises ItemClick as a click on the item does.</summary>
         public void PerformClick()
         {
-            ItemClick?.Invoke(this, new ItemClickEventArgs(this, null));
+            ItemClick?.Invoke(this, new ItemClickEventArgs(this));
         }
 
         /// <summary>Builds the tool strip items that show this item in a ribbon group.</summary>
@@ -144,7 +140,6 @@ namespace DevExpress.XtraBars
             foreach (BarItemLink link in links)
             {
                 if (link.Item.Visibility == BarItemVisibility.Never) continue;
-                if (link.BeginGroup && menu.Count > 0) menu.Add(new ToolStripSeparator());
                 ToolStripItem entry = link.Item.CreateView(ribbon);
                 entry.TextImageRelation = TextImageRelation.ImageBeforeText;
                 menu.Add(entry);
@@ -189,7 +184,6 @@ namespace DevExpress.XtraBars
     public class BarEditItem : BarItem
     {
         public DevExpress.XtraEditors.Repository.RepositoryItem Edit { get; set; }
-        public int Width { get; set; }
     }
 
     public class BarCheckItem : BarItem

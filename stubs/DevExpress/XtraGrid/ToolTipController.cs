@@ -12,14 +12,10 @@ namespace DevExpress.Utils
     {
         public ToolTipControlInfo(object @object, string text, ToolTipIconType iconType)
         {
-            Object = @object;
             Text = text;
-            IconType = iconType;
         }
 
-        public object Object { get; }
         public string Text { get; }
-        public ToolTipIconType IconType { get; }
     }
 
     public delegate void ToolTipControllerGetActiveObjectInfoEventHandler(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e);
@@ -38,10 +34,6 @@ namespace DevExpress.Utils
     public class ToolTipController : Component
     {
         private readonly ToolTip tip = new ToolTip();
-
-        public ToolTipController()
-        {
-        }
 
         public ToolTipController(IContainer container)
         {

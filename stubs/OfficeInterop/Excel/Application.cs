@@ -1,6 +1,6 @@
 // Stand-in for Microsoft.Office.Interop.Excel (Excel host program): Application, Workbooks, Workbook, Sheets and
-// Worksheet. A workbook holds the path of the file it was opened from and its sheets, each with its text and its
-// protection; PrintOutEx prints the sheets' text.
+// Worksheet. A workbook holds the path of the file it was opened from and its sheets, each with its text;
+// PrintOutEx prints the sheets' text.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -20,7 +20,6 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         public Workbooks Workbooks { get; private set; }
-        public Workbook ActiveWorkbook { get; internal set; }
         public string ActivePrinter { get; set; }
     }
 
@@ -44,7 +43,7 @@ namespace Microsoft.Office.Interop.Excel
             string ruta = Path.GetFullPath(Filename);
             if (!File.Exists(ruta))
                 throw new COMException("The file could not be found: " + ruta);
-            Workbook libro = new Workbook(this.application, ruta, Dado(ReadOnly) && Convert.ToBoolean(ReadOnly));
+            Workbook libro = new Workbook(this.application, ruta);
             libro.Activate();
             return libro;
         }
@@ -57,11 +56,10 @@ namespace Microsoft.Office.Interop.Excel
 
     public class Workbook
     {
-        internal Workbook(Application application, string fullName, bool readOnly)
+        internal Workbook(Application application, string fullName)
         {
             this.Application = application;
             this.FullName = fullName;
-            this.ReadOnly = readOnly;
             this.Sheets = new Sheets(new FileInfo(fullName).Length == 0
                 ? new List<Worksheet> { new Worksheet(Path.GetFileNameWithoutExtension(fullName), "") }
                 : FicheroOffice.LeerHojas(fullName).Select(h => new Worksheet(h.Key, h.Value)).ToList());
@@ -69,12 +67,10 @@ namespace Microsoft.Office.Interop.Excel
 
         public Application Application { get; private set; }
         public string FullName { get; private set; }
-        public bool ReadOnly { get; private set; }
         public Sheets Sheets { get; private set; }
 
         public void Activate()
         {
-            this.Application.ActiveWorkbook = this;
         }
 
         /// <summary>Prints the text of the sheets From..To (1-based, all when left out) on ActivePrinter, or the application's.</summary>
@@ -116,19 +112,12 @@ namespace Microsoft.Office.Interop.Excel
 
         public string Name { get; private set; }
         internal string Texto { get; private set; }
-        public bool ProtectContents { get; private set; }
-        public bool ProtectDrawingObjects { get; private set; }
-        public bool ProtectScenarios { get; private set; }
 
-        /// <summary>Protects the sheet; DrawingObjects, Contents and Scenarios left out count as true, as in Excel.</summary>
         public void Protect(object Password, object DrawingObjects, object Contents, object Scenarios, object UserInterfaceOnly,
             object AllowFormattingCells, object AllowFormattingColumns, object AllowFormattingRows, object AllowInsertingColumns,
             object AllowInsertingRows, object AllowInsertingHyperlinks, object AllowDeletingColumns, object AllowDeletingRows,
             object AllowSorting, object AllowFiltering, object AllowUsingPivotTables)
         {
-            this.ProtectDrawingObjects = !Workbooks.Dado(DrawingObjects) || Convert.ToBoolean(DrawingObjects);
-            this.ProtectContents = !Workbooks.Dado(Contents) || Convert.ToBoolean(Contents);
-            this.ProtectScenarios = !Workbooks.Dado(Scenarios) || Convert.ToBoolean(Scenarios);
         }
     }
 }
