@@ -243,6 +243,7 @@ namespace RENTERIX.ARQ.Controles.Office
 							tnNodoPadre.Nodes.Add(trNodo);
 						}
 					}
+					tempbool = true;
 				}
 				else
 				{
@@ -306,6 +307,7 @@ namespace RENTERIX.ARQ.Controles.Office
 						}
 					}
 					this.TreeVw.ExpandAll();
+					tempbool = true;
 				}
 				else
 				{

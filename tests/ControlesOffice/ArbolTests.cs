@@ -36,7 +36,7 @@ namespace Security.Tests.ControlesOffice
                 new object[] { "Arrendatario", 2, 1, true, 0, 5 },
                 new object[] { "Fecha", 3, 0, true, 0, 6 });
 
-            arbol.DataBind();
+            Assert.True(arbol.DataBind());
 
             TreeNode raiz = Vista(arbol).Nodes[0];
             Assert.Equal("Variables", raiz.Text);
@@ -59,7 +59,7 @@ namespace Security.Tests.ControlesOffice
                 new object[] { "Precio", 7, 5, true, 2, 9 },
                 new object[] { "Notario", 8, 20, true, 2, 10 });
 
-            arbol.DataBind(true);
+            Assert.True(arbol.DataBind(true));
 
             TreeNode raiz = Vista(arbol).Nodes[0];
             Assert.Equal(Color.Purple, raiz.ForeColor);
