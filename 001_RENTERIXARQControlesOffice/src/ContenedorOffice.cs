@@ -180,10 +180,20 @@ namespace RENTERIX.ARQ.Controles.Office
             try
             {
                 // This starts a separate Excel process with its own workbook. The workbook is not
-                // shown in this control, and nothing shown here closes it or releases the objects.
+                // shown in this control; it is closed and the process quit before returning.
                 Excel.Application excel = new Excel.ApplicationClass();
-                Excel.Workbook workBook = excel.Workbooks.Open(nombreFichero, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
-                return true;
+                try
+                {
+                    Excel.Workbook workBook = excel.Workbooks.Open(nombreFichero, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
+                    ((Excel._Workbook)workBook).Close(false, Missing.Value, Missing.Value);
+                    return true;
+                }
+                finally
+                {
+                    ((Excel._Application)excel).Quit();
+                    if (Marshal.IsComObject(excel))
+                        Marshal.ReleaseComObject(excel);
+                }
             }
             catch (Exception ex)
             {
@@ -199,12 +209,10 @@ namespace RENTERIX.ARQ.Controles.Office
         /// <param name="nombreImpresora">Nombre de la impresora de red.</param>
         public void ImprimirDocumentoWord(string nombreFichero, string nombreImpresora)
         {
-            // The returned value is ignored. Once any document has been opened before,
-            // _axFrameControl is not null, so a failed open prints whatever document is still
-            // loaded.
-            this.AbrirDocumentoActiveX(nombreFichero, false, EnumTipoDocumento.Word);
-
-            if (this._axFrameControl != null)
+            // Nothing is printed when the open fails, so a document still loaded from before is
+            // not printed in its place.
+            if (this.AbrirDocumentoActiveX(nombreFichero, false, EnumTipoDocumento.Word)
+                && this._axFrameControl != null)
             {
                 Word.Document worddoc = (Word.Document)this._axFrameControl.ActiveDocument;
 
@@ -225,9 +233,8 @@ namespace RENTERIX.ARQ.Controles.Office
 
         public void ImprimirDocumentoWord(string nombreFichero, string nombreImpresora, int numeroCopias)
         {
-            this.AbrirDocumentoActiveX(nombreFichero, false, EnumTipoDocumento.Word);
-
-            if (this._axFrameControl != null)
+            if (this.AbrirDocumentoActiveX(nombreFichero, false, EnumTipoDocumento.Word)
+                && this._axFrameControl != null)
             {
                 Word.Document worddoc = (Word.Document)this._axFrameControl.ActiveDocument;
                 //activamos la hoja (por si tiene varías hojas)
@@ -316,10 +323,9 @@ namespace RENTERIX.ARQ.Controles.Office
                 {
                     try //Capturamos codigo para evitar excepciones.
                     {
-                        // Each step skips as many characters as the last marker found plus one. If
-                        // the computed length does not fit, Substring throws and the method
-                        // returns without removing any marker, not even those already collected.
-                        int cantidad = varAntigua.Length + 1;
+                        // Each step moves the text past the next backslash, which closes the
+                        // last marker found.
+                        int cantidad = texto.IndexOf("\\") + 1;
                         int longitud = texto.Length - cantidad;
                         texto = texto.Substring((texto.IndexOf("\\") + 1), longitud);
                     }
@@ -719,10 +725,10 @@ namespace RENTERIX.ARQ.Controles.Office
                 string varAntigua = string.Empty;
                 if (!string.IsNullOrEmpty(var_oldTexto))
                 {
-                    // The document is emptied before rebuilding. The original text survives only
-                    // in the captured strings, so an exception after this point leaves the
-                    // document blank.
-                    this.LimpiarTextoWord();
+                    // The document is emptied only once the pieces are built, so an exception
+                    // while cutting the text leaves it as it was.
+                    if (arrayCod.Count == 0)
+                        this.LimpiarTextoWord();
 
                     if ((arrayCod.Count > 0) && !string.IsNullOrEmpty(var_oldTexto))
                     {
@@ -752,10 +758,8 @@ namespace RENTERIX.ARQ.Controles.Office
                                     texto = var_oldTextoBakup.Substring(0, var_oldTextoBakup.IndexOf(variableXgAntigua)); //de 0 hasta wherexga
                                 else if (indice == arrayCod.Count)
                                 {
-                                    // The tail is taken by skipping only the length of the final
-                                    // marker. That is correct only because the trimming above left
-                                    // the text starting at that marker.
-                                    texto = var_oldTextoBakup.Substring(variableXgAntigua.Length);
+                                    // The tail is taken from the end of the final marker.
+                                    texto = var_oldTextoBakup.Substring(var_oldTextoBakup.IndexOf(variableXgAntigua) + variableXgAntigua.Length);
                                 }
                                 else
                                 {
@@ -807,6 +811,7 @@ namespace RENTERIX.ARQ.Controles.Office
                         // Chunks whose backslash marker is under four characters long lose that
                         // marker before they are inserted.
                         listaTextUsado = this.BorrarVariblesAntiguasInservibles(listaTextUsado);
+                        this.LimpiarTextoWord();
                         int num;
                         if (listaTextoAAnyadir.Count > listaTextUsado.Count)
                         {
@@ -1014,8 +1019,8 @@ namespace RENTERIX.ARQ.Controles.Office
                 Microsoft.Office.Interop.Word.Application myApp = doc.Application;
                 Microsoft.Office.Interop.Word.Editor editorr = null;
 
-                object oteestDos = myApp.Selection.Characters;
-                editorr.Application.Selection.Editors.Add(ref oteestDos);
+                object oteestDos = WdEditorType.wdEditorEveryone;
+                myApp.Selection.Editors.Add(ref oteestDos);
 
             }
             catch (Exception ex)
@@ -1122,9 +1127,8 @@ namespace RENTERIX.ARQ.Controles.Office
                     inicio = myApp.Selection.Start;
                     int fin = myApp.Selection.End;
 
-                    // The range runs from Start to End inclusive, and Characters is 1-based, so
-                    // with Start 0 the first step throws. The catch then returns false.
-                    for (int i = inicio; i <= fin; i++)
+                    // Characters is 1-based, so the selected characters run from Start + 1 to End.
+                    for (int i = inicio + 1; i <= fin; i++)
                     {
                         doc.Characters[i].Select();
 
@@ -1238,9 +1242,8 @@ namespace RENTERIX.ARQ.Controles.Office
                     DesprotegerDocumento(password);
 
 
-                    // Characters is 1-based, so index 0 throws, and the catch makes the method
-                    // return false when completo is true.
-                    for (int i = 0; i <= numCaracteres; i++)
+                    // Characters is 1-based.
+                    for (int i = 1; i <= numCaracteres; i++)
                     {
                         doc.Characters[i].Select();
 
@@ -1248,7 +1251,7 @@ namespace RENTERIX.ARQ.Controles.Office
                         {
 
                             int numEditors = myApp.Selection.Editors.Count;
-                            for (int j = 0; j <= numEditors; j++)
+                            for (int j = 1; j <= numEditors; j++)
                             {
                                 object item = Convert.ToInt32(j);
                                 Editor editor;
@@ -1499,11 +1502,19 @@ namespace RENTERIX.ARQ.Controles.Office
             try
             {
                 string file;
-                // In this branch the file is opened, but _nombreFichero and _esFicheroTemporal are
-                // left as they were, and control falls through to the final return false even when
-                // the open succeeded.
+                // In this branch the given file is opened as it is and is not treated as temporary.
                 if (abroFicheroVacio)
-                    AbrirDocumentoActiveX(ficheroVacio, soloLectura, RENTERIX.ARQ.Controles.Office.ContenedorOffice.EnumTipoDocumento.Word);
+                {
+                    if (AbrirDocumentoActiveX(ficheroVacio, soloLectura, RENTERIX.ARQ.Controles.Office.ContenedorOffice.EnumTipoDocumento.Word))
+                    {
+                        this._nombreFichero = ficheroVacio;
+                        this._esFicheroTemporal = false;
+                        return true;
+                    }
+                    this._nombreFichero = "";
+                    this._esFicheroTemporal = false;
+                    return false;
+                }
                 else
                 {
                     file = this._rutaTemporal;
@@ -1523,12 +1534,11 @@ namespace RENTERIX.ARQ.Controles.Office
                         }
                         else
                         {
-                            // When the control fails to open the file, the state is still recorded
-                            // as if it had opened and true is returned. Callers cannot tell the
-                            // two outcomes apart from the result.
-                            this._nombreFichero = file;
-                            this._esFicheroTemporal = true;
-                            return true;
+                            // When the control fails to open the file, the state is cleared and
+                            // false is returned.
+                            this._nombreFichero = "";
+                            this._esFicheroTemporal = false;
+                            return false;
                         }
                     else
                         return false;
@@ -1540,7 +1550,7 @@ namespace RENTERIX.ARQ.Controles.Office
             {
                 return false;
             }
-            // Reached only by the abroFicheroVacio branch.
+            // Not reached; every branch above returns.
             return false;
         }
 
@@ -1629,9 +1639,7 @@ namespace RENTERIX.ARQ.Controles.Office
                 // still open would fail because the file is locked.
                 if (eliminar) File.Delete(ruta);
                 // This runs after the file is read and deleted, so a failure here still throws
-                // after the file is already gone. When called from
-                // CerrarDocumentoRecuperandoStream the control has just been closed, so this line
-                // can throw and lose the stream.
+                // after the file is already gone.
                 myApp.ActiveWindow.View.ShowXMLMarkup = 0;
                 return _os;
 
@@ -1651,6 +1659,7 @@ namespace RENTERIX.ARQ.Controles.Office
             {
                 string file;
                 file = this._nombreFichero;
+                bool temporal = this._esFicheroTemporal;
 
                 /***********************/
                 //Guardamos el contenido del documento en local con el formato actual.
@@ -1663,9 +1672,13 @@ namespace RENTERIX.ARQ.Controles.Office
                 /***********************/
                 if (this.CerrarDocumentoActiveX())
                 {
-                    // The file is deleted after loading only if it was temporary, so a user's own
-                    // file is never removed here.
-                    MemoryStream _os = this.CargarFicheroDesdeStream(file, this._esFicheroTemporal);
+                    // The file is read directly, since the control no longer holds a document, and
+                    // deleted after loading only if it was temporary, so a user's own file is
+                    // never removed here.
+                    MemoryStream _os = new MemoryStream();
+                    byte[] contenido = File.ReadAllBytes(file);
+                    _os.Write(contenido, 0, contenido.Length);
+                    if (temporal) File.Delete(file);
                     this._nombreFichero = "";
                     this._esFicheroTemporal = false;
                     return _os;

@@ -1,7 +1,9 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Windows.Forms;
 using RENTERIX.ARQ.Controles.Office;
+using Security.Tests.Programa;
 using Security.Tests.Security;
 using Xunit;
 using Excel = Microsoft.Office.Interop.Excel;
@@ -128,6 +130,8 @@ namespace Security.Tests.ControlesOffice
             Assert.True(visor.ProtegerDocumento("clave"));
             Assert.False(visor.ProtegiendoTextoWord());
             Assert.Equal(Word.WdProtectionType.wdAllowOnlyReading, Documento(visor).ProtectionType);
+            Assert.True(visor.ProtegerDocumento("clave", true));
+            Assert.Equal(Word.WdProtectionType.wdAllowOnlyReading, Documento(visor).ProtectionType);
         }
 
         [Fact]
@@ -157,6 +161,8 @@ namespace Security.Tests.ControlesOffice
                 ContenedorOffice visor = new ContenedorOffice();
                 visor.ImprimirDocumentoWord(FicherosOffice.Docx(Path.Combine(this.carpeta, "c.docx"), "Hoja"), "Oficina 2", 2);
                 Assert.Equal("Oficina 2", Documento(visor).Application.ActivePrinter);
+                // A file that does not open is not printed, nor is the one still loaded in its place.
+                visor.ImprimirDocumentoWord(Path.Combine(this.carpeta, "no-existe.docx"), "Oficina 2", 1);
 
                 visor.AbrirDocumentoActiveX(FicherosOffice.Xlsx(Path.Combine(this.carpeta, "d.xlsx"), "Cuotas"), false, ContenedorOffice.EnumTipoDocumento.Excel);
                 visor.ImprimirDocumentoExcel("d.xlsx", "Oficina 3", 3);
@@ -190,6 +196,10 @@ namespace Security.Tests.ControlesOffice
             visor.BorrarVariablesAntiguas();
 
             Assert.Equal(" uno  dos y mucho texto\r", Documento(visor).Content.Text);
+
+            visor.AbrirDocumentoActiveX(FicherosOffice.Docx(Path.Combine(this.carpeta, "l.docx"), "Sr. \\A1\\ vive en \\B2\\."), false, ContenedorOffice.EnumTipoDocumento.Word);
+            visor.BorrarVariablesAntiguas();
+            Assert.Equal("Sr.  vive en .\r", Documento(visor).Content.Text);
         }
 
         [Fact]
@@ -220,6 +230,15 @@ namespace Security.Tests.ControlesOffice
                 new ArrayList { "Nombre", "Domicilio" }, new ArrayList { "A1", "B2" }, "?"));
 
             Assert.Equal("Sr. ? vive en ?.\r", Documento(visor).Content.Text);
+
+            visor.AbrirDocumentoActiveX(FicherosOffice.Docx(Path.Combine(this.carpeta, "m.docx"), "Sr. Don \\A1\\ fin"), false, ContenedorOffice.EnumTipoDocumento.Word);
+            Assert.True(((IContenedorOffice)visor).InsertarNodoConversion("n", 0, 0, new ArrayList { 10 }, new ArrayList { "Nombre" }, new ArrayList { "A1" }, "?"));
+            Assert.Equal("Sr. Don ? fin\r", Documento(visor).Content.Text);
+
+            // A code whose marker is not in the text fails and leaves the document as it was.
+            Ventana.AlAbrirse<Form>(mensaje => mensaje.Close());
+            Assert.False(((IContenedorOffice)visor).InsertarNodoConversion("n", 0, 0, new ArrayList { 10 }, new ArrayList { "Nombre" }, new ArrayList { "ZZ" }, "?"));
+            Assert.Equal("Sr. Don ? fin\r", Documento(visor).Content.Text);
         }
     }
 }

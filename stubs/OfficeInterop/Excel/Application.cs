@@ -11,7 +11,12 @@ using System.Runtime.InteropServices;
 
 namespace Microsoft.Office.Interop.Excel
 {
-    public class Application
+    public interface _Application
+    {
+        void Quit();
+    }
+
+    public class Application : _Application
     {
         public Application()
         {
@@ -21,6 +26,11 @@ namespace Microsoft.Office.Interop.Excel
 
         public Workbooks Workbooks { get; private set; }
         public string ActivePrinter { get; set; }
+
+        /// <summary>Ends the host program: the stand-in runs none, so there is nothing to end.</summary>
+        public void Quit()
+        {
+        }
     }
 
     public class ApplicationClass : Application
@@ -54,7 +64,12 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
-    public class Workbook
+    public interface _Workbook
+    {
+        void Close(object SaveChanges, object Filename, object RouteWorkbook);
+    }
+
+    public class Workbook : _Workbook
     {
         internal Workbook(Application application, string fullName)
         {
@@ -70,6 +85,11 @@ namespace Microsoft.Office.Interop.Excel
         public Sheets Sheets { get; private set; }
 
         public void Activate()
+        {
+        }
+
+        /// <summary>Closes the workbook without saving it: the stand-in holds no file open, so there is nothing to release.</summary>
+        public void Close(object SaveChanges, object Filename, object RouteWorkbook)
         {
         }
 
