@@ -123,7 +123,9 @@ namespace com.renterix {
             bool delErrProxy = true;
             do {
                 //Obtenemos el proxy a través del cual se realizará la comunicación.
-                IWebProxy systemProxy = System.Net.WebRequest.GetSystemWebProxy();
+                IWebProxy systemProxy = (proxyHost != null && proxyHost.Trim().Length > 0 && proxyPort > 0)
+                    ? (IWebProxy)new WebProxy(proxyHost, (int)proxyPort)
+                    : System.Net.WebRequest.GetSystemWebProxy();
                 if (proxyUsername == null || proxyUsername == string.Empty || proxyUsername.Trim().Length == 0) {
                     proxyUsername = System.Net.CredentialCache.DefaultNetworkCredentials.UserName;
                 }
@@ -131,7 +133,9 @@ namespace com.renterix {
                     proxyPassword = System.Net.CredentialCache.DefaultNetworkCredentials.Password;
                 }
                 //Asociamos el usuario y contraseña al proxy.
-                systemProxy.Credentials = new System.Net.NetworkCredential(proxyUsername, proxyPassword);
+                systemProxy.Credentials = (proxyUsername == null || proxyUsername.Trim().Length == 0)
+                    ? System.Net.CredentialCache.DefaultCredentials
+                    : new System.Net.NetworkCredential(proxyUsername, proxyPassword);
                 try {
                     //Creamos una conexión HTTPS.
                     HttpWebRequest req = (HttpWebRequest)WebRequest.Create(this.host);
