@@ -342,14 +342,15 @@ namespace com.renterix.security
 
         /// <summary>
         /// contentType is cast straight to X509ContentType, so callers pass that enum's numeric
-        /// values. -1 comes only from an exception in the export or the file write, logged with the
-        /// content type and path.
+        /// values. -1 comes from an exception in the export or the file write, logged with the
+        /// content type and path, or from having no decoded certificate.
         /// </summary>
         public int Export(int contentType, string password, string path)
         {
-            int retVal = 1;
+            int retVal = -1;
             if (IsDecode(cert, MethodBase.GetCurrentMethod()))
             {
+                retVal = 1;
                 try
                 {
                     AuxFunctions aux = new AuxFunctions();
