@@ -33,6 +33,7 @@ namespace com.renterix.security
         /// <returns>1 si es correcto, -1 en caso de error.</returns>
         public Int32 DecodeByPath(String path)
         {
+            resp = null;
             if (path == String.Empty)
             {
                 WriteEventLog(GetResult(Literales._120007), MethodBase.GetCurrentMethod());
@@ -773,10 +774,10 @@ namespace com.renterix.security
             {
                 if (VerifyIndexCert(index))
                 {
-                    // The effective date string is parsed with the current culture. The
+                    // The current local time is used. The
                     // certificate counts as valid only if that date falls within NotBefore and
                     // NotAfter, both ends included. Out-of-range dates fall through to 0.
-                    DateTime dt = DateTime.Parse(resp.ResponseBytes.Certs[index].GetEffectiveDateString());
+                    DateTime dt = DateTime.Now;
                     if (dt >= resp.ResponseBytes.Certs[index].NotBefore && dt <= resp.ResponseBytes.Certs[index].NotAfter)
                     {
                         return INTEGER_ONE;
