@@ -1779,6 +1779,7 @@ namespace com.renterix.security
         public string RevocationTimeSignerCertificate(int indexCertificate, string xmlConexLDAP)
         {
             ExtX509Certificate2 certificate = pkcs7.SignerInfos[indexCertificate].Certificate;
+            ConnectLdap = null;
             // An empty OCSP response path is passed, so only the LDAP connection data drives this
             // lookup.
             int result = this.isRevoqued(certificate, xmlConexLDAP, string.Empty);
@@ -1786,9 +1787,9 @@ namespace com.renterix.security
             if (result == 1)
                 return String.Empty;
 
-            // ConnectLdap keeps the last OCSPCommunication created by isRevoqued. If isRevoqued
-            // returned early on -101 before creating a new one, this reads the RevocationTime left
-            // from an earlier call, or from none.
+            // ConnectLdap keeps the last OCSPCommunication created by isRevoqued. It is cleared
+            // before the lookup, so if isRevoqued returned early on -101 before creating a new
+            // one, no RevocationTime is read.
             if (ConnectLdap != null)
                 return ConnectLdap.RevocationTime;
 
