@@ -338,6 +338,7 @@ namespace com.renterix.security {
 		/// <param name="index">Indice a verificar</param>
 		/// <returns>Booleano</returns>
 		private bool VerifyIndexExtTst(int index) {
+			if (pkcs7 == null) return false;
 			if (((TimeStampToken)pkcs7).Extensions == null) return false;
 			int totalExts = ((TimeStampToken)pkcs7).Extensions.Length;
 			// This accepts 0 to totalExts - 1. With 3 extensions, indexes 0, 1 and 2 pass, and -1
