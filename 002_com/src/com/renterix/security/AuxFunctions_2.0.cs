@@ -166,7 +166,7 @@ namespace com.renterix.security
         {
             WriteEventLog(GetResult(Literales._700001(name)), MethodBase.GetCurrentMethod());
 
-            System.Text.ASCIIEncoding aSCIIEncoding = new System.Text.ASCIIEncoding();
+            System.Text.Encoding aSCIIEncoding = Encoding.GetEncoding(STR_Iso88591);
             try
             {
                 // A backslash is always added between path and name, so path should not already
