@@ -57,6 +57,19 @@ namespace Security.Tests.Security
         }
 
         [Fact]
+        public void CadaFirmanteDeUnaFirmaConDosTieneSuResumenCifrado()
+        {
+            ASN1PKCS7 pkcs7 = new ASN1PKCS7();
+            Assert.Equal(1, pkcs7.DecodeBase64(Convert.ToBase64String(TestPki.Pkcs7TwoSigners(TestPki.Content))));
+            Assert.Equal(2, pkcs7.GetNumSignersInfo());
+            for (int i = 0; i < 2; i++)
+            {
+                Assert.Equal("rsaEncryption", pkcs7.GetNameDigestEncryptionAlgorithm(i));
+                Assert.Equal(256, pkcs7.GetEncryptedDigest(i).Length);
+            }
+        }
+
+        [Fact]
         public void UnaFirmaAlteradaNoPasaLaVerificacion()
         {
             byte[] der = TestPki.Pkcs7(TestPki.Content, true);

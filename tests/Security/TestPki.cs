@@ -84,6 +84,15 @@ namespace Security.Tests.Security
             return generator.Generate(new CmsProcessableByteArray(content), attached).GetEncoded();
         }
 
+        public static byte[] Pkcs7TwoSigners(byte[] content)
+        {
+            CmsSignedDataGenerator generator = new CmsSignedDataGenerator();
+            generator.AddSigner(SignerKey.Private, SignerCert, CmsSignedGenerator.DigestSha256);
+            generator.AddSigner(TsaKey.Private, TsaCert, CmsSignedGenerator.DigestSha256);
+            generator.AddCertificates(Store(SignerCert, TsaCert, CaCert));
+            return generator.Generate(new CmsProcessableByteArray(content), true).GetEncoded();
+        }
+
         private static TimeStampResponseGenerator TsaGenerator()
         {
             TimeStampTokenGenerator tokenGenerator = new TimeStampTokenGenerator(TsaKey.Private, TsaCert, TspAlgorithms.Sha256, TsaPolicyOid);

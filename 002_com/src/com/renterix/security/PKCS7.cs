@@ -334,7 +334,7 @@ namespace com.renterix.security
 
                         // A SET whose first grandchild is an INTEGER is taken as the signer set,
                         // since each signer opens with its version number.
-                        if (subNode.Tag == 0x31 && subNode.ChildNodeCount == 1 && subNode.GetChildNode(0).GetChildNode(0) != null && subNode.GetChildNode(0).GetChildNode(0).Tag == 0x02)
+                        if (subNode.Tag == 0x31 && subNode.ChildNodeCount >= 1 && subNode.GetChildNode(0).GetChildNode(0) != null && subNode.GetChildNode(0).GetChildNode(0).Tag == 0x02)
                             {
                             foundNodeSignerInfo = subNode;
                             }
