@@ -72,6 +72,20 @@ namespace Security.Tests.Security
         }
 
         [Fact]
+        public void UnaRespuestaTsaNoConcedidaDaSuMotivo()
+        {
+            ASN1TSAResponse tsa = new ASN1TSAResponse();
+            Assert.Equal(1, tsa.DecodeBase64(Convert.ToBase64String(TestPki.TsaRejection(Org.BouncyCastle.Asn1.Cmp.PkiFailureInfo.TimeNotAvailable))));
+            Assert.Equal((int)estadoTST.not_available, tsa.GetStatusPKIFailureInfo());
+
+            // A rejection whose PKIStatusInfo holds only the status, without text or failure bits.
+            Assert.Equal(1, tsa.DecodeBase64(Convert.ToBase64String(new byte[] { 0x30, 0x05, 0x30, 0x03, 0x02, 0x01, 0x02 })));
+            Assert.Equal((int)StatusValue.Rejection, tsa.GetStatus());
+            Assert.Equal(-1, tsa.GetStatusPKIFailureInfo());
+            Assert.Equal(string.Empty, tsa.GetExtOID(0));
+        }
+
+        [Fact]
         public void UnaEntradaIncorrectaSeRechaza()
         {
             string dir = TestPki.TempDir();

@@ -252,12 +252,26 @@ namespace com.renterix.security
             // text from the TSA.
             this.status.StatusString = this.status.Status.ToString();
 
-            // For every status except granted, the first content byte of the second node under the
-            // status is matched against the failure bit numbers. Any value without a match maps to
-            // unknown.
+            // For every status except granted, the first set bit of the failInfo BIT STRING under the
+            // status, if present, is matched against the failure bit numbers. Any value without a
+            // match maps to unknown.
             if (this.status.Status != PKIStatus.granted)
             {
-                byte bit = asn1.GetDescendantNodeByPath("/0/1").Data[0];
+                Asn1Node failNode = null;
+                for (int i = 1; i < asn1.GetDescendantNodeByPath("/0").ChildNodeCount; i++)
+                {
+                    Asn1Node child = asn1.GetDescendantNodeByPath("/0/" + i);
+                    if (child != null && child.Tag != Asn1Tags.SEQUENCE)
+                        failNode = child;
+                }
+                int bit = -1;
+                if (failNode != null && failNode.Data != null)
+                {
+                    for (int i = 0; i < failNode.Data.Length && bit < 0; i++)
+                        for (int j = 0; j < 8 && bit < 0; j++)
+                            if ((failNode.Data[i] & (0x80 >> j)) != 0)
+                                bit = i * 8 + j;
+                }
                 if (bit == 0)
                     this.status.FailInfo = PKIFailureInfo.badAlg;
                 else if (bit == 2)
