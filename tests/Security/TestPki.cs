@@ -112,7 +112,7 @@ namespace Security.Tests.Security
         {
             TimeStampRequestGenerator requestGenerator = new TimeStampRequestGenerator();
             requestGenerator.SetCertReq(true);
-            TimeStampRequest request = requestGenerator.Generate(TspAlgorithms.Sha256, MessageHash());
+            TimeStampRequest request = requestGenerator.Generate(TspAlgorithms.Sha256, MessageHash(), BigInteger.ValueOf(987654));
             return TsaGenerator().Generate(request, TsaSerial, GenTime).GetEncoded();
         }
 

@@ -176,6 +176,7 @@ namespace com.renterix.security
 
                 //Variables para la carga del asn1
                 Asn1Node contentTimestamp = new Asn1Node();
+                Boolean genTimeRead = false;
                 
                 //OID
                 this.identifier.Oid = this.Sc.ContentInfo.ContentType.Value;
@@ -189,8 +190,11 @@ namespace com.renterix.security
                 //Cada uno de las sequencias ( son 9)
                 for (int i = 0; i < contentTimestamp.ChildNodeCount; i++)
                 {
+                    //Nonce
+                    if (contentTimestamp.GetChildNode(i).Tag == Asn1Tags.INTEGER && genTimeRead)
+                        this.nonce = BytesToInt32(contentTimestamp.GetChildNode(i).Data);
                     //Version
-                    if (contentTimestamp.GetChildNode(i).Tag == Asn1Tags.INTEGER && contentTimestamp.GetChildNode(i).Data.Length == 1)
+                    else if (contentTimestamp.GetChildNode(i).Tag == Asn1Tags.INTEGER && contentTimestamp.GetChildNode(i).Data.Length == 1)
                         this.version = Convert.ToInt32(contentTimestamp.GetChildNode(i).GetDataStr(false).Trim());
                     //Policy Identifier
                     else if (contentTimestamp.GetChildNode(i).Tag == Asn1Tags.OBJECT_IDENTIFIER)
@@ -226,7 +230,10 @@ namespace com.renterix.security
                         this.serialNumber = contentTimestamp.GetChildNode(i).GetDataStr(false).Trim();
                     //Gen time
                     else if (contentTimestamp.GetChildNode(i).Tag == Asn1Tags.GENERALIZED_TIME)
+                    {
                         this.genTime = contentTimestamp.GetChildNode(i).GetDataStr(false).Trim();
+                        genTimeRead = true;
+                    }
                     //Extensions
                     else if (contentTimestamp.GetChildNode(i).Tag == 0xA0)
                     {
@@ -254,6 +261,14 @@ namespace com.renterix.security
                 //No se ha podido obtener información del TimeStampToken: {0}
                 throw new ArgumentException(BaseImp.GetResult(Literales._990057(ex.Message)).Description);
             }
+        }
+
+        private static int BytesToInt32(Byte[] data)
+        {
+            int value = 0;
+            foreach (Byte b in data)
+                value = unchecked((value << 8) | b);
+            return value;
         }
     }
 }
