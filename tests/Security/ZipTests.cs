@@ -79,6 +79,10 @@ namespace Security.Tests.Security
             Assert.Equal(-1, zipImp.CreateZipFromFile(zip, "a.txt"));
             Assert.Equal(1, zipImp.CreateZipFromFile(zip, dir + "\\a.txt"));
             Assert.Equal(-1, zipImp.RemoveFileFromZip(zip, "otro.txt"));
+            // A failed add or remove leaves the archive closed, so it can be changed again.
+            Assert.Equal(-1, zipImp.AddFiletoZip(zip, dir + "\\no-existe.txt"));
+            Assert.Equal(-1, zipImp.AddDirectoryToZip(zip, dir + "\\no-existe"));
+            Assert.Equal(1, zipImp.RemoveFileFromZip(zip, "a.txt"));
         }
     }
 }

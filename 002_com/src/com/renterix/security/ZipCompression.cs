@@ -25,10 +25,13 @@ namespace com.renterix.security {
                 throw new System.ArgumentException(Literales._110001(fileName));
 
             ICSharpCode.SharpZipLib.Zip.ZipFile zf = ICSharpCode.SharpZipLib.Zip.ZipFile.Create(zipFileName);
-            zf.BeginUpdate();
-            zf.Add(fileName, nombFic);
-            zf.CommitUpdate();
-            zf.Close();
+            try {
+                zf.BeginUpdate();
+                zf.Add(fileName, nombFic);
+                zf.CommitUpdate();
+            } finally {
+                zf.Close();
+            }
         }
 
         public static void AddFiletoZip(string zipFileName, string fileName) {
@@ -38,50 +41,65 @@ namespace com.renterix.security {
 
             // The archive must already exist, because FileMode.Open throws otherwise.
             FileStream fs = new FileStream(zipFileName, FileMode.Open);
-            ICSharpCode.SharpZipLib.Zip.ZipFile zf = new ICSharpCode.SharpZipLib.Zip.ZipFile(fs);
-
-            //Se añade el archivo a la raíz del fichero. No se añade el directorio.
-            zf.BeginUpdate();
-            zf.Add(fileName, nombFic);
-            zf.CommitUpdate();
-            zf.Close();
-            fs.Close(); 
+            try {
+                ICSharpCode.SharpZipLib.Zip.ZipFile zf = new ICSharpCode.SharpZipLib.Zip.ZipFile(fs);
+                try {
+                    //Se añade el archivo a la raíz del fichero. No se añade el directorio.
+                    zf.BeginUpdate();
+                    zf.Add(fileName, nombFic);
+                    zf.CommitUpdate();
+                } finally {
+                    zf.Close();
+                }
+            } finally {
+                fs.Close();
+            }
         }
 
         public static void RemoveFileFromZip(string zipFileName, string fileName) {
             FileStream fs = new FileStream(zipFileName, FileMode.Open);
-            ICSharpCode.SharpZipLib.Zip.ZipFile zf = new ICSharpCode.SharpZipLib.Zip.ZipFile(fs);
-
-            zf.BeginUpdate();
-            // fileName here is the entry name inside the archive, not a path on disk.
-            zf.Delete(fileName);
-            zf.CommitUpdate(); 
-            zf.Close();
-            fs.Close();
+            try {
+                ICSharpCode.SharpZipLib.Zip.ZipFile zf = new ICSharpCode.SharpZipLib.Zip.ZipFile(fs);
+                try {
+                    zf.BeginUpdate();
+                    // fileName here is the entry name inside the archive, not a path on disk.
+                    zf.Delete(fileName);
+                    zf.CommitUpdate();
+                } finally {
+                    zf.Close();
+                }
+            } finally {
+                fs.Close();
+            }
         }
 
         public static void AddDirectoryToZip(string zipFileName, string directoryName) {
             FileStream fs = new FileStream(zipFileName, FileMode.Open);
-            ICSharpCode.SharpZipLib.Zip.ZipFile zf = new ICSharpCode.SharpZipLib.Zip.ZipFile(fs);
+            try {
+                ICSharpCode.SharpZipLib.Zip.ZipFile zf = new ICSharpCode.SharpZipLib.Zip.ZipFile(fs);
+                try {
+                    zf.BeginUpdate();
 
-            zf.BeginUpdate();
+                    // Only files directly inside the folder are added, under an entry folder named after
+                    // the last path part. Subfolders are not added. A directoryName ending in a backslash
+                    // gives an empty folder name.
+                    string nombElem = NombreElemento(directoryName);
+                    zf.AddDirectory(nombElem);
 
-            // Only files directly inside the folder are added, under an entry folder named after
-            // the last path part. Subfolders are not added. A directoryName ending in a backslash
-            // gives an empty folder name.
-            string nombElem = NombreElemento(directoryName);
-            zf.AddDirectory(nombElem);
+                    string[] arrayficheros = Directory.GetFiles(directoryName);
+                    for (int i = 0; i < arrayficheros.Length; i++) {
+                        string nombFic = NombreElemento(arrayficheros[i]);
 
-            string[] arrayficheros = Directory.GetFiles(directoryName);
-            for (int i = 0; i < arrayficheros.Length; i++) {
-                string nombFic = NombreElemento(arrayficheros[i]);
-
-                //Se añade el archivo dentro del directorio.
-                zf.Add(arrayficheros[i], nombElem + "\\" + nombFic);
+                        //Se añade el archivo dentro del directorio.
+                        zf.Add(arrayficheros[i], nombElem + "\\" + nombFic);
+                    }
+                    zf.CommitUpdate();
+                } finally {
+                    zf.Close();
+                }
+            } finally {
+                fs.Close();
             }
-            zf.CommitUpdate();
-            zf.Close();
-            fs.Close(); 
         }
 
         /// <summary>
