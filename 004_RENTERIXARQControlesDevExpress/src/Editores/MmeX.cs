@@ -50,7 +50,10 @@ namespace RENTERIX.ARQ.Controles.DevExpress.Editores
             // A key typed into the closed editor opens the popup. The same character is then
             // re-sent to whichever control now has focus, so the keystroke is not lost.
             this.ShowPopup();
-            System.Windows.Forms.SendKeys.Send(Conversions.ToString(e.KeyChar));
+            System.String tecla = Conversions.ToString(e.KeyChar);
+            if ("+^%~(){}[]".IndexOf(e.KeyChar) >= 0)
+                tecla = "{" + tecla + "}";
+            System.Windows.Forms.SendKeys.Send(tecla);
         }
     }
 
