@@ -143,7 +143,7 @@ namespace RENTERIX.ARQ.Controles.DevExpress.Editores
 		}
 		#endregion
 		#region Specific methods for the controller
-		[DefaultValue(true)]
+		[DefaultValue(false)]
 		public bool Obligatorio
 		{
 			get
