@@ -112,6 +112,7 @@ namespace RENTERIX.ARQ.Controles.DevExpress.Editores
 		// Crea el Botón de Control de Obligatoriedad
         public override void CreateDefaultButton()
         {
+			base.CreateDefaultButton();
 			// Manifest resource names carry the assembly name as prefix. For example, assembly
 			// "Abc" gives "Abc.imgAviso.ico".
 			String thisAssemblyName = System.Reflection.Assembly.GetExecutingAssembly().GetName().Name + ".";
