@@ -696,7 +696,7 @@ namespace VisorEFirma
         /// </summary>
         private void MostrarDetalles()
         {
-            if (this.dsFirmas != null && this.dsFirmas.Tables.Count > 0)
+            if (this.GridViewDatos.FocusedRowHandle >= 0 && this.dsFirmas != null && this.dsFirmas.Tables.Count > 0)
             {
                 // The row handle is converted to a data source index so that the DataTable row is
                 // read even if the view order differs from the table order.
