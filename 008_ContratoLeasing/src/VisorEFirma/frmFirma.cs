@@ -933,28 +933,27 @@ namespace VisorEFirma
             dsDetallesOCSP.Tables[0].Rows.Add(dr7);
             // estado del certificado
             DataRow dr8 = dsDetallesOCSP.Tables[0].NewRow();
-            // Despite its name, this flag is true only for a revoked certificate, which adds an
-            // extra row before the regular ThisUpdate row.
-            bool unknown = false;
+            // A revoked certificate gets an extra row before the regular ThisUpdate row.
+            bool revocado = false;
             dr8["CAMPO"] = Literales.EstadoCertificado;
             switch (_ocsp.GetRespCertStatus(0))
             {
                 case (int)estadoOCSPResponse.revoked:
                     dr8["VALOR"] = Literales.CertRevocado;
-                    unknown = true;
+                    revocado = true;
                     break;
                 case (int)estadoOCSPResponse.good:
                     dr8["VALOR"] = Literales.CertiNoRevocado;
-                    unknown = false;
+                    revocado = false;
                     break;
                 case (int)estadoOCSPResponse.unknown:
                     dr8["VALOR"] = Literales.CertificadoDesconocido;
-                    unknown = false;
+                    revocado = false;
                     break;
             }
             dsDetallesOCSP.Tables[0].Rows.Add(dr8);
             // Revocado en
-            if (unknown)
+            if (revocado)
             {
                 DataRow dr9 = dsDetallesOCSP.Tables[0].NewRow();
                 dr9["CAMPO"] = "ThisUpdate";
