@@ -1205,20 +1205,19 @@ namespace RENTERIX.ARQ.Controles.Office
             {
                 Document doc = (Document)this._axFrameControl.ActiveDocument;
 
-                // The variable named oMissing holds false, so NoReset and the other flags go in as
-                // false rather than as omitted.
-                Object oMissing = false;
-                Object noPassword = System.Reflection.Missing.Value;
+                // NoReset and the other flags go in as false rather than as omitted.
+                Object falso = false;
+                Object clave = System.Reflection.Missing.Value;
 
                 if (string.IsNullOrEmpty(password))
                 {
-                    noPassword = System.Reflection.Missing.Value;
+                    clave = System.Reflection.Missing.Value;
                 }
                 else
                 {
-                    noPassword = password;
+                    clave = password;
                 }
-                doc.Protect(WdProtectionType.wdAllowOnlyReading, ref oMissing, ref noPassword, ref oMissing, ref oMissing);
+                doc.Protect(WdProtectionType.wdAllowOnlyReading, ref falso, ref clave, ref falso, ref falso);
 
                 return true;
             }
@@ -1288,17 +1287,17 @@ namespace RENTERIX.ARQ.Controles.Office
             {
                 Document doc = (Document)this._axFrameControl.ActiveDocument;
 
-                Object noPassword;
+                Object clave;
 
                 if (string.IsNullOrEmpty(password))
                 {
-                    noPassword = System.Reflection.Missing.Value;
+                    clave = System.Reflection.Missing.Value;
                 }
                 else
                 {
-                    noPassword = password;
+                    clave = password;
                 }
-                doc.Unprotect(ref noPassword);
+                doc.Unprotect(ref clave);
 
                 return true;
             }
