@@ -151,8 +151,8 @@ namespace RENTERIX.ARQ.Controles.Office
                 // Every other method uses _axFrameControl. This is the only assignment, so no
                 // method works until a document has been opened here.
                 this._axFrameControl = this.AxFramerControl;
-                Object nF = Convert.ToString(nombreFichero);
-                Object sL = Convert.ToBoolean(soloLectura);
+                Object nF = nombreFichero;
+                Object sL = soloLectura;
                 Object oMissing = System.Reflection.Missing.Value;
 
                 // The ProgID picks the server the control starts. Every document type other than
@@ -524,7 +524,6 @@ namespace RENTERIX.ARQ.Controles.Office
                 object currentFormat = formato;
                 object oMissing = System.Reflection.Missing.Value;
                 Document doc = (Document)this._axFrameControl.ActiveDocument;
-                Microsoft.Office.Interop.Word.Application tmp_app = doc.Application;
 
                 doc.SaveAs(ref nombreFichero, ref currentFormat, ref oMissing, ref oMissing,
                       ref oMissing,
@@ -550,10 +549,8 @@ namespace RENTERIX.ARQ.Controles.Office
                 object oMissing = System.Reflection.Missing.Value;
                 object fich = nombreFichero;
                 // Format 0 is passed as the WdSaveFormat, whatever the extension of the path.
-                var formato = 0;
-                object formatoDoc = formato;
+                object formatoDoc = 0;
                 Document doc = (Document)this._axFrameControl.ActiveDocument;
-                Microsoft.Office.Interop.Word.Application tmp_app = doc.Application;
 
                 doc.SaveAs(ref fich, ref formatoDoc, ref oMissing, ref oMissing,
                     ref oMissing,
@@ -906,7 +903,7 @@ namespace RENTERIX.ARQ.Controles.Office
             {
                 Document doc = (Document)this._axFrameControl.ActiveDocument;
                 Microsoft.Office.Interop.Word.Application app = doc.Application;
-                object fB = (bool)true;
+                object fB = true;
                 object fNT = false;
                 object oMissing = System.Reflection.Missing.Value;
 
@@ -1017,10 +1014,8 @@ namespace RENTERIX.ARQ.Controles.Office
 
                 Document doc = (Document)this._axFrameControl.ActiveDocument;
                 Microsoft.Office.Interop.Word.Application myApp = doc.Application;
-                Microsoft.Office.Interop.Word.Editor editorr = null;
-
-                object oteestDos = WdEditorType.wdEditorEveryone;
-                myApp.Selection.Editors.Add(ref oteestDos);
+                object tipoEditor = WdEditorType.wdEditorEveryone;
+                myApp.Selection.Editors.Add(ref tipoEditor);
 
             }
             catch (Exception ex)
@@ -1135,7 +1130,7 @@ namespace RENTERIX.ARQ.Controles.Office
                         if (myApp.Selection.Editors.Count > 0) //hay algún editor
                         {
                             // Only the first editor of each character is removed on each pass.
-                            object item = Convert.ToInt32(1);
+                            object item = 1;
                             Editor editor;
 
                             editor = myApp.Selection.Range.Editors.Item(ref item);
@@ -1252,7 +1247,7 @@ namespace RENTERIX.ARQ.Controles.Office
                             int numEditors = myApp.Selection.Editors.Count;
                             for (int j = 1; j <= numEditors; j++)
                             {
-                                object item = Convert.ToInt32(j);
+                                object item = j;
                                 Editor editor;
 
                                 editor = myApp.Selection.Editors.Item(ref item);
