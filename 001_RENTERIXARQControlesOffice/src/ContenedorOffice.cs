@@ -670,24 +670,24 @@ namespace RENTERIX.ARQ.Controles.Office
 
         protected ArrayList BorrarVariblesAntiguasInservibles(ArrayList arrayCadenas)
         {
-            string var;
+            string cadena;
             if (arrayCadenas.Count > 0)
             {
                 for (int i = 0; i < arrayCadenas.Count; i++)
                 {
-                    var = arrayCadenas[i].ToString();
+                    cadena = arrayCadenas[i].ToString();
 
-                    if (var.Contains("\\"))
+                    if (cadena.Contains("\\"))
                     {
-                        var = var.Substring(var.IndexOf("\\") + 1);
+                        cadena = cadena.Substring(cadena.IndexOf("\\") + 1);
 
-                        if (var == string.Empty || !(var.Contains("\\")))
+                        if (cadena == string.Empty || !(cadena.Contains("\\")))
                         {
                             //no hago nada,solo para meter esta cond
                         }
                         else
                         {
-                            string valorBorrar = var.Substring(0, var.IndexOf("\\"));
+                            string valorBorrar = cadena.Substring(0, cadena.IndexOf("\\"));
 
                             // Only markers shorter than four characters are removed. Longer ones
                             // are kept as they are.
@@ -716,10 +716,10 @@ namespace RENTERIX.ARQ.Controles.Office
                 var var_oldTexto = doc.Content.Text;
                 var var_oldTextoBakup = var_oldTexto;
                 // String.Trim returns a new string, and the result is discarded here and at the
-                // next line and line 712, so none of these calls changes the text.
+                // next line and in the loop below, so none of these calls changes the text.
                 var_oldTexto.Trim();
                 var_oldTextoBakup.Trim();
-                string varAntigua = string.Empty;
+                string etiqueta = string.Empty;
                 if (!string.IsNullOrEmpty(var_oldTexto))
                 {
                     // The document is emptied only once the pieces are built, so an exception
@@ -747,7 +747,7 @@ namespace RENTERIX.ARQ.Controles.Office
                                     // arrayCod, or the index throws and the catch shows the
                                     // message.
                                     variableXgAntigua = "\\" + arrayAnt[indice].ToString() + "\\";
-                                    varAntigua = arrayDesc[indice].ToString();
+                                    etiqueta = arrayDesc[indice].ToString();
 
                                 }
 
@@ -765,16 +765,16 @@ namespace RENTERIX.ARQ.Controles.Office
                                     // previous marker "\X\" ends at 4 and "\Y\" starts at 5, so
                                     // the chunk is "b".
                                     var init = var_oldTextoBakup.IndexOf(variableXgPrevia) + variableXgPrevia.Length;
-                                    var longitudBorrar = var_oldTextoBakup.IndexOf(variableXgAntigua);
+                                    var inicioMarca = var_oldTextoBakup.IndexOf(variableXgAntigua);
 
-                                    var lgntBorrar = longitudBorrar - init;
+                                    var longitud = inicioMarca - init;
                                     var_oldTextoBakup.Trim();
-                                    texto = var_oldTextoBakup.Substring(init, lgntBorrar);
+                                    texto = var_oldTextoBakup.Substring(init, longitud);
 
                                     // The text is cut down so that it starts at the current
                                     // marker. On the next step the previous marker is therefore
                                     // found again at offset 0.
-                                    var_oldTextoBakup = var_oldTextoBakup.Substring(longitudBorrar);
+                                    var_oldTextoBakup = var_oldTextoBakup.Substring(inicioMarca);
                                 }
 
                                 variableXgPrevia = variableXgAntigua;
@@ -785,12 +785,12 @@ namespace RENTERIX.ARQ.Controles.Office
                                     // The category is always written as 2 and the id comes from
                                     // arrayCod, so the id and categoria parameters are not used in
                                     // the nodes built here.
-                                    string[] arrs = new[] { "<", varAntigua, " id = '", arrayCod[indice].ToString(), "' categoria =  '2'>" };
+                                    string[] arrs = new[] { "<", etiqueta, " id = '", arrayCod[indice].ToString(), "' categoria =  '2'>" };
                                     string datos = string.Concat(arrs);
 
                                     datos += valor;
 
-                                    datos += "</" + varAntigua + ">";
+                                    datos += "</" + etiqueta + ">";
 
                                     listaTextoAAnyadir.Add(datos);
                                     listaTextUsado.Add(texto);
@@ -1055,18 +1055,18 @@ namespace RENTERIX.ARQ.Controles.Office
             myApp.Selection.Range.HighlightColorIndex = color;
             myApp.Options.DefaultHighlightColorIndex = color;
         }
-        private void prueba()
+        private void protegerSalvoSeleccion()
         {
             Document doc = (Document)this._axFrameControl.ActiveDocument;
             Microsoft.Office.Interop.Word.Application myApp = doc.Application;
 
-            object test1 = "wdCharacter";
-            object test2 = 11;
-            object test3 = "wdExtend";
+            object unidad = "wdCharacter";
+            object cantidad = 11;
+            object valor = "wdExtend";
 
-            myApp.Selection.MoveLeft(ref test1, ref test2, ref test3);
-            test3 = WdEditorType.wdEditorEveryone;
-            myApp.Selection.Editors.Add(ref test3);
+            myApp.Selection.MoveLeft(ref unidad, ref cantidad, ref valor);
+            valor = WdEditorType.wdEditorEveryone;
+            myApp.Selection.Editors.Add(ref valor);
             myApp.ActiveDocument.Protect(Microsoft.Office.Interop.Word.WdProtectionType.wdAllowOnlyReading, false, "", false, false);
         }
 
