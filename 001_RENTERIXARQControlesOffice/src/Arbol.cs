@@ -168,21 +168,21 @@ namespace RENTERIX.ARQ.Controles.Office
 		/// </summary>
 		private bool comprobarSiGenerica(string idVariable)
 		{
-			bool tempbool;
+			bool esGenerica;
 			if ((((((((((((((((Operators.CompareString(idVariable, "224", false) == 0) || (Operators.CompareString(idVariable, "225", false) == 0)) || (Operators.CompareString(idVariable, "27", false) == 0)) || (Operators.CompareString(idVariable, "22", false) == 0)) || (Operators.CompareString(idVariable, "25", false) == 0)) || (Operators.CompareString(idVariable, "20", false) == 0)) || (Operators.CompareString(idVariable, "26", false) == 0)) || (Operators.CompareString(idVariable, "21", false) == 0)) || (Operators.CompareString(idVariable, "23", false) == 0)) || (Operators.CompareString(idVariable, "18", false) == 0)) || (Operators.CompareString(idVariable, "28", false) == 0)) || (Operators.CompareString(idVariable, "117", false) == 0)) || (Operators.CompareString(idVariable, "119", false) == 0)) || (Operators.CompareString(idVariable, "24", false) == 0)) || (Operators.CompareString(idVariable, "19", false) == 0)) || (Operators.CompareString(idVariable, "29", false) == 0))
 			{
-				tempbool = true;
+				esGenerica = true;
 			}
 			else
 			{
-				tempbool = false;
+				esGenerica = false;
 			}
-			return tempbool;
+			return esGenerica;
 		}
 		
 		public bool DataBind(bool tipoActo)
 		{
-			bool tempbool = false;
+			bool cargado = false;
 			try
 			{
 				if (this._dataSetArbol.Tables[0].Rows.Count > 0)
@@ -190,17 +190,17 @@ namespace RENTERIX.ARQ.Controles.Office
 					this.TreeVw.Nodes.Clear();
 					// The first row becomes the root. Rows whose IDNodoPadre is -1 are never
 					// attached, so this row needs -1 or it also shows up again as its own child.
-					DataRow drerrole = this._dataSetArbol.Tables[0].Rows[0];
-					TreeNode tnRaiz = new TreeNode(Conversions.ToString(drerrole["Nombre"]), 0, 1);
-					tnRaiz.Tag = drerrole;
+					DataRow drRaiz = this._dataSetArbol.Tables[0].Rows[0];
+					TreeNode tnRaiz = new TreeNode(Conversions.ToString(drRaiz["Nombre"]), 0, 1);
+					tnRaiz.Tag = drRaiz;
 					tnRaiz.ForeColor = Color.Purple;
 					this.TreeVw.Nodes.Add(tnRaiz);
 					
-					IEnumerator __enumerator = this._dataSetArbol.Tables[0].Rows.GetEnumerator();
+					IEnumerator enumerador = this._dataSetArbol.Tables[0].Rows.GetEnumerator();
 					
-					while (__enumerator.MoveNext())
+					while (enumerador.MoveNext())
 					{
-						DataRow drEnRol = ((DataRow)(__enumerator.Current));
+						DataRow drEnRol = ((DataRow)(enumerador.Current));
 						
 						TreeNode trNodo = new TreeNode(Conversions.ToString(drEnRol["Nombre"]));
 						
@@ -243,14 +243,14 @@ namespace RENTERIX.ARQ.Controles.Office
 							tnNodoPadre.Nodes.Add(trNodo);
 						}
 					}
-					tempbool = true;
+					cargado = true;
 				}
 				else
 				{
 					// An empty table resets the loaded flag and leaves the existing nodes in
 					// place.
 					this._estaDataSetCargado = false;
-					tempbool = false;
+					cargado = false;
 				}
 			}
 			catch (Exception ex)
@@ -259,30 +259,30 @@ namespace RENTERIX.ARQ.Controles.Office
 				// swallowed here. Nodes added before the failure stay in the tree.
 				ProjectData.SetProjectError(ex);
 				
-				tempbool = false;
+				cargado = false;
 				ProjectData.ClearProjectError();
 			}
-			return tempbool;
+			return cargado;
 		}
 		
 		public bool DataBind()
 		{
-			bool tempbool = false;
+			bool cargado = false;
 			try
 			{
 				if (this._dataSetArbol.Tables[0].Rows.Count > 0)
 				{
 					this.TreeVw.Nodes.Clear();
-					DataRow drerrole = this._dataSetArbol.Tables[0].Rows[0];
-					TreeNode tnRaiz = new TreeNode(Conversions.ToString(drerrole["Nombre"]), 0, 1);
-					tnRaiz.Tag = drerrole;
+					DataRow drRaiz = this._dataSetArbol.Tables[0].Rows[0];
+					TreeNode tnRaiz = new TreeNode(Conversions.ToString(drRaiz["Nombre"]), 0, 1);
+					tnRaiz.Tag = drRaiz;
 					this.TreeVw.Nodes.Add(tnRaiz);
 					
-					IEnumerator __enumerator = this._dataSetArbol.Tables[0].Rows.GetEnumerator();
+					IEnumerator enumerador = this._dataSetArbol.Tables[0].Rows.GetEnumerator();
 					
-					while (__enumerator.MoveNext())
+					while (enumerador.MoveNext())
 					{
-						DataRow drEnRol = ((DataRow)(__enumerator.Current));
+						DataRow drEnRol = ((DataRow)(enumerador.Current));
 						
 						TreeNode trNodo = new TreeNode(Conversions.ToString(drEnRol["Nombre"]));
 						if (Conversions.ToBoolean(drEnRol["esHoja"]))
@@ -307,22 +307,22 @@ namespace RENTERIX.ARQ.Controles.Office
 						}
 					}
 					this.TreeVw.ExpandAll();
-					tempbool = true;
+					cargado = true;
 				}
 				else
 				{
 					this._estaDataSetCargado = false;
-					tempbool = false;
+					cargado = false;
 				}
 			}
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
 				
-				tempbool = false;
+				cargado = false;
 				ProjectData.ClearProjectError();
 			}
-			return tempbool;
+			return cargado;
 		}
 
 		private TreeNode DameNodoPadreTipoActo(int idNodoPadre, TreeNode nodoBase, int codActo, int idVariable)
@@ -332,11 +332,11 @@ namespace RENTERIX.ARQ.Controles.Office
 				
 				// Descendants are checked before the node itself, so the deepest matching node is
 				// the one returned.
-				IEnumerator __enumerator = nodoBase.Nodes.GetEnumerator();
+				IEnumerator enumerador = nodoBase.Nodes.GetEnumerator();
 				
-				while (__enumerator.MoveNext())
+				while (enumerador.MoveNext())
 				{
-					TreeNode tnNodo = ((TreeNode)(__enumerator.Current));
+					TreeNode tnNodo = ((TreeNode)(enumerador.Current));
 					
 					TreeNode tnNodoPadre = this.DameNodoPadreTipoActo(idNodoPadre, tnNodo, codActo, idVariable);
 					
@@ -386,11 +386,11 @@ namespace RENTERIX.ARQ.Controles.Office
 			try
 			{
 				
-				IEnumerator __enumerator = nodoBase.Nodes.GetEnumerator();
+				IEnumerator enumerador = nodoBase.Nodes.GetEnumerator();
 				
-				while (__enumerator.MoveNext())
+				while (enumerador.MoveNext())
 				{
-					TreeNode tnNodo = ((TreeNode)(__enumerator.Current));
+					TreeNode tnNodo = ((TreeNode)(enumerador.Current));
 					
 					TreeNode tnNodoPadre = this.DameNodoPadre(idNodoPadre, tnNodo);
 					
@@ -430,9 +430,7 @@ namespace RENTERIX.ARQ.Controles.Office
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
-				
-				throw ex2;
+				throw ex;
 			}
 		}
 	}
