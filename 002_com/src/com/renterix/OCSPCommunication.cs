@@ -120,7 +120,7 @@ namespace com.renterix {
 
         private void ocspHTTPSRequest(byte[] reqData) {
             WriteEventLog(GetResult(Mensajes.Literales._400012(this.host, this.port)), System.Reflection.MethodBase.GetCurrentMethod());
-            bool delErrProxy = true;
+            bool firstAttempt = true;
             do {
                 //Obtenemos el proxy a través del cual se realizará la comunicación.
                 IWebProxy systemProxy = (proxyHost != null && proxyHost.Trim().Length > 0 && proxyPort > 0)
@@ -155,8 +155,8 @@ namespace com.renterix {
                     HttpWebResponse ocspResponse = (HttpWebResponse)req.GetResponse();
                     this.statusDescription = ocspResponse.StatusDescription;
                     Stream resStream = ocspResponse.GetResponseStream();
-                    Encoding utf8Encoding = System.Text.Encoding.GetEncoding(1252);
-                    StreamReader readStream = new StreamReader(resStream, utf8Encoding);
+                    Encoding encoding1252 = System.Text.Encoding.GetEncoding(1252);
+                    StreamReader readStream = new StreamReader(resStream, encoding1252);
                     this.response = readStream.ReadToEnd();
 
 
@@ -166,8 +166,8 @@ namespace com.renterix {
 
                 }
                 catch (System.Exception e) {
-                    if (delErrProxy) {
-                        delErrProxy = false;
+                    if (firstAttempt) {
+                        firstAttempt = false;
                         WriteEventLog(GetResult(Mensajes.Literales._400013(this.host, this.port)), System.Reflection.MethodBase.GetCurrentMethod());
                     }
                     else {
@@ -382,9 +382,7 @@ namespace com.renterix {
                 octetTagged[2] = (byte)(octetTBS.Length);
                 octetTBS.CopyTo(octetTagged, 3);
 
-                // Guardamos el octetTagged de retorno
-                byte[] vrRetOCSPRequest = octetTagged;
-                return vrRetOCSPRequest;
+                return octetTagged;
 
             }
             catch (System.Exception e) {
@@ -427,8 +425,8 @@ namespace com.renterix {
             System.Buffer.BlockCopy(CertID, 0, lastQuery, 0, CertID.Length);
             System.Buffer.BlockCopy(idSuffix, 0, lastQuery, CertID.Length, idSuffix.Length);
             string expectedCertIDentifier = aux.FromBytesToString(lastQuery);
-            string auddinOcspResponse = aux.FromBytesToString(resLDAP);
-            if (auddinOcspResponse.IndexOf(expectedCertIDentifier) != -1) {
+            string responseText = aux.FromBytesToString(resLDAP);
+            if (responseText.IndexOf(expectedCertIDentifier) != -1) {
                 resultEvent = GetResult(Mensajes.Literales._400009);
                 AddResultStadisticsEvent(ref eventsOCSPCommunication, indexEventOCSPCommunication, resultEvent);
                 WriteEventLog(resultEvent, System.Reflection.MethodBase.GetCurrentMethod());
@@ -443,9 +441,9 @@ namespace com.renterix {
                 System.Buffer.BlockCopy(constanttoAdd, 0, lastQuery, CertID.Length, constanttoAdd.Length);
 
                 expectedCertIDentifier = aux.FromBytesToString(lastQuery);
-                if (auddinOcspResponse.Contains(expectedCertIDentifier)) {
-                    offset = auddinOcspResponse.IndexOf(expectedCertIDentifier);
-                    revocationTime = auddinOcspResponse.Substring(offset + expectedCertIDentifier.Length + 3, 15);
+                if (responseText.Contains(expectedCertIDentifier)) {
+                    offset = responseText.IndexOf(expectedCertIDentifier);
+                    revocationTime = responseText.Substring(offset + expectedCertIDentifier.Length + 3, 15);
                     resultEvent = GetResult(Mensajes.Literales._400010(revocationTime));
                     AddResultStadisticsEvent(ref eventsOCSPCommunication, indexEventOCSPCommunication, resultEvent);
                     WriteEventLog(resultEvent, System.Reflection.MethodBase.GetCurrentMethod());
