@@ -75,9 +75,7 @@ namespace com.renterix.security
         {
             // ISO-8859-1 maps every byte value 0-255 to exactly one character, so this text and
             // FromStringToBytes round-trip any byte array unchanged.
-            String dataS = Encoding.GetEncoding(STR_Iso88591).GetString(data);
-
-            return dataS;
+            return Encoding.GetEncoding(STR_Iso88591).GetString(data);
         }
 
         /// <summary>
@@ -91,9 +89,7 @@ namespace com.renterix.security
             // Characters above U+00FF have no ISO-8859-1 form and do not come back as their
             // original value, so only strings built by FromBytesToString are certain to
             // round-trip.
-            Byte[] dataB = Encoding.GetEncoding(STR_Iso88591).GetBytes(data);
-
-            return dataB;
+            return Encoding.GetEncoding(STR_Iso88591).GetBytes(data);
         }
 
         /// <summary>
@@ -166,7 +162,7 @@ namespace com.renterix.security
         {
             WriteEventLog(GetResult(Literales._700001(name)), MethodBase.GetCurrentMethod());
 
-            System.Text.Encoding aSCIIEncoding = Encoding.GetEncoding(STR_Iso88591);
+            System.Text.Encoding latin1 = Encoding.GetEncoding(STR_Iso88591);
             try
             {
                 // A backslash is always added between path and name, so path should not already
@@ -178,7 +174,7 @@ namespace com.renterix.security
                 {
                     using (BinaryWriter b = new BinaryWriter(f))
                     {
-                        b.Write(aSCIIEncoding.GetBytes(contenido));
+                        b.Write(latin1.GetBytes(contenido));
                         b.Close();
                     }
                     f.Close();

@@ -461,8 +461,6 @@ namespace com.renterix.security
             {
                 Type litType = typeof(Mensajes.Literales);
                 Mensajes.Literales literal = new Mensajes.Literales();
-                int intCount = litType.GetProperties().Length;
-                int intMests = litType.GetMethods().Length;
 
                 int j = 0;
                 List<MessagesMessage> listMessagesMessage = new List<MessagesMessage>();
@@ -668,9 +666,7 @@ namespace com.renterix.security
 
         public string ByteArrayToString(byte[] data, string encoding)
         {
-            string strByString = Encoding.GetEncoding(encoding).GetString(data);
-
-            return strByString;
+            return Encoding.GetEncoding(encoding).GetString(data);
         }
 
         private string UTF8ByteArrayToString(Byte[] characters)
