@@ -87,8 +87,8 @@ namespace com.renterix.security
                     {
                     // With content supplied the SignedCms is built as detached, so Decode expects
                     // a signature without embedded data and checks it against binaryContent.
-                    ContentInfo contentIndo = new ContentInfo(binaryContent);
-                    sc = new SignedCms(contentIndo, true);
+                    ContentInfo contentInfo = new ContentInfo(binaryContent);
+                    sc = new SignedCms(contentInfo, true);
                     }
 
                 // Decode must run before GetCertificates and Encode, because both read state that
@@ -195,12 +195,12 @@ namespace com.renterix.security
                 {
                 // binaryContent is the signed data itself, so a detached signature can be checked
                 // against external content.
-                ContentInfo contentIndo = new ContentInfo(binaryContent);
-                SignedCms sccc = new SignedCms(contentIndo, true);
+                ContentInfo contentInfo = new ContentInfo(binaryContent);
+                SignedCms signedCms = new SignedCms(contentInfo, true);
 
-                sccc.Decode(binaryPKCS7);
+                signedCms.Decode(binaryPKCS7);
 
-                sccc.CheckSignature(verifySignatureOnly);
+                signedCms.CheckSignature(verifySignatureOnly);
                 signatureCorrect = true;
                 }
             catch (Exception ex)
