@@ -480,13 +480,13 @@ namespace VisorEFirma
                 txtFechaTSAGral.Show();
                 btnComprobar.Enabled = true;
                 txtFechaTSAGral.Text = Auxiliar.FechaLarga(_tsaResponse.GetGenTime());
-                int estucoTSA = _tsaResponse.GetStatus();
+                int estadoTSA = _tsaResponse.GetStatus();
                 // The time stamp counts as valid only when the TSA status is 0 or 1 (granted, or
                 // granted with modifications) and the signature result is not an error linked to
                 // the time stamp. The eDOC and document paths feed the same combo value, so the
                 // rule holds for both.
                 if (!frmVisorEFirma.EsErrorRelacionadoConSelloTiempo(int.Parse(imageComboValFirma.EditValue.ToString()))&&
-                 (estucoTSA == 0 || estucoTSA == 1))
+                 (estadoTSA == (int)StatusValue.GrantedValue || estadoTSA == (int)StatusValue.GrantedWithMods))
                 {
                
                     imageComboTSA.EditValue = (int)estado.valido;
