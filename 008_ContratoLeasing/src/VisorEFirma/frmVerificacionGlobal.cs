@@ -219,7 +219,7 @@ namespace VisorEFirma
                     row["DOCUMENTO"] = this.docus[index].NombreDocumento;
                     row["INDEX_DOCUMENTO"] = index;
                     row["INDEX_FIRMA"] = posFirma;
-                    int iCont = 0;
+                    int codigoVerificacion = 0;
                     this.resppk = new ASN1PKCS7();
                     // The defaults of -2 and "Sin información" stay in place for every check whose
                     // file is missing or cannot be decoded.
@@ -267,13 +267,13 @@ namespace VisorEFirma
                                     this._xmlComfig,
                                     this.docus[index].ListaPathSellosFirma[posFirma]);
 
-                            // iCont stays 0 on the .fp7 path. It is later passed to
+                            // codigoVerificacion stays 0 on the .fp7 path. It is later passed to
                             // EsErrorRelacionadoConSelloTiempo to decide whether a verification
                             // error invalidates the timestamp.
-                            iCont = ver.CodigoVerificacion;
+                            codigoVerificacion = ver.CodigoVerificacion;
                             row["XML_VERIFICACION"] = ver.XmlVerificacion;
 
-                            if (iCont == 1)
+                            if (codigoVerificacion == 1)
                             {
                                 row["VAL_FIRM"] = 1;
                                 row["VAL_FIRM_TEXTO"] = "Válida";
@@ -390,7 +390,7 @@ namespace VisorEFirma
                                 this.tst = null;
                             }
                         }
-                        else if (frmVisorEFirma.EsErrorRelacionadoConSelloTiempo(iCont) == false 
+                        else if (frmVisorEFirma.EsErrorRelacionadoConSelloTiempo(codigoVerificacion) == false 
                             && this.tsaResponse.GetVerifyGlobalSignature()==1)
                         {
                             row["VAL_TSA"] = 1;
@@ -421,7 +421,7 @@ namespace VisorEFirma
                         else
                         {
                             b_Carga = true;
-                            if (frmVisorEFirma.EsErrorRelacionadoConSelloTiempo(iCont) == false
+                            if (frmVisorEFirma.EsErrorRelacionadoConSelloTiempo(codigoVerificacion) == false
                                 && this.tst.GetVerifyGlobalSignature()==1)
                             {
                                 row["VAL_TSA"] = 1;
@@ -482,7 +482,7 @@ namespace VisorEFirma
             // INDEX_FIRMA is left as DBNull.
             row["INDEX_DOCUMENTO"] = -1;
             row["VAL_TSA_TEXTO"] = "Sin información";
-            int iCont = 0;
+            int codigoVerificacion = 0;
             row["B_VERIFICACION"] = 0;
 
             if (
@@ -497,11 +497,11 @@ namespace VisorEFirma
                                         this.docus[0].PathFirmaEdoc,
                                         this._xmlComfig, 
                                         this.docus[0].PathTimeSpamEdoc);
-                iCont = ver.CodigoVerificacion;
+                codigoVerificacion = ver.CodigoVerificacion;
 
                 row["XML_VERIFICACION"] = ver.XmlVerificacion;
 
-                if (iCont == 1)
+                if (codigoVerificacion == 1)
                 {
                     row["VAL_FIRM"] = 1;
                     row["VAL_FIRM_TEXTO"] = "Válida";
@@ -615,7 +615,7 @@ namespace VisorEFirma
                     // Unlike the per-document path, validity here comes from the TSA status being
                     // granted or granted with modifications, not from verifying the response
                     // signature.
-                    if (frmVisorEFirma.EsErrorRelacionadoConSelloTiempo(iCont) == false)
+                    if (frmVisorEFirma.EsErrorRelacionadoConSelloTiempo(codigoVerificacion) == false)
                     {
                         if (this.tsaResponse.GetStatus() == (int)StatusValue.GrantedValue 
                             || this.tsaResponse.GetStatus() ==(int)StatusValue.GrantedWithMods)
@@ -657,7 +657,7 @@ namespace VisorEFirma
                 else
                 {
                     b_Carga = true;
-                    if (frmVisorEFirma.EsErrorRelacionadoConSelloTiempo(iCont) == false 
+                    if (frmVisorEFirma.EsErrorRelacionadoConSelloTiempo(codigoVerificacion) == false 
                         && this.tst.GetVerifyGlobalSignature()==1)
                     {
                         row["VAL_TSA"] = 1;
@@ -735,8 +735,8 @@ namespace VisorEFirma
             if (doc.PathFirmaEdoc != string.Empty 
                 && System.IO.File.Exists(doc.PathFirmaEdoc))
             {
-                ASN1PKCS7 ppc = new ASN1PKCS7();
-                if (ppc.DecodeByPath(doc.PathFirmaEdoc) == 1)
+                ASN1PKCS7 pkcs7Edoc = new ASN1PKCS7();
+                if (pkcs7Edoc.DecodeByPath(doc.PathFirmaEdoc) == 1)
                 {
                     b_Carga = true;
                     ASN1TimeStampToken tst = null;
