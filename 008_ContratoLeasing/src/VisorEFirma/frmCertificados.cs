@@ -429,7 +429,7 @@ namespace VisorEFirma
             //algoritmo de firma
             DataRow drAlgoritmoFirma = dsDetalles.Tables[0].NewRow();
             drAlgoritmoFirma[Literales.Campo] = Literales.AlgoritmoFirma;
-            drAlgoritmoFirma[Literales.Valor] = _pkcs7.GetCertSignatureAlgorithm(0); ;
+            drAlgoritmoFirma[Literales.Valor] = _pkcs7.GetCertSignatureAlgorithm(0);
             dsDetalles.Tables[0].Rows.Add(drAlgoritmoFirma);
 
             //algoritmo de hash
@@ -643,7 +643,7 @@ namespace VisorEFirma
             //algoritmo de firma
             DataRow drAlgoritmoFirma = dsDetalles.Tables[0].NewRow();
             drAlgoritmoFirma[Literales.Campo] = Literales.AlgoritmoFirma;
-            drAlgoritmoFirma[Literales.Valor] = _tsaResponse.GetCertSignatureAlgorithm(0); ;
+            drAlgoritmoFirma[Literales.Valor] = _tsaResponse.GetCertSignatureAlgorithm(0);
             dsDetalles.Tables[0].Rows.Add(drAlgoritmoFirma);
 
             //algoritmo de hash
@@ -760,7 +760,7 @@ namespace VisorEFirma
             //algoritmo de firma
             DataRow drAlgoritmoFirma = dsDetalles.Tables[0].NewRow();
             drAlgoritmoFirma[Literales.Campo] = Literales.AlgoritmoFirma;
-            drAlgoritmoFirma[Literales.Valor] = _ts.GetCertSignatureAlgorithm(0); ;
+            drAlgoritmoFirma[Literales.Valor] = _ts.GetCertSignatureAlgorithm(0);
             dsDetalles.Tables[0].Rows.Add(drAlgoritmoFirma);
 
             //algoritmo de hash
@@ -909,7 +909,7 @@ namespace VisorEFirma
             //algoritmo de firma
             DataRow drAlgoritmoFirma = dsDetalles.Tables[0].NewRow();
             drAlgoritmoFirma[Literales.Campo] = Literales.AlgoritmoFirma;
-            drAlgoritmoFirma[Literales.Valor] = _ocsp.GetCertSignatureAlgorithm(0); ;
+            drAlgoritmoFirma[Literales.Valor] = _ocsp.GetCertSignatureAlgorithm(0);
             dsDetalles.Tables[0].Rows.Add(drAlgoritmoFirma);
 
             //algoritmo de hash
