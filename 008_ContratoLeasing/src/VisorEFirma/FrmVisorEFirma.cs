@@ -469,8 +469,8 @@ namespace VisorEFirma
             // The argument selects the job: 1 reads the whole container named by _pathZip and
             // rebuilds the document list and menus, 2 only reloads the signature data of the
             // document currently selected.
-            int coger = (int)e.Argument;
-            switch (coger)
+            int tarea = (int)e.Argument;
+            switch (tarea)
             {
                 case 1:
 
@@ -680,9 +680,8 @@ namespace VisorEFirma
                 }
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string errro = ex.Message;
             }
             // Runs whether or not the block above failed, so the selected document is always shown
             // and the menu layout always resumed.
@@ -1044,9 +1043,8 @@ namespace VisorEFirma
                 // passed on to the caller.
                 Help.ShowHelp(this, "ayuda.chm", HelpNavigator.TableOfContents);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string error = ex.Message;
                 throw;
             }
 
@@ -1133,7 +1131,7 @@ namespace VisorEFirma
 			if (docus[IndiceDocumentoSeleccionado()].TipoFicheroDocumentoContenido == FicheroTypeTipo_Formato.ZIP)
 			{
 				// Fichero dentro de zip
-				path = docus[IndiceDocumentoSeleccionado()].ListaPathsFicherosDescomprimidos[((BarItem)ficheroDentroZipSeleccionado).Id];
+				path = docus[IndiceDocumentoSeleccionado()].ListaPathsFicherosDescomprimidos[ficheroDentroZipSeleccionado.Id];
 			}
 			else
 			{
@@ -1198,7 +1196,7 @@ namespace VisorEFirma
 							if (docus[IndiceDocumentoSeleccionado()].TipoFicheroDocumentoContenido != FicheroTypeTipo_Formato.ZIP)
 								path = docus[IndiceDocumentoSeleccionado()].PathDocumentoPieFirma;
 							else
-								path = docus[IndiceDocumentoSeleccionado()].ListaPathsFicherosDescomprimidos[((BarItem)ficheroDentroZipSeleccionado).Id];
+								path = docus[IndiceDocumentoSeleccionado()].ListaPathsFicherosDescomprimidos[ficheroDentroZipSeleccionado.Id];
 							
 							//Imprimiento de documentos de word y excel.
 							if (Path.GetExtension(path).ToLower() == ".doc" || Path.GetExtension(path).ToLower() == ".docx")
@@ -1824,7 +1822,7 @@ namespace VisorEFirma
 					if (docus[index].ListaPathsFicherosDescomprimidos.Count > 0)
 					{
 						// Se obtiene la ruta del doc para mostrarlo en el webBrowser, en función de PathFirmas.
-						string path = docus[index].ListaPathsFicherosDescomprimidos[((BarItem)ficheroDentroZipSeleccionado).Id];
+						string path = docus[index].ListaPathsFicherosDescomprimidos[ficheroDentroZipSeleccionado.Id];
 						string pathDoc2 = string.Empty;
 						// Inside an archive the web browser is the default. Each branch that
 						// manages to show the file in its own viewer sets this flag back to false.
@@ -2085,9 +2083,8 @@ namespace VisorEFirma
 				if (doc.InnerXml.StartsWith("<" + atributo)) return true;
 				return false;
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
-				string exception = ex.Message;
 				return false;
 			}
 		}
@@ -2268,8 +2265,6 @@ namespace VisorEFirma
 
                 XmlTextWriter output = new XmlTextWriter(ficheroPath,
                     System.Text.Encoding.UTF8);
-
-                XsltArgumentList args = new XsltArgumentList(); ;
 
                 if (encoding != null)
                 {
@@ -3248,7 +3243,7 @@ namespace VisorEFirma
                 string pathEdoc = docus[0].PathEdoc;
                 _pathEdocDescomprimido = docus[0].PathEdocDescomprimido;
                 CargarGridFirmasEdoc();
-                XslCompiledTransform prueba = new XslCompiledTransform();
+                XslCompiledTransform xslt = new XslCompiledTransform();
                 XmlReaderSettings ajustes = new XmlReaderSettings();
                 // DTD processing is allowed for both the stylesheet and the package, but with no
                 // resolver set no external entity or DTD file is fetched.
@@ -3256,18 +3251,18 @@ namespace VisorEFirma
                 ajustes.XmlResolver = null;
                 ajustes.CloseInput = true;
                 XmlReader reader = XmlReader.Create(pathCarpetaAplicacion + @"\EDOC\CORPMEeDoc_fc.xsl", ajustes);
-                prueba.Load(reader);
+                xslt.Load(reader);
                 // The tick count makes each generated HTML file name distinct, so a repeated load
                 // does not overwrite a page still open in the browser.
                 _pathHtml = pathCarpetaAplicacion + @"\EDOC\result" + DateTime.Now.Ticks + ".html";
                 XmlTextWriter writer = new XmlTextWriter(_pathHtml, System.Text.Encoding.UTF8);
-                XmlReader nreader = XmlReader.Create(new StreamReader(pathEdoc, System.Text.Encoding.UTF8), ajustes);
-                prueba.Transform(nreader, null, writer); //Transformación.    
+                XmlReader lectorEdoc = XmlReader.Create(new StreamReader(pathEdoc, System.Text.Encoding.UTF8), ajustes);
+                xslt.Transform(lectorEdoc, null, writer); //Transformación.    
                 // The writer is closed before the browser is pointed at the file so the HTML is
                 // fully flushed to disk.
                 writer.Close();
                 reader.Close();
-                nreader.Close();
+                lectorEdoc.Close();
 
                 string url= PathCorregidoSegúnPlataforma(_pathHtml);
                 wbEdoc.Url = new Uri(url);
