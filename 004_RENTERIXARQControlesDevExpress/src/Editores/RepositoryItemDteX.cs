@@ -71,9 +71,6 @@ namespace RENTERIX.ARQ.Controles.DevExpress.Editores
 		// Procedimiento que crea los botones por defecto, basándose en los de RepositoryItemPopupContainerEdit
 		public override void CreateDefaultButton()
 		{
-			// Computed but not used below; both images come from My.Resources.
-			string strI = Assembly.GetExecutingAssembly().GetName().Name + ".";
-
 			// The marker button goes first because ChequearObligatoriedad toggles Buttons[0].
 			btnObligatorio = new EditorButton();
 			btnObligatorio.Kind = global::DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph;

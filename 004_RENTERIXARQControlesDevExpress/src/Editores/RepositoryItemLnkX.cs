@@ -128,7 +128,7 @@ namespace RENTERIX.ARQ.Controles.DevExpress.Editores
 			propertyInfo.SetValue(button, true, null);
         }
 
-		// Añadie Botón de Control de Obligatoriedad
+		// Añade Botón de Control de Obligatoriedad
         private void AddDefaultButton(EditorButton btn, System.Windows.Forms.Keys keys)
         {
             this.SetDefaultButton(btn);
@@ -154,10 +154,9 @@ namespace RENTERIX.ARQ.Controles.DevExpress.Editores
 				// A missing resource yields a null stream, and Image.FromStream then throws. The
 				// catch reports the error and img stays null.
 				img = Image.FromStream(Assembly.GetExecutingAssembly().GetManifestResourceStream(thisAssemblyName + "imgAviso.ico"));
-			} catch (Exception exception1) {
+			} catch (Exception ex) {
 				// Keeps the Visual Basic Err object in step while the handler runs.
-				ProjectData.SetProjectError(exception1);
-				Exception ex = exception1;
+				ProjectData.SetProjectError(ex);
 				Interaction.MsgBox("Error con el recurso de imagen: " + ex.Message, MsgBoxStyle.OkOnly, null);
 				ProjectData.ClearProjectError();
 			}

@@ -122,8 +122,6 @@ namespace RENTERIX.ARQ.Controles.DevExpress.Editores
         /// </summary>
         public override void CreateDefaultButton()
         {
-            string imagePath = Assembly.GetExecutingAssembly().GetName().Name + ".";
-
             {
                 btnObligatorio = new EditorButton();
                 btnObligatorio.Kind = ButtonPredefines.Combo;
