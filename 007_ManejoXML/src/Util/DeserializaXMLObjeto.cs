@@ -16,7 +16,7 @@ namespace ManejoXML.Util
         /// </summary>
         public object XMLToObjeto(string path, Type type, string NombreCodificacion)
         {
-            object XMLToObjeto_;
+            object resultado;
             StreamReader sr = null;
 
             try
@@ -24,13 +24,12 @@ namespace ManejoXML.Util
                 XmlSerializer xml = new XmlSerializer(type);
                 sr = new StreamReader(path, System.Text.Encoding.GetEncoding(NombreCodificacion));
                 {
-                    var withBlock = xml;
-                    XMLToObjeto_ = RuntimeHelpers.GetObjectValue(withBlock.Deserialize(sr));
+                    resultado = RuntimeHelpers.GetObjectValue(xml.Deserialize(sr));
                 }
             }
             catch (Exception ex)
             {
-                XMLToObjeto_ = null;
+                resultado = null;
                 throw ex;
             }
             finally
@@ -38,7 +37,7 @@ namespace ManejoXML.Util
                 if (sr != null)
                     sr.Close();
             }
-            return XMLToObjeto_;
+            return resultado;
         }
 
         Exception _exGeneralBase;

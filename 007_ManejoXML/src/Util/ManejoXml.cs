@@ -33,7 +33,7 @@ namespace ManejoXML.Util
         /// </summary>
         public bool CreaNodoSiNoExiste(XmlDocument archivoXML, XmlNode nodoPadre, string nombreNodoNuevo, string ValorDelNodo)
         {
-            bool CreaNodoSiNoExiste_ = false;
+            bool resultado = false;
             // Slashes are stripped so "/Raiz" becomes the element name "Raiz".
             XmlElement nodo = archivoXML.CreateElement(string.Empty, nombreNodoNuevo.Replace("/", ""), string.Empty);
 
@@ -50,7 +50,7 @@ namespace ManejoXML.Util
                         // A document holds one root element, so appending a second one throws and
                         // is swallowed, giving false.
                         archivoXML.AppendChild(nodo);
-                        CreaNodoSiNoExiste_ = true;
+                        resultado = true;
                     }
                 }
                 else
@@ -64,12 +64,12 @@ namespace ManejoXML.Util
                         // empty.
                         if (ValorDelNodo != string.Empty)
                             nodo.InnerText = ValorDelNodo;
-                        CreaNodoSiNoExiste_ = true;
+                        resultado = true;
                     }
                 }
             }
             catch (Exception e) { }
-            return CreaNodoSiNoExiste_;
+            return resultado;
         }
 
         /// <summary>
@@ -79,14 +79,14 @@ namespace ManejoXML.Util
         public string LeeNodoDeCadena(string CadenaXml, string PathNodo)
         {
             int posini = 0, posfin = 0, posfin2 = 0, posini2 = 0;
-            string LeeNodoDeCadena_ = "";
+            string resultado = "";
             try
             {
-                LeeNodoDeCadena_ = string.Empty;
+                resultado = string.Empty;
                 if (ValorNulo(CadenaXml))
-                    return LeeNodoDeCadena_;
+                    return resultado;
                 if (Strings.Len(Strings.Trim(PathNodo)) == 0)
-                    return LeeNodoDeCadena_;
+                    return resultado;
 
                 var cadNodo = CadenaXml;
                 // Each pass peels one leading segment and narrows cadNodo to that element's
@@ -110,13 +110,13 @@ namespace ManejoXML.Util
                 cadNodo = ValorNodo(cadNodo, NomNodoTmp, ref posini, ref posini2, ref posfin, ref posfin2);
                 // An empty value and a missing node both yield empty.
                 if (!ValorNulo(cadNodo))
-                    LeeNodoDeCadena_ = cadNodo;
+                    resultado = cadNodo;
             }
             catch (Exception e)
             {
-                LeeNodoDeCadena_ = string.Empty;
+                resultado = string.Empty;
             }
-            return LeeNodoDeCadena_;
+            return resultado;
         }
 
         /// <summary>
@@ -126,14 +126,14 @@ namespace ManejoXML.Util
         public string QuitaNodoDeCadena(string CadenaXml, string PathNodo)
         {
             int posini = 0, posfin = 0, posfin2 = 0, posini2 = 0, desplazamiento = 0;
-            string QuitaNodoDeCadena_ = "";
+            string resultado = "";
             try
             {
-                QuitaNodoDeCadena_ = string.Empty;
+                resultado = string.Empty;
                 if (ValorNulo(CadenaXml))
-                    return QuitaNodoDeCadena_;
+                    return resultado;
                 if (Strings.Len(Strings.Trim(PathNodo)) == 0)
-                    return QuitaNodoDeCadena_;
+                    return resultado;
 
                 var cadNodo = CadenaXml;
                 while (Strings.Left(PathNodo, 1) == "/")
@@ -154,13 +154,13 @@ namespace ManejoXML.Util
                 // Positions from the last ValorNodo call are 1-based within the narrowed text;
                 // desplazamiento carries them back into CadenaXml. A missing node leaves the start
                 // at zero, so the start is negative, Remove throws and the result is empty.
-                QuitaNodoDeCadena_ = CadenaXml.Remove(posini - 1 + (posini > 0 ? desplazamiento : 0), posfin2 - posini + 1);
+                resultado = CadenaXml.Remove(posini - 1 + (posini > 0 ? desplazamiento : 0), posfin2 - posini + 1);
             }
             catch (Exception e)
             {
-                QuitaNodoDeCadena_ = string.Empty;
+                resultado = string.Empty;
             }
-            return QuitaNodoDeCadena_;
+            return resultado;
         }
 
         /// <summary>
@@ -169,7 +169,7 @@ namespace ManejoXML.Util
         /// </summary>
         public static bool ValorNulo(object valor)
         {
-            bool ValorNulo_ = false;
+            bool resultado = false;
             try
             {
                 if (valor == null || valor == System.DBNull.Value)
@@ -190,7 +190,7 @@ namespace ManejoXML.Util
                 }
             }
             catch (Exception e) { }
-            return ValorNulo_;
+            return resultado;
         }
 
         /// <summary>
@@ -200,7 +200,7 @@ namespace ManejoXML.Util
         /// </summary>
         private string ValorNodo(string CadNodo, string NombreNodo, ref int Pos1, ref int Pos2, ref int Pos1Fin, ref int Pos2Fin)
         {
-            string ValorNodo_ = string.Empty;
+            string resultado = string.Empty;
             // The plain tag is tried first, then a tag with attributes; a self-closing tag has no
             // closing tag and gives empty.
             Pos1 = Strings.InStr(1, CadNodo, "<" + NombreNodo + ">", Microsoft.VisualBasic.CompareMethod.Text);
@@ -223,7 +223,7 @@ namespace ManejoXML.Util
                     }
                 }
             }
-            return ValorNodo_;
+            return resultado;
         }
 
         /// <summary>
@@ -293,7 +293,7 @@ namespace ManejoXML.Util
         /// </summary>
         public string NormalizaXml(string XmleDoc)
         {
-            string NormalizaXml_ = string.Empty;
+            string resultado = string.Empty;
             int posfin = 0, posfin2 = 0, posfin3 = 0, posini = 0, posini2 = 0, posini3 = 0, pos4 = 0;
             string CadXml = "", cadtmp = "", cadSinComillas = "", CadaCade = "", patronTipo = "";
 
@@ -302,7 +302,7 @@ namespace ManejoXML.Util
                 var newXml = string.Empty;
                 CadXml = XmleDoc;
                 if (Strings.Len(Strings.Trim(XmleDoc)) == 0)
-                    return NormalizaXml_;
+                    return resultado;
 
                 while (true)
                 {
@@ -405,14 +405,14 @@ namespace ManejoXML.Util
                             break;
                     }
                 }
-                NormalizaXml_ = newXml;
+                resultado = newXml;
             }
             catch (Exception e)
             {
                 throw e;
             }
 
-            return NormalizaXml_;
+            return resultado;
         }
 
         /// <summary>

@@ -17,7 +17,7 @@ namespace ManejoXML.Util
         public string ObjetoToXML(object objeto)
         {
             var ms = new MemoryStream();
-            string ObjetoToXML_ = "";
+            string resultado = "";
             XmlSerializer xml;
             XmlWriter xmlWriter = null;
             XmlWriterSettings settings = new XmlWriterSettings();
@@ -34,7 +34,7 @@ namespace ManejoXML.Util
                 var salida = Encoding.UTF8.GetString(ms.GetBuffer());
                 salida = salida.Substring(salida.IndexOf(System.Convert.ToChar(60)));
                 salida = salida.Substring(0, salida.LastIndexOf(System.Convert.ToChar(62)) + 1);
-                ObjetoToXML_ = salida;
+                resultado = salida;
             }
             catch (Exception e)
             {
@@ -46,7 +46,7 @@ namespace ManejoXML.Util
                     xmlWriter.Close();
                 ms.Close();
             }
-            return ObjetoToXML_;
+            return resultado;
         }
 
         /// <summary>
