@@ -91,9 +91,9 @@ namespace RENTERIX.ARQ.Controles.DevExpress.Editores
 				return;
 			// Copied to a local first so a handler removed at the same time cannot cause a null
 			// call.
-			FechaCambiadaEventHandler fechaCambiadaEventEvent = this.FechaCambiadaEvent;
-			if (fechaCambiadaEventEvent != null)
-                fechaCambiadaEventEvent(RuntimeHelpers.GetObjectValue(sender), e);
+			FechaCambiadaEventHandler manejador = this.FechaCambiadaEvent;
+			if (manejador != null)
+                manejador(RuntimeHelpers.GetObjectValue(sender), e);
 		}
 	}
 }

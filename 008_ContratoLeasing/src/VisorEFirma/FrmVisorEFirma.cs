@@ -328,7 +328,7 @@ namespace VisorEFirma
         private List<String> listaHtmlBorrar = new List<String>(); //Listado de ficheros con formato html para poderlos borrar.
         //Lista con ficheros para imprimir.
         private List<String> listaTifsAImprimir = new List<String>(); //Listado de ficheros para imprimir.
-        private string _xmlComfig = string.Empty; //Path al fichero de configuración.
+        private string _xmlComfig = string.Empty; //Contenido del fichero de configuración.
         protected DataSet dsConfig = new DataSet(); //Fichero de configuración.
         protected Int32 portTSA = 443;
         #endregion

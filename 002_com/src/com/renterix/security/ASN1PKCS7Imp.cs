@@ -627,7 +627,7 @@ namespace com.renterix.security
         /**
         * <b>Descripción: </b>
         * <br>El método GetSignerCertIssuer, permite obtener los datos de creación del certificado del firmante.</br>
-        * @param index Indice del firmante firmante dentro del colección.
+        * @param index Indice del firmante dentro del colección.
         * @return Devuelve la información del campo. NULL si se ha producido algún error durante el tratamiento (si el archivo no se ha decodificado anteriormente, o los índices no son válidos, etc.).
         * <b>Nota:</b>
         * <br>Lanza el evento <code>event</code> con la información sobre el proceso realizado.</br>
@@ -766,7 +766,7 @@ namespace com.renterix.security
         /**
          * <b>Descripción: </b>
          * <br>El método GetSignerCertHashAlgorithm, permite obtener el algoritmo de hash usado por el certificado del firmante.</br>
-         * @param index Indice del firmante firmante dentro del colección.
+         * @param index Indice del firmante dentro del colección.
          * @return Devuelve la información del campo. NULL si se ha producido algún error durante el tratamiento (si el archivo no se ha decodificado anteriormente, o los índices no son válidos, etc.).
          * <b>Nota:</b>
          * <br>Lanza el evento <code>event</code> con la información sobre el proceso realizado.</br>

@@ -73,7 +73,6 @@ namespace com.renterix.security
         /// When the TimeStamp failure information is add to the PKIStatusInfo failInfo field, it is coded as per the ASN.1 bit string.
         /// These are CMP failure bit fields and are compatible only on a bit basis. 
         /// For interoperability, a TSA must not rely on other implementations understanding any bits other than those defined above.
-
         /// Every TimeStampResp may contain one of these failure codes if things go wrong.
         /// </summary>
         public enum PKIFailureInfo
