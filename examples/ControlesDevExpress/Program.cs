@@ -1,4 +1,4 @@
-// Example of 004_RENTERIXARQControlesDevExpress: mandatory editors on a form; "Aceptar" runs Utiles.Validador
+// Example of RENTERIX.ARQ.Controles.DevExpress: mandatory editors on a form; "Aceptar" runs Utiles.Validador
 // over them, which marks the empty ones.
 using System;
 using System.Drawing;

@@ -7,13 +7,13 @@ namespace Security.Tests.Programa
 {
     public class ArranqueTests
     {
-        /// <summary>The README's start command: MONO_IOMAP=all mono 008_ContratoLeasing/bin/Debug/net48/VisorEFirma.exe</summary>
+        /// <summary>The README's start command: MONO_IOMAP=all mono VisorEFirma/bin/Debug/net48/VisorEFirma.exe</summary>
         [Fact]
         public void LaOrdenDeArranqueDelReadmeAbreElPrograma()
         {
             string raiz = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(raiz, "Security.sln"))) raiz = Path.GetDirectoryName(raiz.TrimEnd('/', '\\'));
-            ProcessStartInfo orden = new ProcessStartInfo("mono", "008_ContratoLeasing/bin/Debug/net48/VisorEFirma.exe");
+            ProcessStartInfo orden = new ProcessStartInfo("mono", "VisorEFirma/bin/Debug/net48/VisorEFirma.exe");
             orden.WorkingDirectory = raiz;
             orden.EnvironmentVariables["MONO_IOMAP"] = "all";
             orden.UseShellExecute = false;
