@@ -713,21 +713,21 @@ namespace RENTERIX.ARQ.Controles.Office
                 ArrayList listaTextUsado = new ArrayList();
                 var variableXgAntigua = string.Empty;
                 var variableXgPrevia = string.Empty;
-                var var_oldTexto = doc.Content.Text;
-                var var_oldTextoBakup = var_oldTexto;
+                var textoOriginal = doc.Content.Text;
+                var textoRestante = textoOriginal;
                 // String.Trim returns a new string, and the result is discarded here and at the
                 // next line and in the loop below, so none of these calls changes the text.
-                var_oldTexto.Trim();
-                var_oldTextoBakup.Trim();
+                textoOriginal.Trim();
+                textoRestante.Trim();
                 string etiqueta = string.Empty;
-                if (!string.IsNullOrEmpty(var_oldTexto))
+                if (!string.IsNullOrEmpty(textoOriginal))
                 {
                     // The document is emptied only once the pieces are built, so an exception
                     // while cutting the text leaves it as it was.
                     if (arrayCod.Count == 0)
                         this.LimpiarTextoWord();
 
-                    if ((arrayCod.Count > 0) && !string.IsNullOrEmpty(var_oldTexto))
+                    if ((arrayCod.Count > 0) && !string.IsNullOrEmpty(textoOriginal))
                     {
 
                         if (arrayCod.Count > 0)
@@ -752,11 +752,11 @@ namespace RENTERIX.ARQ.Controles.Office
                                 }
 
                                 if (indice == 0)
-                                    texto = var_oldTextoBakup.Substring(0, var_oldTextoBakup.IndexOf(variableXgAntigua)); //de 0 hasta wherexga
+                                    texto = textoRestante.Substring(0, textoRestante.IndexOf(variableXgAntigua)); //de 0 hasta wherexga
                                 else if (indice == arrayCod.Count)
                                 {
                                     // The tail is taken from the end of the final marker.
-                                    texto = var_oldTextoBakup.Substring(var_oldTextoBakup.IndexOf(variableXgAntigua) + variableXgAntigua.Length);
+                                    texto = textoRestante.Substring(textoRestante.IndexOf(variableXgAntigua) + variableXgAntigua.Length);
                                 }
                                 else
                                 {
@@ -764,17 +764,17 @@ namespace RENTERIX.ARQ.Controles.Office
                                     // the start of the current one. Example: in "a\X\b\Y\c" the
                                     // previous marker "\X\" ends at 4 and "\Y\" starts at 5, so
                                     // the chunk is "b".
-                                    var init = var_oldTextoBakup.IndexOf(variableXgPrevia) + variableXgPrevia.Length;
-                                    var inicioMarca = var_oldTextoBakup.IndexOf(variableXgAntigua);
+                                    var init = textoRestante.IndexOf(variableXgPrevia) + variableXgPrevia.Length;
+                                    var inicioMarca = textoRestante.IndexOf(variableXgAntigua);
 
                                     var longitud = inicioMarca - init;
-                                    var_oldTextoBakup.Trim();
-                                    texto = var_oldTextoBakup.Substring(init, longitud);
+                                    textoRestante.Trim();
+                                    texto = textoRestante.Substring(init, longitud);
 
                                     // The text is cut down so that it starts at the current
                                     // marker. On the next step the previous marker is therefore
                                     // found again at offset 0.
-                                    var_oldTextoBakup = var_oldTextoBakup.Substring(inicioMarca);
+                                    textoRestante = textoRestante.Substring(inicioMarca);
                                 }
 
                                 variableXgPrevia = variableXgAntigua;
