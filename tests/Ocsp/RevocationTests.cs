@@ -34,7 +34,9 @@ namespace Security.Tests.Ocsp
             string answer = Path.Combine(files.Folder, "good.ors");
             using (OcspResponderProcess responder = new OcspResponderProcess(files.CaCertificatePath, files.CaKeyPath))
             {
-                Assert.Equal(1, Signature().isValidNorevoquedSignerCertificate(0, DateTime.Now.ToString(), OcspFixture.Settings(responder.Port), answer));
+                // An empty setting before the responder's URL leaves the URL as it is.
+                string settings = OcspFixture.Settings(responder.Port).Replace("<ID_ORG>TEST</ID_ORG>", "<ID_ORG />");
+                Assert.Equal(1, Signature().isValidNorevoquedSignerCertificate(0, DateTime.Now.ToString(), settings, answer));
             }
             ASN1OCSPResponse response = new ASN1OCSPResponse();
             Assert.Equal(1, response.DecodeByPath(answer));

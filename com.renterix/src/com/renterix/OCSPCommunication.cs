@@ -9,6 +9,11 @@ namespace com.renterix {
     using System.Security;
     using System.Text;
     using System.Windows.Forms;
+    using Org.BouncyCastle.Asn1;
+    using Org.BouncyCastle.Asn1.Ocsp;
+    using Org.BouncyCastle.Asn1.X509;
+    using Org.BouncyCastle.Ocsp;
+    using Org.BouncyCastle.Security;
 
     internal class OCSPCommunication : BaseImp {
         private int indexEventOCSPCommunication = 0;
@@ -16,6 +21,10 @@ namespace com.renterix {
         /// Almacena el identificador único asociado a un certificador.
         /// </summary>
         private byte[] CertID;
+        /// <summary>
+        /// Nonce de la última petición, que la respuesta debe devolver si trae nonce.
+        /// </summary>
+        private byte[] chalangeData;
         /// <summary>
         /// Obtiene o establece el dominio con el cual se establece la comunicación.
         /// </summary>
@@ -178,8 +187,6 @@ namespace com.renterix {
                 break;
             }
             while (true);
-            SaveOCSPResponse();
-            
         }
         string pathOCSPResponse = string.Empty;
 
@@ -252,7 +259,7 @@ namespace com.renterix {
                     return -1;
                 }
                 byte[] lastQueryResult = System.Text.Encoding.GetEncoding(1252).GetBytes(this.Response);
-                resOCSP = AnalizaLDAPResponse(lastQueryResult);
+                resOCSP = AnalizaLDAPResponse(lastQueryResult, certIssuer);
             }
             catch (System.Exception ex) {
                 WriteEventLog(GetResult(Mensajes.Literales._400017(this.host, this.port, ex.Message)), System.Reflection.MethodBase.GetCurrentMethod());
@@ -327,7 +334,7 @@ namespace com.renterix {
                 byte[] requestToSign = { 0xa2, 0x51, 0x30, 0x4f, 0x30, 0x4d, 0x06, 0x09, 0x2b, 0x06, 0x01, 0x05, 0x05, 0x07, 0x30, 0x01, 0x02, 0x04, 0x40 };
 
                 // Generamos un vector de 64 bytes aleatorio
-                byte[] chalangeData = new byte[64];
+                chalangeData = new byte[64];
                 System.Security.Cryptography.RNGCryptoServiceProvider randomGenerator = new System.Security.Cryptography.RNGCryptoServiceProvider();
                 randomGenerator.GetBytes(chalangeData);
 
@@ -394,7 +401,7 @@ namespace com.renterix {
             return null;
         }
 
-        private int AnalizaLDAPResponse(byte[] resLDAP) {
+        private int AnalizaLDAPResponse(byte[] resLDAP, System.Security.Cryptography.X509Certificates.X509Certificate2 certIssuer) {
             WriteEventLog(GetResult(Mensajes.Literales._400020), System.Reflection.MethodBase.GetCurrentMethod());
             AuxFunctions aux = new AuxFunctions();
             int offset = 0;
@@ -417,6 +424,16 @@ namespace com.renterix {
                 WriteEventLog(resultEvent, System.Reflection.MethodBase.GetCurrentMethod());
                 return -1;
             }
+
+            // Sólo se cree y se guarda una respuesta firmada por el emisor, o por un respondedor al que
+            // el emisor dio un certificado para firmar respuestas OCSP, y con el nonce de la petición si lo trae.
+            if (!RespuestaAutentica(resLDAP, certIssuer)) {
+                resultEvent = GetResult(Mensajes.Literales._400011);
+                AddResultStadisticsEvent(ref eventsOCSPCommunication, indexEventOCSPCommunication, resultEvent);
+                WriteEventLog(resultEvent, System.Reflection.MethodBase.GetCurrentMethod());
+                return -1;
+            }
+            SaveOCSPResponse();
 
             // Si el certificado no es Revocado, entonces la respuesta del LDAP contendrá el
             // elemento del CertID sin cambios, excepto por un identificador de contenido explícito de 0x80 más 0x00.
@@ -454,6 +471,31 @@ namespace com.renterix {
             AddResultStadisticsEvent(ref eventsOCSPCommunication, indexEventOCSPCommunication, resultEvent);
             WriteEventLog(resultEvent, System.Reflection.MethodBase.GetCurrentMethod());
             return -1;
+        }
+
+        private bool RespuestaAutentica(byte[] resLDAP, System.Security.Cryptography.X509Certificates.X509Certificate2 certIssuer) {
+            try {
+                BasicOcspResp basica = (BasicOcspResp)new OcspResp(resLDAP).GetResponseObject();
+                Asn1OctetString nonce = basica.GetExtensionValue(OcspObjectIdentifiers.PkixOcspNonce);
+                if (nonce != null && !Org.BouncyCastle.Utilities.Arrays.AreEqual(nonce.GetOctets(), chalangeData)) {
+                    return false;
+                }
+                Org.BouncyCastle.X509.X509Certificate emisor = DotNetUtilities.FromX509Certificate(certIssuer);
+                if (basica.Verify(emisor.GetPublicKey())) {
+                    return true;
+                }
+                foreach (Org.BouncyCastle.X509.X509Certificate respondedor in basica.GetCerts()) {
+                    System.Collections.IList usos = respondedor.GetExtendedKeyUsage();
+                    if (usos != null && usos.Contains(KeyPurposeID.IdKPOcspSigning.Id) && respondedor.IssuerDN.Equivalent(emisor.SubjectDN)) {
+                        // Verify lanza una excepción si el emisor no firmó el certificado del respondedor.
+                        respondedor.Verify(emisor.GetPublicKey());
+                        return basica.Verify(respondedor.GetPublicKey());
+                    }
+                }
+            }
+            catch (System.Exception) {
+            }
+            return false;
         }
 
         private int CalculaLongitudASN(byte[] cadena, int offset, ref int indice) {

@@ -44,79 +44,53 @@ namespace com.renterix
                 // Names compare ordinally and case-sensitively, so "id_org" is not picked up.
                 if (reader.Name.Equals(STR_ID_ORG))
                 {
-                    // Steps onto the element's text node, whose Value is the setting.
-                    reader.Read();
-                    organization.ID_ORG = reader.Value;
-                    // Steps onto the end tag, which carries the same Name. Without this, the loop
-                    // would treat the end tag as a new match and overwrite the value with the
-                    // following node's.
-                    reader.Read();
+                    // ReadString takes the element's text ("" for an empty element) and stops on its
+                    // end tag, so the loop goes on with the node after it.
+                    organization.ID_ORG = reader.ReadString();
                 }
                 else if (reader.Name.Equals(STR_LDAP_HOST))
                 {
-                    reader.Read();
-                    organization.LDAP_HOST = reader.Value;
-                    reader.Read();
+                    organization.LDAP_HOST = reader.ReadString();
                 }
                 else if (reader.Name.Equals(STR_LDAP_PORT))
                 {
-                    reader.Read();
-                    organization.LDAP_PORT = reader.Value;
-                    reader.Read();
+                    organization.LDAP_PORT = reader.ReadString();
                 }
                 else if (reader.Name.Equals(STR_LDAP_DN))
                 {
-                    reader.Read();
-                    organization.LDAP_DN = reader.Value;
-                    reader.Read();
+                    organization.LDAP_DN = reader.ReadString();
                 }
                 else if (reader.Name.Equals(STR_BINDDN))
                 {
-                    reader.Read();
-                    organization.BINDDN = reader.Value;
-                    reader.Read();
+                    organization.BINDDN = reader.ReadString();
                 }
                 else if (reader.Name.Equals(STR_PASSWORD))
                 {
-                    reader.Read();
-                    organization.PASSWORD = reader.Value;
-                    reader.Read();
+                    organization.PASSWORD = reader.ReadString();
                 }
                 else if (reader.Name.Equals(STR_TSA_HOST))
                 {
-                    reader.Read();
-                    organization.TSA_HOST = reader.Value;
-                    reader.Read();
+                    organization.TSA_HOST = reader.ReadString();
                 }
                 else if (reader.Name.Equals(STR_TSA_PORT))
                 {
-                    reader.Read();
-                    organization.TSA_PORT = reader.Value;
-                    reader.Read();
+                    organization.TSA_PORT = reader.ReadString();
                 }
                 else if (reader.Name.Equals(STR_PROXY_HOST))
                 {
-                    reader.Read();
-                    organization.PROXY_HOST = reader.Value;
-                    reader.Read();
+                    organization.PROXY_HOST = reader.ReadString();
                 }
                 else if (reader.Name.Equals(STR_PROXY_PORT))
                 {
-                    reader.Read();
-                    organization.PROXY_PORT = reader.Value;
-                    reader.Read();
+                    organization.PROXY_PORT = reader.ReadString();
                 }
                 else if (reader.Name.Equals(STR_PROXY_USER))
                 {
-                    reader.Read();
-                    organization.PROXY_USER = reader.Value;
-                    reader.Read();
+                    organization.PROXY_USER = reader.ReadString();
                 }
                 else if (reader.Name.Equals(STR_PROXY_PASSWORD))
                 {
-                    reader.Read();
-                    organization.PROXY_PASSWORD = reader.Value;
-                    reader.Read();
+                    organization.PROXY_PASSWORD = reader.ReadString();
                 }
             }
             return organization;
