@@ -261,9 +261,8 @@ namespace RENTERIX.ARQ.Controles.Office
 
         public void ImprimirDocumentoExcel(string nombreFichero, string nombreImpresora, int numerodeCopias = 1)
         {
-            // Unlike the Word methods, this one does not open nombreFichero. It prints whatever
-            // workbook the control already holds.
-            if (this._axFrameControl != null)
+            if (this.AbrirDocumentoActiveX(nombreFichero, false, EnumTipoDocumento.Excel)
+                && this._axFrameControl != null)
             {
                 Excel.Workbook excelDoc = (Excel.Workbook)this._axFrameControl.ActiveDocument;
 
@@ -273,17 +272,10 @@ namespace RENTERIX.ARQ.Controles.Office
                     //CambiomosamombreImpresoraencasodeserdiferenteentreusuarios.
                     excelDoc.Application.ActivePrinter = nombreImpresora;
 
-                try
-                {
-                    // The printer is also passed as ActivePrinter. PrintOutEx errors are
-                    // swallowed, so a failed print goes unreported.
-                    excelDoc.PrintOutEx(Missing.Value, Missing.Value, numerodeCopias, Missing.Value, nombreImpresora,
-                                      Missing.Value, Missing.Value, Missing.Value, Missing.Value);
-                }
-                catch (Exception ex)
-                {
-
-                }
+                // The printer is also passed as ActivePrinter. A failed print throws to the caller,
+                // as in the Word methods.
+                excelDoc.PrintOutEx(Missing.Value, Missing.Value, numerodeCopias, Missing.Value, nombreImpresora,
+                                  Missing.Value, Missing.Value, Missing.Value, Missing.Value);
             }
         }
 

@@ -164,10 +164,13 @@ namespace Security.Tests.ControlesOffice
                 // A file that does not open is not printed, nor is the one still loaded in its place.
                 visor.ImprimirDocumentoWord(Path.Combine(this.carpeta, "no-existe.docx"), "Oficina 2", 1);
 
-                visor.AbrirDocumentoActiveX(FicherosOffice.Xlsx(Path.Combine(this.carpeta, "d.xlsx"), "Cuotas"), false, ContenedorOffice.EnumTipoDocumento.Excel);
-                visor.ImprimirDocumentoExcel("d.xlsx", "Oficina 3", 3);
+                // The workbook named is printed, not the one still loaded, and a failed print is not taken for done.
+                visor.AbrirDocumentoActiveX(FicherosOffice.Xlsx(Path.Combine(this.carpeta, "g.xlsx"), "Otra"), false, ContenedorOffice.EnumTipoDocumento.Excel);
+                visor.ImprimirDocumentoExcel(FicherosOffice.Xlsx(Path.Combine(this.carpeta, "d.xlsx"), "Cuotas"), "Oficina 3", 3);
 
                 Assert.Equal(new[] { "-d Oficina 2 -n 1 -t c.docx", "-d Oficina 2 -n 1 -t c.docx", "-d Oficina 3 -n 3 -t d.xlsx" }, File.ReadAllLines(registro));
+                File.WriteAllText(Path.Combine(this.carpeta, "lp"), "#!/bin/sh\nexit 1\n");
+                Assert.Throws<IOException>(() => visor.ImprimirDocumentoExcel(Path.Combine(this.carpeta, "d.xlsx"), "Ninguna", 1));
             }
             finally
             {
