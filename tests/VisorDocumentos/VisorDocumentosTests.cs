@@ -277,6 +277,8 @@ namespace Security.Tests.VisorDocumentos
             Dictionary<string, byte[]> entradas = new Dictionary<string, byte[]>();
             ContenedorPrueba.AnadirDocumento(entradas, "anexo.txt", texto, ContenedorPrueba.Firma(texto, true, false));
             ContenedorPrueba.AnadirDocumento(entradas, "contrato.pdf", pdf, ContenedorPrueba.Firma(pdf, true, false));
+            byte[] html = Encoding.UTF8.GetBytes("<html><body>Condiciones</body></html>");
+            ContenedorPrueba.AnadirDocumento(entradas, "condiciones.htm", html, ContenedorPrueba.Firma(html, true, false));
             string contenedor = TestPki.Write(carpeta, "pie.eRENTERIX", ContenedorPrueba.Zip(entradas));
             DocumentosPrueba.ConLicencias(() => Visor.ConFichero(contenedor, ventana =>
             {
@@ -284,14 +286,17 @@ namespace Security.Tests.VisorDocumentos
                 Assert.StartsWith("Anexo de texto", pieTexto);
                 Assert.Contains("Firma correcta :Firmante Prueba", pieTexto);
                 Assert.Contains("Sello de tiempo: ", pieTexto);
+                Assert.Contains("Firma correcta :Firmante Prueba", File.ReadAllText(Documento(ventana, "condiciones.htm").PathDocumentoPieFirma.Replace('\\', '/')));
 
                 string piePdf = Documento(ventana, "contrato.pdf").PathDocumentoPieFirma.Replace('\\', '/');
                 Assert.NotEqual(Documento(ventana, "contrato.pdf").PathDocumento, piePdf);
                 using (UglyToad.PdfPig.PdfDocument leido = UglyToad.PdfPig.PdfDocument.Open(piePdf))
                 {
-                    string pagina = leido.GetPage(1).Text;
-                    Assert.Contains("Contrato de leasing", pagina);
-                    Assert.Contains("Firma correcta :Firmante Prueba", pagina);
+                    UglyToad.PdfPig.Content.Page hoja = leido.GetPage(1);
+                    Assert.Contains("Contrato de leasing", hoja.Text);
+                    Assert.Contains("Firma correcta :Firmante Prueba", hoja.Text);
+                    // The footer stands at the foot of the page.
+                    Assert.True(hoja.GetWords().First(w => w.Text == "correcta").BoundingBox.Bottom < hoja.Height / 10);
                 }
             }));
         }

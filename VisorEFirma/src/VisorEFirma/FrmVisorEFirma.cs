@@ -3653,13 +3653,13 @@ namespace VisorEFirma
         /// <summary>
         /// Produces, for every document, a copy with the signature text added and stores its path
         /// in PathDocumentoPieFirma; each copy is written next to the original under a name made
-        /// from the current tick count and the original extension.
+        /// from the current tick count, the document's position and the original extension.
         /// </summary>
         public List<DocumentoFirmado> DocumentosFirmadosConPieFirmaAñadido()
         {
             for (int i = 0; i < docus.Count; i++)
             {
-                string pathDestino = Path.GetDirectoryName(docus[i].PathDocumento) + "\\" + DateTime.Now.Ticks + Path.GetExtension(docus[i].PathDocumento);
+                string pathDestino = Path.GetDirectoryName(docus[i].PathDocumento) + "\\" + DateTime.Now.Ticks + "." + i + Path.GetExtension(docus[i].PathDocumento);
                 docus[i].PieFirmaAnnadido = true;
 
                 string pathTemporal;
@@ -3668,7 +3668,7 @@ namespace VisorEFirma
                     case FicheroTypeTipo_Formato.HTM:
                         pathTemporal = PathDocumentoXML(docus[i]);
                         AnnadirPieFirmaFicheroTextoPlano(pathTemporal, pathDestino, i);
-                        docus[i].PathDocumentoPieFirma = pathTemporal;
+                        docus[i].PathDocumentoPieFirma = pathDestino;
                         break;
                     case FicheroTypeTipo_Formato.DOC:
                         try
@@ -3795,8 +3795,8 @@ namespace VisorEFirma
                 documentoPDF.LoadFromFile(pathOriginal);
                 documentoPDF.GetPageSize(1, TxgtMeasurementUnit.muPoints, out ancho, out alto);
                 // The vertical position moves up 30 points for each signature row; for example
-                // with 3 signatures it is 90 points less than the first page measure.
-                double espacioAlto = ancho - 30 * (dsFirmas.Tables[0].Rows.Count);
+                // with 3 signatures it is 90 points above the bottom of the first page.
+                double espacioAlto = alto - 30 * (dsFirmas.Tables[0].Rows.Count);
                 for (int i = 0; i < documentoPDF.GetPageCount(); i++)
                 {
                     documentoPDF.TextOutOnPage("<Font Face = " + Convert.ToChar(34) + "Times New Roman" + Convert.ToChar(34) + " Size= 6 Color = Black> " + TextoFirmaDocumento() + "</Font>", (i + 1).ToString(), 10, espacioAlto);
