@@ -139,6 +139,14 @@ namespace Security.Tests.Container
                 DataRow mensaje = Ventana.Campo<DataSet>(ventana, "dsFirmasEdoc").Tables[0].Rows[0];
                 Assert.Equal(new object[] { "Firmante Prueba", 1m, 1m }, new[] { mensaje["FIRM"], mensaje["VAL_FIRM"], mensaje["VAL_TSA"] });
 
+                // An eDoc whose one document is an empty zip leaves no document selected; its eDOC page still opens.
+                Visor.Soltar(ventana, TestPki.Write(carpeta, "vacio.xml", Encoding.UTF8.GetBytes(ContenedorPrueba.Edoc(new Dictionary<string, byte[]>
+                {
+                    { "vacio.zip", ContenedorPrueba.Zip(new Dictionary<string, byte[]>()) }
+                }))));
+                Ventana.Campo<RibbonControl>(ventana, "MenuSuperior").SelectedPage = Ventana.Campo<RibbonPage>(ventana, "PestEDoc");
+                Assert.True(Ventana.Campo<GroupControl>(ventana, "groupFirmaEdoc").Visible);
+
                 Visor.Soltar(ventana, TestPki.Write(carpeta, "suelta.pk7", TestPki.Pkcs7(Encoding.UTF8.GetBytes("texto firmado"), true)));
                 Assert.Equal(new[] { "suelta.txt" }, Visor.Galeria(ventana));
                 Assert.Equal(1m, Visor.Firmas(ventana).Rows[0]["VAL_FIRM"]);

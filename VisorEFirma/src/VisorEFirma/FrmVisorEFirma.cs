@@ -1478,9 +1478,9 @@ namespace VisorEFirma
 					#region Comportamiento de la pestaña "Firmas EDOC"
 					if (controlActivo != null) controlActivo.Visible = false;
 					wbEdoc.Visible = true;
-					// The index is checked against Count before docus is indexed, so this tab can
-					// be shown with no document loaded; in that case groupFirmaEdoc is shown.
-					if (docus != null && this.IndiceDocumentoSeleccionado() < docus.Count && docus[IndiceDocumentoSeleccionado()].EsEfirma)
+					// The index is checked to lie within docus before docus is indexed, so this tab can
+					// be shown with no document loaded or selected; in that case groupFirmaEdoc is shown.
+					if (docus != null && this.IndiceDocumentoSeleccionado() >= 0 && this.IndiceDocumentoSeleccionado() < docus.Count && docus[IndiceDocumentoSeleccionado()].EsEfirma)
 					{
                         groupFirmaEdoc.Hide();
 					}
