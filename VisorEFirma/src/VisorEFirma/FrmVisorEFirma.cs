@@ -757,11 +757,11 @@ namespace VisorEFirma
 
                 bool esUltimoProceso = false;
                 //La GUI tiene que ser la última que se cierre.
-                Process[] vEFirmas = Process.GetProcessesByName("VisorEFirma.exe");
+                Process[] vEFirmas = Process.GetProcessesByName("VisorEFirma");
                 esUltimoProceso = vEFirmas.Length <= 1;
 
-                Process[] gEFirmas = Process.GetProcessesByName("GestorEFirma.exe");
-                esUltimoProceso = gEFirmas.Length <= 1;
+                Process[] gEFirmas = Process.GetProcessesByName("GestorEFirma");
+                esUltimoProceso = vEFirmas.Length + gEFirmas.Length <= 1;
 
                 //Cerrar modulos si han sido cargados
                 bool moduloPdfCargado = false;
