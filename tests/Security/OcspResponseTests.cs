@@ -41,6 +41,7 @@ namespace Security.Tests.Security
             Assert.Equal(256, ocsp.GetSignatureResponse().Length);
             Assert.Equal(1, ocsp.GetNumCertificates());
             Assert.Contains("Test OCSP", ocsp.GetCertCN(0));
+            Assert.StartsWith(BitConverter.ToString(TestPki.OcspCert.GetSignature(), 0, 4).Replace("-", " "), ocsp.GetCertSignature(0));
         }
 
         [Fact]

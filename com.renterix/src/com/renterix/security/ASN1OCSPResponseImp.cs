@@ -941,7 +941,7 @@ namespace com.renterix.security
         {
             if (IsDecode(resp, MethodBase.GetCurrentMethod()) && VerifyIndexCert(index))
             {
-                return resp.ResponseBytes.Certs[index].GetCertHashString();
+                return new ExtX509Certificate2(resp.ResponseBytes.Certs[index].RawData).GetSignature();
             }
 
             return String.Empty;
