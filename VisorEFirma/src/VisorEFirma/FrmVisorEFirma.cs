@@ -1269,7 +1269,10 @@ namespace VisorEFirma
 			// Se añade a la lista de ficheros a borrar en el cierre de la aplicación.
 			listaTifsAImprimir.Add(path);
 
-			e.Graphics.DrawImage(System.Drawing.Image.FromFile(path), 0, 0);
+			using (System.Drawing.Image pagina = System.Drawing.Image.FromFile(path))
+			{
+				e.Graphics.DrawImage(pagina, 0, 0);
+			}
 
 			// Para seguir imprimiendo las páginas si las hubiera.
 			if (visorImagen.Image.Page < visorImagen.Image.PageCount)
