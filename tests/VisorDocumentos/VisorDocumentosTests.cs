@@ -102,7 +102,8 @@ namespace Security.Tests.VisorDocumentos
                     Visor.ElegirEnGaleria(ventana, nombre);
                     Assert.Same(navegador, Activo(ventana));
                     Assert.True(navegador.Visible);
-                    Assert.Equal(Documento(ventana, nombre).PathDocumento, Documento(ventana, nombre).PathDocumentoPieFirma);
+                    // An HTML page is shown in its copy with the signature footer; images and other files as they are.
+                    Assert.Equal(nombre == "aviso.html", Documento(ventana, nombre).PathDocumento != Documento(ventana, nombre).PathDocumentoPieFirma);
                 }
 
                 // A file of a zip in the container: its entry of the drop-down shows it by its extension.
