@@ -26,6 +26,7 @@ namespace Security.Tests.Security
     {
         public const string HardwarePolicyOid = "1.9.999.7.1"; // OIDS.resx, key RENTERIX1
         public const string TsaPolicyOid = "1.3.6.1.4.1.55555.1.1";
+        public const string TsaExtensionOid = "1.3.6.1.4.1.55555.1.2";
         public static readonly BigInteger TsaSerial = BigInteger.ValueOf(123456789);
         public static readonly DateTime GenTime = new DateTime(2024, 3, 5, 10, 20, 30, DateTimeKind.Utc);
         public static readonly byte[] Content = Encoding.UTF8.GetBytes("Contrato de prueba firmado");
@@ -97,6 +98,7 @@ namespace Security.Tests.Security
         {
             TimeStampTokenGenerator tokenGenerator = new TimeStampTokenGenerator(TsaKey.Private, TsaCert, TspAlgorithms.Sha256, TsaPolicyOid);
             tokenGenerator.SetCertificates(Store(TsaCert));
+            tokenGenerator.SetTsa(new GeneralName(TsaCert.SubjectDN));
             return new TimeStampResponseGenerator(tokenGenerator, TspAlgorithms.Allowed);
         }
 
@@ -112,6 +114,7 @@ namespace Security.Tests.Security
         {
             TimeStampRequestGenerator requestGenerator = new TimeStampRequestGenerator();
             requestGenerator.SetCertReq(true);
+            requestGenerator.AddExtension(new DerObjectIdentifier(TsaExtensionOid), false, DerNull.Instance);
             TimeStampRequest request = requestGenerator.Generate(TspAlgorithms.Sha256, MessageHash(), BigInteger.ValueOf(987654));
             return TsaGenerator().Generate(request, TsaSerial, GenTime).GetEncoded();
         }

@@ -38,6 +38,10 @@ namespace Security.Tests.Security
             Assert.Equal(1, tsa.DecodeBase64(Convert.ToBase64String(TestPki.TsaResponse())));
             Assert.Equal((int)StatusValue.GrantedValue, tsa.GetStatus());
             Assert.Equal("granted", tsa.GetStatusString());
+            // The TSA's name [0] and the token's extensions [1] are each read from their own field.
+            Assert.Contains("Test TSA", tsa.GetGeneralName());
+            Assert.Equal(1, tsa.GetNumExts());
+            Assert.Equal(TestPki.TsaExtensionOid, tsa.GetExtOID(0));
             AssertTstInfo(tsa);
         }
 

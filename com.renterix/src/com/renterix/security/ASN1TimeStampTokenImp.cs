@@ -188,16 +188,16 @@ namespace com.renterix.security {
 		/// <returns>String</returns>
 		public string GetGeneralName() {
 			if (IsDecode(pkcs7, MethodInfo.GetCurrentMethod())) {
-				if (((TimeStampToken)pkcs7).Extensions != null) {
-					// This joins every extension as "name=value", separated by ", ". An empty
-					// array yields an empty string, the same result as having no extensions.
+				if (((TimeStampToken)pkcs7).Tsa != null) {
+					// This joins every field of the TSA name as "name=value", separated by ", ". An
+					// empty array yields an empty string, the same result as having no TSA name.
 					string generalName = string.Empty;
-					for (int i = 0; i < ((TimeStampToken)pkcs7).Extensions.Length; i++) {
+					for (int i = 0; i < ((TimeStampToken)pkcs7).Tsa.Length; i++) {
 						if (generalName != string.Empty) {
 							generalName += ", ";
 						}
-						generalName += ((TimeStampToken)pkcs7).Extensions[i].ExtnName + "=";
-						generalName += ((TimeStampToken)pkcs7).Extensions[i].ExtnValue;
+						generalName += ((TimeStampToken)pkcs7).Tsa[i].ExtnName + "=";
+						generalName += ((TimeStampToken)pkcs7).Tsa[i].ExtnValue;
 					}
 					return generalName;
 				} else {

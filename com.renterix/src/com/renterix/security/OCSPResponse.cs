@@ -265,7 +265,7 @@ namespace com.renterix.security
         /// <summary>
         /// Extensions ::= SEQUENCE OF SEQUENCE { extnID OID, critical BOOLEAN DEFAULT FALSE, extnValue OCTET STRING }
         /// </summary>
-        private static Extension[] ReadExtensions(Asn1Node sequence)
+        internal static Extension[] ReadExtensions(Asn1Node sequence)
         {
             Extension[] extensions = new Extension[sequence.ChildNodeCount];
             for (int i = 0; i < sequence.ChildNodeCount; i++)

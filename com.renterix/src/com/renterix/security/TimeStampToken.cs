@@ -120,6 +120,15 @@ namespace com.renterix.security
             set { this.extensions = value; }
         }
 
+        /// <summary>
+        /// Atributo tsa: los campos del nombre de la TSA (directoryName)
+        /// </summary>
+        public Extension[] Tsa
+        {
+            get { return this.tsa; }
+            set { this.tsa = value; }
+        }
+
         //Variables privadas
         private Oid oid = new Oid();
 
@@ -137,6 +146,7 @@ namespace com.renterix.security
         private Boolean ordering = false;
         private int nonce = 0;
         private Extension[] extensions = null;
+        private Extension[] tsa = null;
 
         /// <summary>
         /// Constructor
@@ -168,7 +178,7 @@ namespace com.renterix.security
             try
             {
                 // The helper objects are recreated on each call, so calling this again discards
-                // earlier results. Extensions is replaced only when a matching block is found.
+                // earlier results. Tsa and Extensions are replaced only when a matching block is found.
                 this.messageImprint = new MessageImprint();
                 this.accuracy = new Accuracy();
                 this.identifier = new ObjectIdentifier();
@@ -234,13 +244,13 @@ namespace com.renterix.security
                         this.genTime = contentTimestamp.GetChildNode(i).GetDataStr(false).Trim();
                         genTimeRead = true;
                     }
-                    //Extensions
+                    //Tsa
                     else if (contentTimestamp.GetChildNode(i).Tag == 0xA0)
                     {
-                        // Inside the 0xA0 child, only a 0xA4 node whose first child is a SEQUENCE
-                        // is used, and that SEQUENCE is read as the extension list. If there are
-                        // several matches, the last one wins. If there are none, Extensions keeps
-                        // its earlier value.
+                        // Inside the 0xA0 child, only a 0xA4 node (directoryName) whose first child
+                        // is a SEQUENCE is used, and that SEQUENCE is read as the TSA name's fields.
+                        // If there are several matches, the last one wins. If there are none, Tsa
+                        // keeps its earlier value.
                         Asn1Node asn1 = contentTimestamp.GetChildNode(i);
                         for (int j = 0; j < asn1.ChildNodeCount; j++)
                         {
@@ -248,10 +258,13 @@ namespace com.renterix.security
                             //Extensiones
                             if (asn1Extensions.Tag == 0xA4 && asn1Extensions.GetChildNode(0) != null && asn1Extensions.GetChildNode(0).Tag == Asn1Tags.SEQUENCE)
                             {
-                                this.extensions = eExtensions.GetExtensions(asn1Extensions.GetChildNode(0));
+                                this.tsa = eExtensions.GetExtensions(asn1Extensions.GetChildNode(0));
                             }
                         }
                     }
+                    //Extensions
+                    else if (contentTimestamp.GetChildNode(i).Tag == 0xA1)
+                        this.extensions = OCSPResponse.ReadExtensions(contentTimestamp.GetChildNode(i));
                 }
                 this.accuracy = null;
                 this.ordering = false;
