@@ -84,13 +84,12 @@ namespace Security.Tests.Container
         {
             Visor.ConFichero(ContenedorFirmas(), ventana =>
             {
-                // VAL_FIRM, VAL_CERT, VAL_TSA: 1 valid, 0 not valid, -2 no information (no OCSP answer).
-                // The window counts a signature without time stamp as one whose time stamp is not valid.
+                // VAL_FIRM, VAL_CERT, VAL_TSA: 1 valid, 0 not valid, -2 no information (no OCSP answer, no time stamp).
                 Dictionary<string, object[]> esperado = new Dictionary<string, object[]>
                 {
                     { "alterado.txt", new object[] { 0m, 1m, 1m } },
                     { "bueno.txt", new object[] { 1m, 1m, 1m } },
-                    { "sinsello.txt", new object[] { 1m, -2m, 0m } }
+                    { "sinsello.txt", new object[] { 1m, -2m, -2m } }
                 };
                 foreach (KeyValuePair<string, object[]> documento in esperado)
                 {

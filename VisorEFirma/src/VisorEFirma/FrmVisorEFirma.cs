@@ -2624,7 +2624,9 @@ namespace VisorEFirma
                         tsaResponse = null;
                         tst = new ASN1TimeStampToken();
 
-                        if (docus[index].ListaPathSellosFirma.Count <= i)
+                        // A signature with no timestamp file (its slot is past the list or null)
+                        // gives no information.
+                        if (docus[index].ListaPathSellosFirma.Count <= i || docus[index].ListaPathSellosFirma[i] == null)
                         {
                             tst = null;
                         }
